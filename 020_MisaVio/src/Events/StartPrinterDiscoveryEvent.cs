@@ -1,0 +1,10 @@
+using Prism.Events;
+using MisaVio.Common.ApplicationCommon;
+
+namespace MisaVio.Events
+{
+    /// <summary>
+    /// Starts printer discovery for the given connection type.
+    /// </summary>
+    public class StartPrinterDiscoveryEvent : PubSubEvent<PrinterConnectionType> { }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace BrisaRex.DataObjects
+{
+    /// <summary>
+    /// Quantity put away for one lot or serial number.
+    /// </summary>
+    public class PutAwayInventoryNumber
+    {
+		public int InternalID { get; set; }
+		public string InventoryNumber { get; set; }
+		public double QuantityPutAway { get; set; }
+		public DateTime InventoryNumberExpirationDate { get; set; }
+	}
+}
