@@ -344,7 +344,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan {
 			global::Com.Keyence.Autoid.Sdk.Scan.ScanManager __this = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.ScanManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Unlike the other handlers, p0 is declared nullable here. A null Java argument is
 			// forwarded to the override as null.
-			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams? p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams? p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetConfig (p0!));
 			return __ret;
 		}
@@ -352,7 +352,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.keyence.autoid.sdk.scan']/class[@name='ScanManager']/method[@name='getConfig' and count(parameter)=1 and parameter[1][@type='com.keyence.autoid.sdk.scan.scanparams.ScanParams']]"
 		[Register ("getConfig", "(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Lcom/keyence/autoid/sdk/SdkStatus;", "GetGetConfig_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_Handler")]
-		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus GetConfig (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams? p0)
+		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus GetConfig (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams? p0)
 		{
 			// The managed type is named scanParams, but the JNI signature must keep the Java class
 			// name ScanParams. Renaming one does not rename the other.
@@ -1163,7 +1163,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan {
 		{
 			global::Com.Keyence.Autoid.Sdk.Scan.ScanManager __this = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.ScanManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Here p0 is declared non-nullable, unlike the getConfig handler for the same type.
-			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetConfig (p0));
 			return __ret;
 		}
@@ -1171,7 +1171,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.keyence.autoid.sdk.scan']/class[@name='ScanManager']/method[@name='setConfig' and count(parameter)=1 and parameter[1][@type='com.keyence.autoid.sdk.scan.scanparams.ScanParams']]"
 		[Register ("setConfig", "(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Lcom/keyence/autoid/sdk/SdkStatus;", "GetSetConfig_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_Handler")]
-		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus SetConfig (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams? p0)
+		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus SetConfig (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams? p0)
 		{
 			// The managed name is scanParams, but the signature keeps the Java class name
 			// ScanParams.

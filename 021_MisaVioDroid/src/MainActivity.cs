@@ -622,7 +622,7 @@ namespace MisaVio.Droid
                             }
                             else
                             {
-                                if (printingService.PrinterType != PrinterCommon.PrinterType.LINKOS)
+                                if (printingService.PrinterType != PrinterCommon.PrinterType.LinkOS)
                                 {
                                     printingService.PrintingComplete -= PrintingService_PrintingComplete;
                                     printingService.PrinterStatus -= PrintingService_PrinterStatus;
@@ -650,7 +650,7 @@ namespace MisaVio.Droid
                             }
                             else
                             {
-                                if (printingService.PrinterType != PrinterCommon.PrinterType.RAW_TCP)
+                                if (printingService.PrinterType != PrinterCommon.PrinterType.RawTCP)
                                 {
                                     printingService.PrintingComplete -= PrintingService_PrintingComplete;
                                     printingService.PrinterStatus -= PrintingService_PrinterStatus;

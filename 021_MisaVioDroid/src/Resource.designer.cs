@@ -1198,6 +1198,22 @@ namespace MisaVio.Droid {
 					16842995};
 		}
 		
+		public partial class Layout {
+			
+			// aapt resource value: 0x7f0c0000
+			public const int Tabbar = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int Toolbar = 2131492865;
+			
+			static Layout() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout() {
+			}
+		}
+		
 		public partial class Xml {
 			
 			// aapt resource value: 0x7f110000

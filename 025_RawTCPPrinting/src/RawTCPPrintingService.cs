@@ -22,7 +22,7 @@ namespace RawTCPPrinting
             return new Tuple<string, int>(printServer, printPort);
         }
 
-        public PrinterType PrinterType => PrinterType.ProgrammablePrinter;
+        public PrinterType PrinterType => PrinterType.RawTCP;
 
         public void Print(string label, int copies, bool closeConnection, int jobDataNumber)
         {

@@ -1,6 +1,7 @@
 using GARVEVEX.Foundation.Core.Attributes;
 using GARVEVEX.Foundation.Core.Interfaces;
 using GARVEVEX.Foundation.Core.Models;
+using KeyValuePair = GARVEVEX.Foundation.Core.Models.KeyValuePair;
 using GARVEVEX.Foundation.Core.UnityExt;
 using GARVEVEX.Foundation.Core.Utils;
 using Newtonsoft.Json;

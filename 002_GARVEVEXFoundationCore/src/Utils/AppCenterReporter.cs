@@ -91,7 +91,7 @@ namespace GARVEVEX.Foundation.Core.Utils
 
         protected async Task<Type> SetupCrashes(bool includeLogFiles = true)
         {
-            AppCenter.LogLevel = LogLevel.Info;
+            AppCenter.LogLevel = Microsoft.AppCenter.LogLevel.Info;
 
             Crashes.GetErrorAttachments = (ErrorReport report) =>
             {

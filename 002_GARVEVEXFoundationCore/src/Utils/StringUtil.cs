@@ -133,7 +133,7 @@ namespace GARVEVEX.Foundation.Core.Utils
          * Parse string to boolean if string is not empty. Otherwise return default. First try it parse
          * as a number (then 0 or 1 acceptable) then try it parse as a string (true/false case insensitive)
          */
-        public static bool ToBool(string str, bool defaultVal = false)
+        public static bool ToBool(this string str, bool defaultVal = false)
         {
             if (!string.IsNullOrEmpty(str))
             {

@@ -15,7 +15,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
     public class BindablePopupMenu : Button
     {
         public static readonly BindableProperty ItemsSourceProperty = BindablePropertyUtil.Create<IList>(nameof(ItemsSource),
-            typeof(BindablePicker), BindingMode.TwoWay, propertyChanged: OnItemsSourcePropertyChanged);
+            typeof(BindablePopupMenu), BindingMode.TwoWay, propertyChanged: OnItemsSourcePropertyChanged);
 
         /// <summary>
         /// Keyed by each item's string form, so items with the same ToString appear once.
@@ -23,7 +23,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
         private Dictionary<string, Action> options;
 
         public static readonly BindableProperty SelectedItemProperty = BindablePropertyUtil.Create<object>(nameof(SelectedItem),
-            typeof(BindablePicker), BindingMode.TwoWay, propertyChanged: OnSelectedItemPropertyChanged);
+            typeof(BindablePopupMenu), BindingMode.TwoWay, propertyChanged: OnSelectedItemPropertyChanged);
 
         public bool Sort { get; set; } = true;
 

@@ -29,7 +29,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
             OnIsValidPropertyChanged, // Changed
             null, // PropertyChanging
             null, // Default value creation delegate
-            false // Default value
+            defaultValue: false // Default value
             );
 
 

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using GARVEVEX.Foundation.Ui.Core.XamlForms;
 
 namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
 {	

@@ -44,7 +44,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
             set => BindablePropertyUtil.SetBoundValue(this, FieldColorProperty, value);
         }
 
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double FieldFontSize
         {
             get => (double)GetValue(FieldFontSizeProperty);

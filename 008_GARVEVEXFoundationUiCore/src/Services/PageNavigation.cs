@@ -370,6 +370,14 @@ namespace GARVEVEX.Foundation.Ui.Core.Services
             return page;
         }
 
+        /// <summary>
+        /// Finds the topmost page of type T on the navigation stack, or null when there is none.
+        /// </summary>
+        public T FindPage<T>() where T : Page
+        {
+            return Navigation.NavigationStack.OfType<T>().LastOrDefault();
+        }
+
         public bool IsCurrentPage<T>() where T: Page
         {
             var page = GetCurrentPage();

@@ -158,7 +158,7 @@ namespace GARVEVEX.Foundation.Scanning.Services
 		}
 
 		protected void LogSetConfigException(Exception ex)
-			=> Logger.Error(ex, message: "Error saving SymbologyConfig");
+			=> Logger.Error(ex, "Error saving SymbologyConfig");
 
 		protected void LogBarcodeResult(BarcodeResult br)
 		{

@@ -2,6 +2,7 @@ using GARVEVEX.Foundation.Core.Attributes;
 using GARVEVEX.Foundation.Core.Models;
 using SQLite;
 using System;
+using PreserveAttribute = GARVEVEX.Foundation.Core.Attributes.PreserveAttribute;
 
 namespace GARVEVEX.Foundation.Sso.Entities
 {

@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using GARVEVEX.Foundation.Core;
 using GARVEVEX.Foundation.Core.UnityExt;
 using System.Web;
+using SimpleEventBroker = GARVEVEX.Foundation.Core.UnityExt.SimpleEventBroker;
 
 namespace GARVEVEX.Foundation.Sso.Services
 {

@@ -8,7 +8,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams
     // Metadata.xml XPath class reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams']/class[@name='ScanParams']"
     [global::Android.Runtime.Register("com/keyence/autoid/sdk/scan/scanparams/ScanParams", DoNotGenerateAcw = true)]
 #pragma warning disable CA1711 // Identifiers should not have incorrect suffix
-    public class scanParams : global::Java.Lang.Object
+    public class ScanParams : global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams
 #pragma warning restore CA1711 // Identifiers should not have incorrect suffix
     {
         // Metadata.xml XPath field reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams']/class[@name='ScanParams']/field[@name='aimer']"
@@ -127,18 +127,18 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams
 		/// The runtime uses this to wrap an existing Java object. No new Java instance is created,
 		/// and the handle is taken according to transfer.
 		/// </summary>
-		protected scanParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		protected ScanParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		/// <summary>
 		/// The Java class is found by this name. Every field and method access in this class goes
 		/// through these members.
 		/// </summary>
-		static readonly JniPeerMembers _members = new XAPeerMembers ("com/keyence/autoid/sdk/scan/scanparams/ScanParams", typeof (scanParams));
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/keyence/autoid/sdk/scan/scanparams/ScanParams", typeof (ScanParams));
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams']/class[@name='ScanParams']/constructor[@name='ScanParams' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ0015:Native method exports not properly connected to strings in Java code", Justification = "Suppressing in order to avoid breaking changes.")]
-		public unsafe scanParams () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ScanParams () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The base call passes a zero handle, so a non-zero handle here means a Java peer
 			// already exists for this object. For example, Java built it and the runtime is now
@@ -175,7 +175,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams
 		{
 			// DoNotTransfer is used because native__this belongs to the calling JNI frame, so the
 			// wrapper must not release it.
-			var __this = global::Java.Lang.Object.GetObject<scanParams> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<ScanParams> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// This is a virtual call, so a C# override of SetDefault runs when Java invokes
 			// setDefault on a managed subclass.
 			__this.SetDefault ();

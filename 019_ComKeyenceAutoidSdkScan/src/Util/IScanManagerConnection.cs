@@ -5,12 +5,10 @@ using Java.Interop;
 
 namespace Com.Keyence.Autoid.Sdk.Scan.Util {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.util']/interface[@name='IScanManagerConnection.OnStateChangeListener']"
-	[Register ("com/keyence/autoid/sdk/scan/util/IScanManagerConnection$OnStateChangeListener", "", "Com.Keyence.Autoid.Sdk.Scan.Util.IScanManagerConnectionOnStateChangeListenerInvoker")]
+	// The Register attribute and OnStateChange are built from the copy in ScanManagerConnection.cs.
 	public partial interface IScanManagerConnectionOnStateChangeListener : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.util']/interface[@name='IScanManagerConnection.OnStateChangeListener']/method[@name='onStateChange' and count(parameter)=0]"
-		[Register ("onStateChange", "()V", "GetOnStateChangeHandler:Com.Keyence.Autoid.Sdk.Scan.Util.IScanManagerConnectionOnStateChangeListenerInvoker, Keyence.BarcodeScannerBinding")]
-		void OnStateChange ();
 
 	}
 

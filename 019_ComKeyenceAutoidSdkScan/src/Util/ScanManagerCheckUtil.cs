@@ -652,7 +652,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util {
 		static IntPtr n_CheckScanParams_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Keyence.Autoid.Sdk.Scan.Util.ScanManagerCheckUtil __this = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Util.ScanManagerCheckUtil> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams p0 = global::Java.Lang.Object.GetObject<global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JavaList<string>.ToLocalJniHandle (__this.CheckScanParams (p0));
 			return __ret;
 		}
@@ -662,7 +662,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util {
 		/// Checks the scan settings object in the same way as the code-type checks.
 		/// </summary>
 		[Register ("checkScanParams", "(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Ljava/util/ArrayList;", "GetCheckScanParams_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_Handler")]
-		public virtual unsafe global::System.Collections.Generic.IList<string> CheckScanParams (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams p0)
+		public virtual unsafe global::System.Collections.Generic.IList<string> CheckScanParams (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams p0)
 		{
 			const string __id = "checkScanParams.(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Ljava/util/ArrayList;";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];

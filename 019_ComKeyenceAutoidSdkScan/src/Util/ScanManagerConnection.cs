@@ -29,7 +29,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util
     }
 
     [Register("com/keyence/autoid/sdk/scan/util/IScanManagerConnection$OnStateChangeListener", "", "Com.Keyence.Autoid.Sdk.Scan.Util.IScanManagerConnectionOnStateChangeListenerInvoker")]
-    public interface IScanManagerConnectionOnStateChangeListener : IJavaObject, IDisposable, IJavaPeerable
+    public partial interface IScanManagerConnectionOnStateChangeListener : IJavaObject, IDisposable, IJavaPeerable
     {
         /// <summary>
         /// The callback takes no arguments, so a listener has to read the new state back from the

@@ -922,7 +922,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util
             ScanManagerGetUtil __this = global::Java.Lang.Object.GetObject<Com.Keyence.Autoid.Sdk.Scan.Util.ScanManagerGetUtil> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
             // GetObject wraps the handle as scanParams. The Java object must be compatible with
             // that binding, or the wrap fails.
-            var p0 = global::Java.Lang.Object.GetObject<Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+            var p0 = global::Java.Lang.Object.GetObject<Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams> (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
             bool __ret = __this.GetScanParams (p0);
             return __ret;
         }
@@ -932,7 +932,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util
         /// managed parameter type. Changing it to match the C# name would break the method lookup.
         /// </summary>
         [global::Android.Runtime.Register("getScanParams", "(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Z", "GetGetScanParams_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_Handler")]
-        public virtual unsafe bool GetScanParams(global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams? p0)
+        public virtual unsafe bool GetScanParams(global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams? p0)
         {
             // Method-ID cache key. It must agree with the attribute above.
             const string __id = "getScanParams.(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Z";

@@ -691,7 +691,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util {
 			// The managed parameter type is scanParams while the JNI signature names ScanParams.
 			// The Register string, not the managed name, picks which Java method is called, so the
 			// two must stay paired.
-			var p0 = global::Java.Lang.Object.GetObject<Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams> (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SetScanParams (p0));
 			return __ret;
 		}
@@ -699,7 +699,7 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Util {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.util']/class[@name='ScanManagerSetUtil']/method[@name='setScanParams' and count(parameter)=1 and parameter[1][@type='com.keyence.autoid.sdk.scan.scanparams.ScanParams']]"
 		[Register ("setScanParams", "(Lcom/keyence/autoid/sdk/scan/scanparams/ScanParams;)Lcom/keyence/autoid/sdk/SdkStatus;", "GetSetScanParams_Lcom_keyence_autoid_sdk_scan_scanparams_ScanParams_Handler")]
-		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus SetScanParams (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams p0)
+		public virtual unsafe global::Com.Keyence.Autoid.Sdk.SdkStatus SetScanParams (global::Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams p0)
 		{
 			// Passes the whole scan-parameter object in one call and returns the single status
 			// Java gives for it.

@@ -251,6 +251,23 @@ namespace MisaVio.Common
         public const string SymbologySettingsNavigationParameter = "SymbologySettings";
         public const string AlternateLookupsListNavigationParameter = "AlternateLookupsList";
 
+        /// <summary>
+        /// Short names for the navigation and dialog parameter keys above, used by the classes that
+        /// import ApplicationCommon statically. Each is the same key string as its long form.
+        /// </summary>
+        public static class NavParamKeys
+        {
+            public const string BackNav = BackNavigationParameter;
+            public const string ForwardNav = ForwardNavigationParameter;
+            public const string PickingOperation = PickingOperationNavigationParameter;
+            public const string OverCommitType = OverCommitQuantityDialogCommitTypeNavigationParameter;
+            public const string OverCommitOrders = OverCommitQuantityDialogOrdersNavigationParameter;
+            public const string OverCommitQuantity = OverCommitQuantityDialogQuantityNavigationParameter;
+            public const string OverCommitQuantityDialogClosed = OverCommitQuantityDialogClosedNavigationParameters;
+            public const string CorrectPassword = PasswordConfirmDialogPasswordNavigationParameter;
+            public const string PasswordValidated = PasswordConfirmDialogPasswordValidatedNavigationParameter;
+        }
+
         #endregion
 
         #region AnalyticsKeys

@@ -1,4 +1,4 @@
-using MisaVio.ViewModels.Dialogs;
+using MisaVio.ViewModels;
 using Prism.Mvvm;
 using Prism.Services.Dialogs.Xaml;
 using Xamarin.Forms;

@@ -1,5 +1,5 @@
 using Prism.Events;
-using MisaVio.Common.ApplicationCommon;
+using static MisaVio.Common.ApplicationCommon;
 
 namespace MisaVio.Events
 {

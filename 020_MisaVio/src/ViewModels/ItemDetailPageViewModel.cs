@@ -220,7 +220,7 @@ namespace MisaVio.ViewModels
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { nameof(SetPreferredBinPageViewModel.SelectedItem), inventoryItem }
+                { "SelectedItem", inventoryItem }
             };
 
             await NavigateToNewPage("SetPreferredBin", parameters);

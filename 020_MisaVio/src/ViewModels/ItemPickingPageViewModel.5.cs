@@ -16,6 +16,8 @@ namespace MisaVio.ViewModels
 {
     public partial class ItemPickingPageViewModel : ViewModelBase, IInitialize
     {
+        // Repeats of members that are built in ItemPickingPageViewModel.cs (the same fields and UI properties).
+#if ITEM_PICKING_REPEATED_MEMBERS
         #region Private Variables
 
         int controlWithFocus;
@@ -83,6 +85,7 @@ namespace MisaVio.ViewModels
         public string SelectedInventoryNumber { get; set; }
 
         #endregion
+#endif
 
         /// <summary>
         /// Records one pick operation for the given line and quantity. Values from an over-pick,

@@ -1,6 +1,6 @@
 using Microsoft.AppCenter.Crashes;
 using MisaVio.Common;
-using MisaVio.Common.ApplicationCommon;
+using static MisaVio.Common.ApplicationCommon;
 using MisaVio.Models;
 using MisaVio.Resx;
 using MisaVio.Services;

@@ -820,6 +820,9 @@ namespace MisaVio.ViewModels
             return binInternalID;
         }
 
+        // The lesser copy of FulfillmentSubmitResult is left out of the build: the built one is in
+        // OrderItemPickingPageViewModel.10.cs (this one calls members that stand nowhere in the app).
+#if FULFILLMENT_SUBMIT_RESULT_LESSER_COPY
         /// <summary>
         /// This handles the server's response to a submit. It shows the outcome, offers printing,
         /// and refreshes assignments afterwards.
@@ -1111,5 +1114,6 @@ namespace MisaVio.ViewModels
                     1);
             }
         }
+#endif
     }
 }

@@ -1,4 +1,4 @@
-using MisaVio.Common.ApplicationCommon;
+using static MisaVio.Common.ApplicationCommon;
 using MisaVio.Events;
 using MisaVio.Models;
 using MisaVio.Services;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace MisaVio.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ItemPickingPage : ContentPage, IInitialize
     {
         public ItemPickingPage()

@@ -36,7 +36,7 @@ namespace BrisaRex.ConfigurationObjects
 		/// bool.TryParse accepts "true"/"false" in any case, which matches how XElement writes
 		/// booleans; "1" or "yes" gives the default.
 		/// </summary>
-		public static bool ParseBool(XElement element, bool defaultValue)
+		public static bool ParseBool(this XElement element, bool defaultValue)
 		{
 			if (element != null)
 			{

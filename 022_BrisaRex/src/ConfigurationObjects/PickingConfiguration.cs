@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using BrisaRex.DataObjects;
-using BrisaRex.DataObjects.InventoryItem;
-using BrisaRex.DataObjects.OrderInformation;
+using static BrisaRex.DataObjects.InventoryItem;
+using static BrisaRex.DataObjects.OrderInformation;
 
 namespace BrisaRex.ConfigurationObjects
 {

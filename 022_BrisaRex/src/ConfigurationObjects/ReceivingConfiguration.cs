@@ -1,5 +1,5 @@
 using BrisaRex.DataObjects;
-using BrisaRex.DataObjects.OrderInformation;
+using static BrisaRex.DataObjects.OrderInformation;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,14 +3,12 @@ namespace BrisaRex.DataObjects
     /// <summary>
     /// Inventory number and how much of it to put away. Name starts empty.
     /// </summary>
-    public class PutAwayInventoryNumber
+    public partial class PutAwayInventoryNumber
     {
         public PutAwayInventoryNumber()
         {
             this.Name = "";
         }
-
-        public int InternalID { get; set; }
 
         public string Name { get; set; }
 

@@ -5,7 +5,7 @@ namespace BrisaRex.DataObjects
     /// <summary>
     /// Quantity put away for one lot or serial number.
     /// </summary>
-    public class PutAwayInventoryNumber
+    public partial class PutAwayInventoryNumber
     {
 		public int InternalID { get; set; }
 		public string InventoryNumber { get; set; }

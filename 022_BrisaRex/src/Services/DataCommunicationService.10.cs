@@ -12,12 +12,11 @@ using Newtonsoft.Json.Linq;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Events;
-using BrisaRex.Interfaces;
 using BrisaRex.RequestMessageObjects;
 
 namespace BrisaRex.Services
 {
-    public partial class DataCommunicationService : BrisaRex.Interfaces.IDataCommunicationService
+    public partial class DataCommunicationService : IDataCommunicationService
     {
         /// <summary>
         /// Loads one plate through the license plate hub. The result is null in demo mode, when the

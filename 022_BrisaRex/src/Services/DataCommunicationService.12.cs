@@ -1,8 +1,8 @@
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using BrisaRex.DataObjects.OrderInformation;
-using BrisaRex.DataObjects.ResultingTransactionInformation;
+using static BrisaRex.DataObjects.OrderInformation;
+using static BrisaRex.DataObjects.ResultingTransactionInformation;
 using BrisaRex.Events;
 using BrisaRex.MessageObjects;
 using BrisaRex.RequestMessageObjects;
@@ -20,28 +20,6 @@ namespace BrisaRex.Services
 {
     public partial class DataCommunicationService : IDataCommunicationService
     {
-        #region Class Variables
-
-        private bool demoMode;
-        private readonly IEventAggregator eventAggregator;
-        private string serverAddress;
-        private bool secureConnection;
-        private Guid sessionID;
-
-        private HubConnection pickingHub;
-        private HubConnection statusMessageHub;
-        private HubConnection licensePlateHub;
-
-        #endregion Class Variables
-
-        #region Properties
-
-        public string Company { get; set; }
-
-        public string Username { get; set; }
-
-        #endregion Properties
-
         /// <summary>
         /// Asks the license plate hub whether a serial number is valid. A server-side error is
         /// logged and reported, and the reply is still returned to the caller.

@@ -378,6 +378,11 @@ namespace BrisaRex.Services
             return resultObject;
         }
 
+        // Lesser copy, left out of the build: the item search is built from LoadItems
+        // (DataCommunicationService.cs-decompiled.cs, on the OMWHTTPRoutes inventory route, with the
+        // Error/ErrorMessage replies the callers read); this copy's route is a resource key
+        // (Module.ItemMaster) and its request-time fields stand nowhere in this product.
+#if LESSER_COPY
         /// <summary>
         /// Asychronously searches for an item in the item master.  The search string entered
         /// is from a user entering an item number on scanning a barcode.  The routine searches the
@@ -495,5 +500,6 @@ namespace BrisaRex.Services
 
             return resultObject;
         }
+#endif
     }
 }

@@ -15,6 +15,10 @@ namespace BrisaRex.Services
 {
     public partial class DataCommunicationService : IDataCommunicationService
     {
+        public Task<RequestSaveSessionResponseMessage> GetSavedSession(int recordID) => RequestGetSavedSession(recordID);
+
+        public Task<bool> DeleteSavedSessionAsync(int recordID) => RequestDeleteSavedSession(recordID);
+
         /// <summary>
         /// Fetches one saved session by record ID. The result is null only if no branch set it;
         /// demo mode always returns a non-error message without contacting the server.

@@ -545,6 +545,10 @@ namespace BrisaRex.Services
          return responseMessageObject;
       }
 
+      // Lesser copies, left out of the build: the configuration version checks are built from
+      // DataCommunicationService.14.cs (fuller: error handling, logging and the OMWHTTPRoutes
+      // current_version routes); the interface members below forward to them.
+#if LESSER_COPY
       /// <summary>
       /// Method to poll for new company configuration.
       /// </summary>
@@ -789,6 +793,13 @@ namespace BrisaRex.Services
 
          return customPageVersions;
       }
+#endif
+
+      public Task<bool> CheckForNewCompanyConfigurationAsync(double currentVersion) => CheckForNewCompanyConfiguration(currentVersion);
+
+      public Task<bool> CheckForNewUserConfigurationAsync(double currentVersion) => CheckForNewUserConfiguration(currentVersion);
+
+      public Task<Dictionary<string, double>> GetCurrentCustomPageVersionsAsync() => GetCurrentCustomPageVersions();
       #endregion
    }
 }

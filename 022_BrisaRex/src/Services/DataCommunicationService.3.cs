@@ -18,6 +18,10 @@ namespace BrisaRex.Services
 {
     public partial class DataCommunicationService : IDataCommunicationService
     {
+        // Lesser copies, left out of the build: GetCompanyConfiguration, GetUserConfiguration and
+        // GetCustomPageDefinition are built from DataCommunicationService.15.cs (fuller: error
+        // handling, logging and the OMWHTTPRoutes routes).
+#if LESSER_COPY
         #region publicAccountFunctions 
 
         /// <summary>
@@ -152,6 +156,7 @@ namespace BrisaRex.Services
             
             return customPageDefinition;
         }
+#endif
 
         /// <summary>
         /// Checks the server's version endpoint. This method never throws: every failure becomes a
@@ -707,6 +712,9 @@ namespace BrisaRex.Services
 
         #endregion
 
+        // Lesser copy, left out of the build: SerializeForLog is built from
+        // DataCommunicationService.6.cs (same code, fuller comments).
+#if LESSER_COPY
         /// <summary>
         /// Builds the text written to the error log for a failed hub request. The session ID is
         /// removed first so it never reaches the log. JObject.Remove does nothing when the key is
@@ -719,5 +727,6 @@ namespace BrisaRex.Services
             logObject.Remove("SessionID");
             return logObject.ToString(Formatting.None);
         }
+#endif
     }
 }

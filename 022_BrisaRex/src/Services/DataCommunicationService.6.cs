@@ -8,6 +8,7 @@ using BrisaRex.RequestMessageObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.DataObjects;
 using BrisaRex.MessageObjects;
+using Microsoft.AspNetCore.SignalR.Client;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

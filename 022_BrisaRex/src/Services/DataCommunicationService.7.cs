@@ -10,7 +10,6 @@ using BrisaRex.RequestMessageObjects;
 using BrisaRex.DataObjects;
 using BrisaRex.Events;
 using System.Net;
-using BrisaRex.ExtensionMethods;
 using Prism.Events;
 using Microsoft.AspNetCore.SignalR.Client;
 

@@ -236,17 +236,12 @@ namespace BrisaRex.Services
             // SetServer; calling start twice without a stop in between would attach them twice.
             if (demoMode == false)
             {
-                //start the handling events on connection state.
-                statusMessageHub.Closed += StatusMessageHub_Closed;
-                statusMessageHub.Reconnected += StatusMessageHub_Reconnected;
-                statusMessageHub.Reconnecting += StatusMessageHub_Reconnecting;
-
                 try
                 {
-                    await statusMessageHub.StartAsync();
-
-                    // Start send connection info to the server
-                    var response = await CheckDeviceRegistration(userConfiguration, applicationVersion, deviceID);
+                    // Start send connection info to the server: the full connection (state
+                    // handlers, all hubs, mobile group, device information, debug settings) is the
+                    // 2-argument overload in DataCommunicationService.13.cs.
+                    var response = await StartConnection(applicationVersion, deviceID);
 
                     return response;
                 }

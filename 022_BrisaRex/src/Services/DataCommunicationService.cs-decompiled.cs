@@ -12,15 +12,15 @@ using BrisaRex.Events;
 using Newtonsoft.Json.Linq;
 using System.Net;
 using System.Web;
-using BrisaRex.LookupOptionObjects;
-using BrisaRex.ReportObjects;
-using BrisaRex.PurchaseObjects;
-using BrisaRex.InventoryObjects;
 
 namespace BrisaRex.Services
 {
 	public partial class DataCommunicationService : IDataCommunicationService
 	{
+		public Task<ItemSearchResponseMessage> SearchItemsDataAsync(string itemSearchString) => LoadItems(itemSearchString);
+
+		public Task<ImageContentResponseMessage> GetImageContentAsync(string loadID, bool loadByItemID) => LoadImageContent(loadByItemID, loadID);
+
 		/// <summary>
 		/// Searches inventory items by a search string. Returns null in demo mode, so callers must
 		/// handle a null result. Otherwise it returns either the server's deserialized reply or a
@@ -106,7 +106,7 @@ namespace BrisaRex.Services
 					{
 						eventAggregator.GetEvent<AppCenterRequestErrorEvent>().Publish(new AppCenterErrorData(AppCenterErrorData.RequestError.Inventory, null, "SearchItemData", itemSearchString, jsonContent));
 					}
-					eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+					eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
 				}
 				else
 				{
@@ -120,7 +120,7 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Item search request timed out."
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
 			}
 			catch (Exception ex)
 			{
@@ -130,8 +130,8 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Error occured sending request to search for items. " + ex2.Message
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", "Item search string: " + itemSearchString, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", "Item search string: " + itemSearchString, LoggingData.LoggingLevel.ErrorLogEvent));
 				// This is an exact type match, so a plain HttpRequestException (network failure)
 				// is only logged. Derived exception types still get reported.
 				if (ex2.GetType() != typeof(HttpRequestException))
@@ -243,7 +243,7 @@ namespace BrisaRex.Services
 						// Image failures are reported under the Lookup category, not Inventory.
 						eventAggregator.GetEvent<AppCenterRequestErrorEvent>().Publish(new AppCenterErrorData(AppCenterErrorData.RequestError.Lookup, null, "GetImageContent", loadID, jsonContent));
 					}
-					eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+					eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
 				}
 				else
 				{
@@ -257,7 +257,7 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Get image content request timed out."
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
 			}
 			catch (Exception ex)
 			{
@@ -267,8 +267,8 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Error occured sending RequestImageContentData message. " + ex2.Message
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", "RequestImageContentData message: " + loadID, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", "RequestImageContentData message: " + loadID, LoggingData.LoggingLevel.ErrorLogEvent));
 				if (ex2.GetType() != typeof(HttpRequestException))
 				{
 					if (getResponse == null)
@@ -284,6 +284,10 @@ namespace BrisaRex.Services
 			return response;
 		}
 
+		// Lesser copy, left out of the build: saving a session is built from SaveActiveSessionAsync
+		// (DataCommunicationService.9.cs, on the OMWHTTPRoutes save_session route); this copy's
+		// route (requestSaveSessionAndName) and Session.SessionName stand nowhere in this product.
+#if LESSER_COPY
 		/// <summary>
 		/// Saves the current Session under recordID. Returns null in demo mode and otherwise
 		/// follows the same error mapping as the search call.
@@ -376,7 +380,7 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Save session request timed out."
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
 			}
 			catch (Exception ex)
 			{
@@ -388,8 +392,8 @@ namespace BrisaRex.Services
 					Error = true,
 					ErrorMessage = "Error occured sending save session request. " + ex2.Message
 				};
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
-				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(takeScreenshot: false, "DataCommunicationService", "RequestSaveSession message: RecordID: " + recordID + ", SessionName: " + Session.SessionName, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", response.ErrorMessage, LoggingData.LoggingLevel.ErrorLogEvent));
+				eventAggregator.GetEvent<LoggingRequestEvent>().Publish(new LoggingData(isDebug: false, "DataCommunicationService", "RequestSaveSession message: RecordID: " + recordID + ", SessionName: " + Session.SessionName, LoggingData.LoggingLevel.ErrorLogEvent));
 				// Same exact-type rule as the search call: network-level HttpRequestException
 				// failures are only logged.
 				if (ex2.GetType() != typeof(HttpRequestException))
@@ -406,5 +410,6 @@ namespace BrisaRex.Services
 			}
 			return response;
 		}
+#endif
 	}
 }

@@ -40,7 +40,7 @@ namespace BrisaRex.Services
         /// restarted session can resend the user's mobile app settings. The string in the result
         /// carries the reason when the bool is false.
         /// </summary>
-        Task<(bool, string)> RestartConnection(AccountSettings userConfiguration, string applicationVersion, Guid deviceID, LocationGroup locationGroup, Location location);
+        Task<(bool success, string error)> RestartConnection(AccountSettings userConfiguration, string applicationVersion, Guid deviceID, LocationGroup locationGroup, Location location);
         Task<ClientVersionCheckResponseMessage> ValidateApplicationVersionAsync(string currentVersion);
         Task<MobileLoginResponseMessage> AuthenticateUserAsync(string userName, string password, Guid deviceID);
         Task Logout();

@@ -1,11 +1,50 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using GARVEVEX.Foundation.Core.UnityExt.SimpleEventBroker;
 using Unity;
 using Unity.Builder;
 using Unity.Strategies;
 
 namespace GARVEVEX.Foundation.Core.UnityExt.EventBrokerExtension
 {
+	/// <summary>
+	/// Runs at the PreCreation stage and reads the [Publishes] events and [SubscribesTo] methods of
+	/// the type being built into an EventBrokerInfoPolicy, for the wiring strategy to use.
+	/// </summary>
+	public class EventBrokerReflectionStrategy : BuilderStrategy
+	{
+		public override void PreBuildUp(ref BuilderContext context)
+		{
+			if (context.List.Get(context.Type, context.Name, typeof(EventBrokerInfoPolicy)) == null)
+			{
+				var policy = new EventBrokerInfoPolicy();
+				foreach (EventInfo eventInfo in context.Type.GetEvents())
+				{
+					foreach (PublishesAttribute attr in eventInfo.GetCustomAttributes(typeof(PublishesAttribute), true))
+					{
+						policy.AddPublication(attr.EventName, eventInfo.Name);
+					}
+				}
+
+				foreach (MethodInfo method in context.Type.GetMethods())
+				{
+					foreach (SubscribesToAttribute attr in method.GetCustomAttributes(typeof(SubscribesToAttribute), true))
+					{
+						policy.AddSubscription(attr.EventName, attr.EventHandlerType, method);
+					}
+				}
+
+				if (policy.Publications.Any() || policy.Subscriptions.Any())
+				{
+					context.List.Set(context.Type, context.Name, typeof(EventBrokerInfoPolicy), policy);
+				}
+			}
+
+			base.PreBuildUp(ref context);
+		}
+	}
+
 	/// <summary>
 	/// Runs at the Initialization stage, after the object exists, and connects its declared
 	/// publications and subscriptions to the shared broker before the base strategy runs.

@@ -106,7 +106,7 @@ namespace Java.Interop {
 		{
 			if (package_com_keyence_autoid_sdk_scan_scanparams_mappings == null) {
 				package_com_keyence_autoid_sdk_scan_scanparams_mappings = new string[]{
-					"com/keyence/autoid/sdk/scan/scanparams/ScanParams:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams",
+					"com/keyence/autoid/sdk/scan/scanparams/ScanParams:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams",
 				};
 			}
 
@@ -117,11 +117,11 @@ namespace Java.Interop {
 		{
 			if (package_com_keyence_autoid_sdk_scan_scanparams_scanParams_mappings == null) {
 				package_com_keyence_autoid_sdk_scan_scanparams_scanParams_mappings = new string[]{
-					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Aimer$CenterPointReading:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams.Aimer/CenterPointReadingXamarin",
-					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$ColorInversion:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams.Decoder/ColorInversionXamarin",
-					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$FilterSetting:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams.Decoder/FilterSettingXamarin",
-					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$MirrorInversion:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams.Decoder/MirrorInversionXamarin",
-					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Trigger$TriggerMode:Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams.Trigger/TriggerModeXamarin",
+					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Aimer$CenterPointReading:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams/Aimer/CenterPointReadingXamarin",
+					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$ColorInversion:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams/Decoder/ColorInversionXamarin",
+					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$FilterSetting:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams/Decoder/FilterSettingXamarin",
+					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder$MirrorInversion:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams/Decoder/MirrorInversionXamarin",
+					"com/keyence/autoid/sdk/scan/scanparams/scanParams/Trigger$TriggerMode:Com.Keyence.Autoid.Sdk.Scan.Scanparams.scanParams/Trigger/TriggerModeXamarin",
 				};
 			}
 

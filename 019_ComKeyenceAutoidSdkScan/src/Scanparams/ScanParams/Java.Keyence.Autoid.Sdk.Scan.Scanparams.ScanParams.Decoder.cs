@@ -2,7 +2,9 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams {
+namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams {
+	// The classes of the Java package scanParams, nested in scanParams (see scanParams.cs).
+	public partial class scanParams {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams.scanParams']/class[@name='Decoder']"
 	[global::Android.Runtime.Register ("com/keyence/autoid/sdk/scan/scanparams/scanParams/Decoder", DoNotGenerateAcw=true)]
 	public class Decoder : global::Java.Lang.Object {
@@ -561,4 +563,5 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams {
 			}
 		}
 	}
+}
 }

@@ -2,7 +2,9 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams {
+namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams {
+	// The classes of the Java package scanParams, nested in scanParams (see scanParams.cs).
+	public partial class scanParams {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams.scanParams']/class[@name='SuccessCodesCounter']"
 	[global::Android.Runtime.Register ("com/keyence/autoid/sdk/scan/scanparams/scanParams/SuccessCodesCounter", DoNotGenerateAcw=true)]
 	public class SuccessCodesCounter : global::Java.Lang.Object {
@@ -112,4 +114,5 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams {
 			_members.InstanceMethods.InvokeVirtualVoidMethod ("setDefault.()V", this, null);
 		}
 	}
+}
 }

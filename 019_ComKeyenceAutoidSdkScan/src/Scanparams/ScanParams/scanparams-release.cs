@@ -4,8 +4,9 @@ using Android.Runtime;
 using Java.Interop;
 
 
-namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams
-{
+namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams {
+	// The classes of the Java package scanParams, nested in scanParams (see scanParams.cs).
+	public partial class scanParams {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.keyence.autoid.sdk.scan.scanparams.scanParams']/class[@name='Trigger']"
 	[global::Android.Runtime.Register ("com/keyence/autoid/sdk/scan/scanparams/scanParams/Trigger", DoNotGenerateAcw=true)]
 	public class Trigger : global::Java.Lang.Object {
@@ -243,4 +244,5 @@ namespace Com.Keyence.Autoid.Sdk.Scan.Scanparams.ScanParams
 			}
 		}
 	}
+}
 }

@@ -1,0 +1,13 @@
+namespace MisaVio.Dialogs
+{
+    public partial class SkipSuggestionDialog : Xamarin.Forms.StackLayout
+    {
+        /// <summary>
+        /// Code-behind only loads the XAML; bindings come from the autowired view model.
+        /// </summary>
+        public SkipSuggestionDialog()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,103 @@
+// Stands in for Prism.Commands.DelegateCommand / DelegateCommand<T> (Prism.Core): not served.
+using System;
+using System.Windows.Input;
+
+namespace Prism.Commands
+{
+    /// <summary>Base of the delegate commands: raises <see cref="CanExecuteChanged"/> on request.</summary>
+    public abstract class DelegateCommandBase : ICommand
+    {
+        public event EventHandler CanExecuteChanged;
+
+        public void RaiseCanExecuteChanged()
+        {
+            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected abstract void Execute(object parameter);
+
+        protected abstract bool CanExecute(object parameter);
+
+        void ICommand.Execute(object parameter)
+        {
+            Execute(parameter);
+        }
+
+        bool ICommand.CanExecute(object parameter)
+        {
+            return CanExecute(parameter);
+        }
+    }
+
+    public class DelegateCommand : DelegateCommandBase
+    {
+        private readonly Action executeMethod;
+        private readonly Func<bool> canExecuteMethod;
+
+        public DelegateCommand(Action executeMethod) : this(executeMethod, () => true)
+        {
+        }
+
+        public DelegateCommand(Action executeMethod, Func<bool> canExecuteMethod)
+        {
+            this.executeMethod = executeMethod ?? throw new ArgumentNullException(nameof(executeMethod));
+            this.canExecuteMethod = canExecuteMethod ?? throw new ArgumentNullException(nameof(canExecuteMethod));
+        }
+
+        public void Execute()
+        {
+            executeMethod();
+        }
+
+        public bool CanExecute()
+        {
+            return canExecuteMethod();
+        }
+
+        protected override void Execute(object parameter)
+        {
+            Execute();
+        }
+
+        protected override bool CanExecute(object parameter)
+        {
+            return CanExecute();
+        }
+    }
+
+    public class DelegateCommand<T> : DelegateCommandBase
+    {
+        private readonly Action<T> executeMethod;
+        private readonly Func<T, bool> canExecuteMethod;
+
+        public DelegateCommand(Action<T> executeMethod) : this(executeMethod, o => true)
+        {
+        }
+
+        public DelegateCommand(Action<T> executeMethod, Func<T, bool> canExecuteMethod)
+        {
+            this.executeMethod = executeMethod ?? throw new ArgumentNullException(nameof(executeMethod));
+            this.canExecuteMethod = canExecuteMethod ?? throw new ArgumentNullException(nameof(canExecuteMethod));
+        }
+
+        public void Execute(T parameter)
+        {
+            executeMethod(parameter);
+        }
+
+        public bool CanExecute(T parameter)
+        {
+            return canExecuteMethod(parameter);
+        }
+
+        protected override void Execute(object parameter)
+        {
+            Execute((T)parameter);
+        }
+
+        protected override bool CanExecute(object parameter)
+        {
+            return CanExecute((T)parameter);
+        }
+    }
+}
