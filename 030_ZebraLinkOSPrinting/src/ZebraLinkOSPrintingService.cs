@@ -16,7 +16,7 @@ namespace ZebraLinkOSPrinting
         private string currentAddress;
         private IConnection connection;
 
-        public PrinterType PrinterType => PrinterType.LINKOS;
+        public PrinterType PrinterType => PrinterType.LinkOS;
 
         public void Print(string label, int copies, bool closeConnection, int jobDataNumber)
         {

@@ -160,7 +160,8 @@ namespace MisaVio.Common
             StatusPickerControl,
             LotNumberEntryControl,
             SerialNumberEntryControl,
-            QuantityToAddEntryControl
+            QuantityToAddEntryControl,
+            LocationPickerControl
         }
 
         public enum LicensePlateBuildPageControls

@@ -1,4 +1,3 @@
-using BrisaRex.Interfaces;
 using Xamarin.Forms;
 
 namespace MisaVio.DataObjects

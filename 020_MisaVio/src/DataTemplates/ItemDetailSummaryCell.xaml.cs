@@ -1,6 +1,4 @@
-using GARVEVEX.Foundation.Core.Configuration;
 
-using BrisaRex.DataContracts;
 
 using MisaVio.ViewModels;
 

@@ -1,5 +1,3 @@
-using MisaVio.Dialogs.Models;
-using MisaVio.Helpers;
 using MisaVio.ViewModels;
 using Prism.Mvvm;
 using Prism.Services.Dialogs.Xaml;

@@ -1,4 +1,3 @@
-using BrisaRex.Common;
 using Prism.Events;
 
 namespace MisaVio.Events

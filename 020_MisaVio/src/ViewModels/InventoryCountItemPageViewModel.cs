@@ -379,7 +379,7 @@ namespace MisaVio.ViewModels
     {
       base.DialogClosed(result);
 
-      if (result.Parameters.ContainsKey(DialogParameterKey.ScanComplete))
+      if (result.Parameters.ContainsKey(Constants.DialogParameterKeys.ScanComplete))
       {
         var barcodeScanData = GetCameraScanResults(result);
 
@@ -466,7 +466,7 @@ namespace MisaVio.ViewModels
 
       // Event subscriptions are added only on forward or back navigation; tokens are queued so
       // they can be unsubscribed together later.
-      if(parameters.ContainsKey(NavigationParameterKey.ForwardNav) || parameters.ContainsKey(NavigationParameterKey.BackNav))
+      if(parameters.ContainsKey(Constants.NavigationParameterKeys.ForwardNav) || parameters.ContainsKey(Constants.NavigationParameterKeys.BackNav))
       {
         // With the camera scanner on, scans arrive through DialogClosed instead of the barcode
         // event.

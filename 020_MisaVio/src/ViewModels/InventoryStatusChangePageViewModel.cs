@@ -17,6 +17,7 @@ using System.Threading.Tasks;
 using BrisaRex.DataObjects;
 using BrisaRex.Services;
 using Xamarin.Essentials;
+using Location = BrisaRex.DataObjects.Location;
 using Xamarin.Forms;
 
 namespace MisaVio.ViewModels

@@ -17,13 +17,11 @@ using Xamarin.Forms;
 using DataCommon = BrisaRex.DataObjects;
 using RequestMessages = BrisaRex.RequestMessageObjects;
 using ResponseMessages = BrisaRex.ResponseMessageObjects;
-using MisaVio.Services.ConfigurationModels;
 using Prism.Services;
 using BrisaRex.Services;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex;
-using MisaVio.Common.Printing;
 using MelnoVan.DataObjects;
 using static MisaVio.Common.ApplicationCommon;
 

@@ -4,14 +4,9 @@ namespace MisaVio.ViewModels
     using System.Linq;
     using BrisaRex.DataObjects;
     using Prism.Navigation;
-    using GARVEVEX.Foundation.Core.Models.Responses;
-    using MidaDor.Proxy;
-    using MisaVio.Models.DataContracts;
     using MisaVio.Models;
     using MisaVio.Services;
     using Prism.Services;
-    using BrisaRex.Models.DataContracts;
-    using GARVEVEX.Foundation.Core.Models.DataContracts;
     using System.Collections.Generic;
     using System;
 

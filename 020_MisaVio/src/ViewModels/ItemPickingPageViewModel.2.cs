@@ -2,8 +2,6 @@ using MisaVio.Common;
 using MisaVio.Models;
 using BrisaRex;
 using BrisaRex.DataObjects;
-using BrisaRex.Requests.PurchaseOrders;
-using BrisaRex.Responses.Items;
 using Prism.Commands;
 using Prism.Navigation;
 using System;

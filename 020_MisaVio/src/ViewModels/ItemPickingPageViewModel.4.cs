@@ -1,12 +1,9 @@
 using MisaVio.Common;
 using BrisaRex;
 using BrisaRex.DataObjects;
-using BrisaRex.Exceptions;
-using BrisaRex.Responses;
 using MisaVio.Events;
 using MisaVio.Models;
 using MelnoVan;
-using MelnoVan.Models;
 using MidaDor;
 using Prism.Events;
 using Prism.Navigation;

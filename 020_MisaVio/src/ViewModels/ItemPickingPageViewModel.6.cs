@@ -2,7 +2,6 @@ using BrisaRex.DataObjects;
 using MisaVio.Common;
 using MisaVio.Models;
 using MisaVio.Services;
-using MisaVio.Services.Configuration;
 using Prism.Commands;
 using Prism.Navigation;
 using System;

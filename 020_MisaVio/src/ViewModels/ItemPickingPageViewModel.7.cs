@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AppCenter.Crashes;
 
-using MisaVio.Misc;
 using MisaVio.Common;
 using MisaVio.Services;
-using MisaVio.Interfaces;
 using MisaVio.Models;
 
 using Prism.AppModel;
@@ -20,7 +18,6 @@ using Xamarin.CommunityToolkit.Extensions;
 
 using BrisaRex;
 using BrisaRex.DataObjects;
-using BrisaRex.Exceptions;
 using Prism.Services.Dialogs;
 
 namespace MisaVio.ViewModels

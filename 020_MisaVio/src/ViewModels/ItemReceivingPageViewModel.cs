@@ -9,7 +9,6 @@ using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Models;
 using MisaVio.Services;
-using MisaVio.Views.DialogView;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;
@@ -22,6 +21,7 @@ using Prism.Services;
 using Prism.Services.Dialogs;
 using Xamarin.Forms;
 using Xamarin.Essentials;
+using Location = BrisaRex.DataObjects.Location;
 using OrderType = BrisaRex.DataObjects.ReceivableOrder.ReceivableOrderType;
 
 namespace MisaVio.ViewModels

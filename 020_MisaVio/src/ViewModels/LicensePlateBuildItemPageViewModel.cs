@@ -1,5 +1,4 @@
 using MisaVio.Common;
-using MisaVio.Controls;
 using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Models;
@@ -433,7 +432,7 @@ namespace MisaVio.ViewModels
 			if (ShowInventoryStatusControls && !licensePlateItem.Item.IsNonInventoryItem() && SelectedStatus == null)
 			{
 				await ShowAlertDialog("Invalid Add", "An inventory status must be selected when adding this item.", "OK");
-				eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.StatusPicker, true));
+				eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.StatusPickerControl, true));
 				return;
 			}
 
@@ -442,7 +441,7 @@ namespace MisaVio.ViewModels
 				if (string.IsNullOrWhiteSpace(LotNumber))
 				{
 					await ShowAlertDialog("Missing Information", "A lot number must be provided when adding this item.", "OK");
-					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Lot, true));
+					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl, true));
 					return;
 				}
 
@@ -451,7 +450,7 @@ namespace MisaVio.ViewModels
 				if (quantityToAdd <= 0)
 				{
 					await ShowAlertDialog("Missing Information", "A quantity must be provided when adding this item.", "OK");
-					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Quantity, true));
+					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl, true));
 					return;
 				}
 
@@ -466,7 +465,7 @@ namespace MisaVio.ViewModels
 				if (string.IsNullOrWhiteSpace(SerialNumber))
 				{
 					await ShowAlertDialog("Missing Information", "A serial number must be provided when ading this item.", "OK");
-					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 					return;
 				}
 
@@ -481,7 +480,7 @@ namespace MisaVio.ViewModels
 						await ShowAlertDialog("Invalid Add", "Serial number " + SerialNumber + " has already been added.", "OK");
 						SerialNumber = "";
 						RaisePropertyChanged(nameof(SerialNumber));
-						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 						return;
 					}
 				}
@@ -533,7 +532,7 @@ namespace MisaVio.ViewModels
 								SerialNumber = "";
 								RaisePropertyChanged(nameof(SerialNumber));
 								// Uses the raw control ID 7 where the other branches use
-								// ApplicationCommon.ControlID.Serial.
+								// PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl.
 								eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((7, true));
 								return;
 							}
@@ -581,7 +580,7 @@ namespace MisaVio.ViewModels
 									"A serial number that doesn't already exist on a license plate must be provided.", "OK");
 								SerialNumber = "";
 								RaisePropertyChanged(nameof(SerialNumber));
-								eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+								eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 								return;
 							}
 						}
@@ -590,7 +589,7 @@ namespace MisaVio.ViewModels
 							await ShowErrorDialog("Request Error", "Error occurred when attempting to validate serial number doesn't already exist on a license plate.", resp);
 							SerialNumber = "";
 							RaisePropertyChanged(nameof(SerialNumber));
-							eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+							eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 							return;
 						}
 					}
@@ -603,7 +602,7 @@ namespace MisaVio.ViewModels
 
 						SerialNumber = "";
 						RaisePropertyChanged(nameof(SerialNumber));
-						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 						return;
 					}
 
@@ -631,7 +630,7 @@ namespace MisaVio.ViewModels
 
 							SerialNumber = "";
 							RaisePropertyChanged(nameof(SerialNumber));
-							eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+							eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 							return;
 						}
 					}
@@ -658,7 +657,7 @@ namespace MisaVio.ViewModels
 
 					quantityToAdd = 0;
 					RaisePropertyChanged(nameof(QuantityToAdd));
-					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Quantity, true));
+					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl, true));
 					return;
 				}
 
@@ -1526,16 +1525,16 @@ namespace MisaVio.ViewModels
 
 				switch (controlWithFocus)
 				{
-					case (int)ApplicationCommon.ControlID.Location:
+					case (int)PageCommon.LicensePlateBuildItemPageControls.LocationPickerControl:
 						//Do nothing since we only set location from a new page on this workflow
 						break;
-					case (int)ApplicationCommon.ControlID.Bin:
+					case (int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl:
 						Bin = barcodeScanData.BarcodeData;
 						RaisePropertyChanged(nameof(Bin));
 						controlWithFocus = -1;
 						UpdateAvailableInventoryStatuses();
 						break;
-					case (int)ApplicationCommon.ControlID.Lot:
+					case (int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl:
 						// Rescanning the same lot or serial does nothing. Focus is kept and the
 						// statuses are not rebuilt.
 						if (LotNumber != lot)
@@ -1546,7 +1545,7 @@ namespace MisaVio.ViewModels
 							UpdateAvailableInventoryStatuses();
 						}
 						break;
-					case (int)ApplicationCommon.ControlID.Serial:
+					case (int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl:
 						if (SerialNumber != serial)
 						{
 							SerialNumber = serial;
@@ -1555,7 +1554,7 @@ namespace MisaVio.ViewModels
 							UpdateAvailableInventoryStatuses();
 						}
 						break;
-					case (int)ApplicationCommon.ControlID.Quantity:
+					case (int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl:
 						// A non-numeric scan into quantity stores 0, which is shown as an empty
 						// field.
 						if (!double.TryParse(barcodeScanData.BarcodeData, out quantityToAdd))
@@ -1593,7 +1592,7 @@ namespace MisaVio.ViewModels
 
 			switch (controlID)
 			{
-				case (int)ApplicationCommon.ControlID.Bin:
+				case (int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl:
 					if (!string.IsNullOrWhiteSpace(Bin))
 					{
 						var testLocation = licensePlateItem.ItemInventoryData.FirstOrDefault(x => (x.InternalID == lpLocation.InternalID));
@@ -1624,7 +1623,7 @@ namespace MisaVio.ViewModels
 					}
 
 					break;
-				case (int)ApplicationCommon.ControlID.Lot:
+				case (int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl:
 					if (!string.IsNullOrWhiteSpace(LotNumber))
 					{
 						Location location = null;
@@ -1669,7 +1668,7 @@ namespace MisaVio.ViewModels
 					}
 
 					break;
-				case (int)ApplicationCommon.ControlID.Serial:
+				case (int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl:
 					break;
 				default:
 					break;
@@ -1693,7 +1692,7 @@ namespace MisaVio.ViewModels
 			// focus.
 			if (IsBinnedItem && string.IsNullOrWhiteSpace(Bin))
 			{
-				eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Bin, true));
+				eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl, true));
 				setFocus = true;
 			}
 
@@ -1703,7 +1702,7 @@ namespace MisaVio.ViewModels
 				{
 					if (string.IsNullOrWhiteSpace(LotNumber))
 					{
-						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Lot, true));
+						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl, true));
 						setFocus = true;
 					}
 				}
@@ -1711,7 +1710,7 @@ namespace MisaVio.ViewModels
 				{
 					if (string.IsNullOrWhiteSpace(SerialNumber))
 					{
-						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Serial, true));
+						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, true));
 						setFocus = true;
 					}
 				}
@@ -1723,7 +1722,7 @@ namespace MisaVio.ViewModels
 				{
 					if (SelectedStatus == null && AvailableInventoryStatuses.Count > 1)
 					{
-						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.StatusPicker, true));
+						eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.StatusPickerControl, true));
 						setFocus = true;
 					}
 				}
@@ -1735,7 +1734,7 @@ namespace MisaVio.ViewModels
 				// Serial items never ask for a quantity, because each serial is one unit.
 				if (string.IsNullOrWhiteSpace(QuantityToAdd) && IsNonSerial)
 				{
-					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ApplicationCommon.ControlID.Quantity, true));
+					eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl, true));
 					setFocus = true;
 				}
 			}

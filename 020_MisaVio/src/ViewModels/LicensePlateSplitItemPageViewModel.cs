@@ -442,7 +442,7 @@ namespace MisaVio.ViewModels
             if (ShowInventoryStatusControls && (SelectedStatus == null))
             {
                 await ShowAlertDialog("Validation Error", "You must select an inventory status for the item.");
-                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageStatusPicker), true));
+                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl), true));
                 return;
             }
 
@@ -451,7 +451,7 @@ namespace MisaVio.ViewModels
                 if (string.IsNullOrWhiteSpace(selectedLotNumber))
                 {
                     await ShowAlertDialog("Validation Error", "You must select a lot number for the item.");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageLotPicker), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl), true));
                     return;
                 }
             }
@@ -464,7 +464,7 @@ namespace MisaVio.ViewModels
                 if (string.IsNullOrWhiteSpace(SelectedSerialNumber))
                 {
                     await ShowAlertDialog("Validation Error", "You must select a serial number for the item.");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageSerialPicker), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl), true));
                     return;
                 }
 
@@ -477,7 +477,7 @@ namespace MisaVio.ViewModels
                         await ShowAlertDialog("Validation Error", $"Serial number {SelectedSerialNumber} has already been split from the orginal license plate.");
                         SelectedSerialNumber = "";
                         RaisePropertyChanged(nameof(SelectedSerialNumber));
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageSerialPicker), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl), true));
                         return;
                     }
                 }
@@ -488,7 +488,7 @@ namespace MisaVio.ViewModels
                 if (quantityToSplit <= 0)
                 {
                     await ShowAlertDialog("Validation Error", $"You must provide a quantity.");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), true));
                     return;
                 }
             }
@@ -537,7 +537,7 @@ namespace MisaVio.ViewModels
                     // amount instead of resubmitting the same one.
                     quantityToSplit = 0;
                     RaisePropertyChanged(nameof(Quantity));
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), true));
                     return;
                 }
             }
@@ -580,7 +580,7 @@ namespace MisaVio.ViewModels
 
                     quantityToSplit = 0;
                     RaisePropertyChanged(nameof(Quantity));
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), true));
                     return;
                 }
             }
@@ -1566,9 +1566,9 @@ namespace MisaVio.ViewModels
                     // unknown values raise an alert.
                     switch (controlWithFocus)
                     {
-                        case (int)ApplicationCommon.ControlID.LicensePlateSplitItemPageLotPicker:
+                        case (int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl:
                             {
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageLotPicker), false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl), false));
 
                                 if (AvailableLotNumbers.Contains(lotNumber))
                                 {
@@ -1581,9 +1581,9 @@ namespace MisaVio.ViewModels
                                 }
                             }
                             break;
-                        case (int)ApplicationCommon.ControlID.LicensePlateSplitItemPageSerialPicker:
+                        case (int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl:
                             {
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageSerialPicker), false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl), false));
 
                                 if (AvailableSerialNumbers.Contains(serialNumber))
                                 {
@@ -1596,10 +1596,10 @@ namespace MisaVio.ViewModels
                                 }
                             }
                             break;
-                        case (int)ApplicationCommon.ControlID.LicensePlateSplitItemPageStatusPicker:
+                        case (int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl:
                             {
                                 InventoryStatus inventoryStatus = AvailableInventoryStatuses.FirstOrDefault(x => x.Name.Equals(barcodeScanData.BarcodeData));
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageStatusPicker), false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl), false));
 
                                 if (inventoryStatus != null)
                                 {
@@ -1612,9 +1612,9 @@ namespace MisaVio.ViewModels
                                 }
                             }
                             break;
-                        case (int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry:
+                        case (int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl:
                             {
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), false));
 
                                 // A scan that is not a number sets the quantity to 0, so the
                                 // quantity field is asked for again.
@@ -1665,7 +1665,7 @@ namespace MisaVio.ViewModels
         {
             // Only finishing the quantity entry can trigger a split. Other fields just record
             // which control they are.
-            if (controlID == (int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry)
+            if (controlID == (int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl)
             {
                 if (!SetControlFocus())
                 {
@@ -1692,19 +1692,19 @@ namespace MisaVio.ViewModels
                 {
                     if (string.IsNullOrWhiteSpace(selectedLotNumber))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageLotPicker), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl), true));
                         controlFocusSet = true;
                     }
 
                     if (!controlFocusSet && ShowInventoryStatusControls && (SelectedStatus == null))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageStatusPicker), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl), true));
                         controlFocusSet = true;
                     }
 
                     if (!controlFocusSet && (quantityToSplit <= 0))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), true));
                         controlFocusSet = true;
                     }
                 }
@@ -1712,7 +1712,7 @@ namespace MisaVio.ViewModels
                 {
                     if (string.IsNullOrWhiteSpace(SelectedSerialNumber))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageSerialPicker), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl), true));
                         controlFocusSet = true;
                     }
                 }
@@ -1720,20 +1720,20 @@ namespace MisaVio.ViewModels
                 {
                     if (ShowInventoryStatusControls && (SelectedStatus == null))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageStatusPicker), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl), true));
                         controlFocusSet = true;
                     }
 
                     if (!controlFocusSet && (quantityToSplit <= 0))
                     {
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageQuantityEntry), true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl), true));
                         controlFocusSet = true;
                     }
                 }
 
                 if (!controlFocusSet && HasUnitOfMeasure && SelectedUnitOfMeasure == null)
                 {
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)ApplicationCommon.ControlID.LicensePlateSplitItemPageUomPicker), true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((((int)PageCommon.LicensePlateSplitItemPageControls.UOMPickerControl), true));
                     controlFocusSet = true;
                 }
             }

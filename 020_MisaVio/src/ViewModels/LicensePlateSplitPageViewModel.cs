@@ -12,6 +12,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.ViewModels
 {
@@ -752,22 +753,22 @@ namespace MisaVio.ViewModels
             {
                 switch (controlWithFocus)
                 {
-                    case (int)ViewControlName.NewLicensePlateEntry:
+                    case (int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl:
                         {
                             if (barcodeScanData.MultiPartData == null)
                             {
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, false));
                                 NewLicensePlateNumber = barcodeScanData.BarcodeData;
                                 RaisePropertyChanged("NewLicensePlateNumber");
                                 ValidateLPNumber();
                             }
                             break;
                         }
-                    case (int)ViewControlName.NewLicensePlateBinEntry:
+                    case (int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl:
                         {
                             if (barcodeScanData.MultiPartData == null)
                             {
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateBinEntry, false));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl, false));
                                 NewLicensePlateBin = barcodeScanData.BarcodeData;
                                 RaisePropertyChanged("NewLicensePlateBin");
                                 ValidateBin();
@@ -986,11 +987,11 @@ namespace MisaVio.ViewModels
 
         private void ControlEntryComplete(int controlID)
         {
-            if (controlID == (int)ViewControlName.NewLicensePlateEntry)
+            if (controlID == (int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl)
             {
                 ValidateLPNumber();
             }
-            else if (controlID == (int)ViewControlName.NewLicensePlateBinEntry)
+            else if (controlID == (int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl)
             {
                 if (!string.IsNullOrWhiteSpace(NewLicensePlateBin))
                 {
@@ -1044,7 +1045,7 @@ namespace MisaVio.ViewModels
                     await ShowAlertDialog("Bin Validation Error", validationResponse.Item3, "OK");
                     NewLicensePlateBin = "";
                     RaisePropertyChanged("NewLicensePlateBin");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateBinEntry, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl, true));
                 }
             }
             else
@@ -1066,7 +1067,7 @@ namespace MisaVio.ViewModels
                 await ShowAlertDialog("Validation Error", "New license plate number required.", "OK");
                 NewLicensePlateNumber = "";
                 RaisePropertyChanged("NewLicensePlateNumber");
-                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                 return;
             }
 
@@ -1075,7 +1076,7 @@ namespace MisaVio.ViewModels
                 await ShowAlertDialog("Validation Error", "New license plate number to hold items split from the existing license plate cannot be the same as the existing license plate number.", "OK");
                 NewLicensePlateNumber = "";
                 RaisePropertyChanged("NewLicensePlateNumber");
-                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                 return;
             }
 
@@ -1112,7 +1113,7 @@ namespace MisaVio.ViewModels
                             await ShowAlertDialog("Validation Error", "License plate " + NewLicensePlateNumber + " already exists. Provide a license plate number that doesn't exist.", "OK");
                             NewLicensePlateNumber = "";
                             RaisePropertyChanged("NewLicensePlateNumber");
-                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                         }
                         else
                         {
@@ -1135,7 +1136,7 @@ namespace MisaVio.ViewModels
                         await ShowErrorDialog("Request Error", "Error occurred when validating that the new license plate number doesn't exist.", licensePlateValidateResponse);
                         NewLicensePlateNumber = "";
                         RaisePropertyChanged("NewLicensePlateNumber");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                     }
                 }
                 else
@@ -1146,7 +1147,7 @@ namespace MisaVio.ViewModels
                     }
                     NewLicensePlateNumber = "";
                     RaisePropertyChanged("NewLicensePlateNumber");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                 }
             }
             else
@@ -1394,7 +1395,7 @@ namespace MisaVio.ViewModels
             {
                 if (string.IsNullOrWhiteSpace(NewLicensePlateNumber))
                 {
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)ViewControlName.NewLicensePlateEntry, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, true));
                 }
             }
 

@@ -11,7 +11,6 @@ using MisaVio.Models;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;
 using MidaDor;
-using GARVEVEX.VALNETIA.Printer.PrinterCommandLanguage;
 using MelnoVan;
 
 namespace MisaVio.ViewModels

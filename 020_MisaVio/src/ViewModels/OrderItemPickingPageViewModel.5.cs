@@ -4,7 +4,6 @@ using static MisaVio.Common.ApplicationCommon;
 using MisaVio.Models;
 using BrisaRex;
 using BrisaRex.DataObjects;
-using BrisaRex.Managers.RFDevice.ScanRulesEngine.Exceptions;
 using MelnoVan.DataObjects;
 using MidaDor;
 using Prism.Common;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using NonFormsGeofence;
 using MisaVio.Common;
 using MisaVio.DataObjects;
 using MisaVio.Events;

@@ -15,7 +15,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using MisaVio.Services;
 using BrisaRex.Services;
-using MisaVio.ControlModels;
 using MisaVio.Common;
 using Xamarin.CommunityToolkit.Extensions;
 using BrisaRex.RequestMessageObjects;

@@ -238,7 +238,7 @@ namespace MisaVio.ViewModels
         /// Handles any post logic for when a label is printed successfully
         /// </summary>
         /// <param name="result">Tuple of the Job Data Number and Number of Labels Printed</param>
-        protected override void PrintingComplete((int Number, int LabelCount) result)
+        protected override void PrintingComplete((int JobDataNumber, int LabelsCompleted) result)
         {
             int totalLabelsPrinted = 0;
             // Counts completions in this run only. It is reset by RePrint and RePrintAll and
@@ -263,13 +263,13 @@ namespace MisaVio.ViewModels
             else
             {
                 //Increment the success count for the print job
-                if (!successfulRePrints.ContainsKey(result.Number))
+                if (!successfulRePrints.ContainsKey(result.JobDataNumber))
                 {
-                    successfulRePrints.Add(result.Number, 0);
+                    successfulRePrints.Add(result.JobDataNumber, 0);
                 }
                 // For example, three successful completions for Number 7 leave
                 // successfulRePrints[7] at 3.
-                successfulRePrints[result.Number] += 1;
+                successfulRePrints[result.JobDataNumber] += 1;
             }
             //Continue with the next print job or complete
             if (reprintQueue.Count > 0)
@@ -382,7 +382,7 @@ namespace MisaVio.ViewModels
         /// Handles any post logic for when a label is printed unsuccessfully
         /// </summary>
         /// <param name="data">Tuple of the Error Message, Job Data Number and Number of Labels Printed</param>
-        protected override void PrintingError((string ErrorMessage, int Number, int LabelCount) data)
+        protected override void PrintingError((string Errors, int JobDataNumber, int LabelsCompleted) data)
         {
             int totalLabelsPrinted = 0;
             // Emptied first so that no queued requests are sent after a failure.
@@ -392,8 +392,8 @@ namespace MisaVio.ViewModels
             {
                 // Only the selected row's status changes here. The other rows keep whatever they
                 // showed before.
-                selectedLabelModel.Status = "Print Error - " + data.ErrorMessage;
-                selectedLabelModel.PrintData.PrintError = data.ErrorMessage;
+                selectedLabelModel.Status = "Print Error - " + data.Errors;
+                selectedLabelModel.PrintData.PrintError = data.Errors;
                 // The failed re-print lowers the stored printed count for this label's job data by
                 // one.
                 selectedLabelModel.PrintData.LabelsPrinted -= 1;
@@ -430,7 +430,7 @@ namespace MisaVio.ViewModels
                         printData.LabelsPrinted = 0;
                     }
                     //Update error message
-                    printData.PrintError = data.ErrorMessage;
+                    printData.PrintError = data.Errors;
                     totalLabelsPrinted += printData.LabelsPrinted;
                 }
                 if (totalLabelsPrinted == selectedPrintJob.PrintJob.LabelsExpected)
@@ -482,7 +482,7 @@ namespace MisaVio.ViewModels
                 RaisePropertyChanged(nameof(Status));
                 eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
                 //Show a dialog indicating the status
-                await ShowAlertDialog("Re-Print Error", "Requested print wasn't successful, " + printedLabels.ToString() + " of " + expectedLabels.ToString() + " labels printed." + Environment.NewLine + data.ErrorMessage, "OK");
+                await ShowAlertDialog("Re-Print Error", "Requested print wasn't successful, " + printedLabels.ToString() + " of " + expectedLabels.ToString() + " labels printed." + Environment.NewLine + data.Errors, "OK");
             });
         }
 

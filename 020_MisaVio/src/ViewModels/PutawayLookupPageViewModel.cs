@@ -8,7 +8,6 @@ using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Models;
 using MisaVio.Services;
-using MisaVio.Views.Popups;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;

@@ -10,6 +10,7 @@ using Prism.Services;
 using BrisaRex.DataObjects;
 using MisaVio.Models;
 using MisaVio.Common;
+using MisaVio.DataObjects;
 using Prism.Commands;
 using MisaVio.Events;
 using Xamarin.Forms;

@@ -5,7 +5,6 @@ using Prism.Services;
 using System;
 using System.Collections.ObjectModel;
 using MisaVio.Events;
-using MisaVio.Interfaces;
 using MisaVio.Services;
 using MidaDor.Symbology;
 using Xamarin.CommunityToolkit.ObjectModel;

@@ -2,7 +2,6 @@ using MisaVio.Common;
 using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Services;
-using BrisaRex.Communication;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;

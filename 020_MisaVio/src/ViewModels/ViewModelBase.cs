@@ -674,7 +674,7 @@ namespace MisaVio.ViewModels
             return selection;
         }
 
-        protected void ShowDialog(string name, IDialogParameters parameters)
+        protected void ShowDialog(string name, IDialogParameters parameters = null)
         {
             loggingService?.LogDebugEvent("ViewModelBase.ShowDialog", "ShowDialog " + name + "(" + DialogShown.ToString() + ")", 3);
 
@@ -1445,7 +1445,7 @@ namespace MisaVio.ViewModels
             return retValue;
         }
 
-        protected async Task NavigateToNewPage(string name, INavigationParameters parameters)
+        protected async Task NavigateToNewPage(string name, INavigationParameters parameters = null)
         {
             // Every navigation path first disposes all queued event subscription tokens. Without
             // this, the page being left would keep receiving PrintingComplete, PrinterStatus and
@@ -1470,7 +1470,7 @@ namespace MisaVio.ViewModels
             }
         }
 
-        protected async Task NavigateToPreviousPage(INavigationParameters parameters)
+        protected async Task NavigateToPreviousPage(INavigationParameters parameters = null)
         {
             while (ApplicationCommon.ViewModelEventSubscriptionTokens.Any())
             {
@@ -1491,7 +1491,7 @@ namespace MisaVio.ViewModels
             }
         }
 
-        protected async Task NavigateToRoot(INavigationParameters parameters)
+        protected async Task NavigateToRoot(INavigationParameters parameters = null)
         {
             while (ApplicationCommon.ViewModelEventSubscriptionTokens.Any())
             {

@@ -1,6 +1,5 @@
 using MisaVio.Common;
 using MisaVio.DataObjects;
-using MisaVio.Enumerations;
 using MisaVio.Events;
 using MisaVio.Models;
 using MisaVio.Services;

@@ -8,6 +8,7 @@ using Xamarin.Forms.Xaml;
 
 using MisaVio.Events;
 using MisaVio.ViewModels;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -20,7 +21,7 @@ namespace MisaVio.Views
         {
             InitializeComponent();
             this.eventAggregator = eventAggregator;
-            ToteEntryControl.DataId = (int)ControlFocusIds.AssignedPickTote;
+            ToteEntryControl.DataId = (int)PageCommon.AssignedPickTotePageControls.ToteEntryControl;
             // Focused and Unfocused share one handler; e.IsFocused tells the rest of the app which
             // state to record.
             ToteEntryControl.EntryElement.Focused += ToteEntryControl_Focus;
@@ -58,7 +59,7 @@ namespace MisaVio.Views
         {
             // Only requests carrying this page's id apply, since the event is shared by all
             // scannable entries.
-            if (eventData.DataId == (int)ControlFocusIds.AssignedPickTote)
+            if (eventData.DataId == (int)PageCommon.AssignedPickTotePageControls.ToteEntryControl)
             {
                 if (eventData.IsFocused)
                     ToteEntryControl.EntryElement.Focus();
@@ -69,12 +70,12 @@ namespace MisaVio.Views
 
         private void ToteEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusIds.AssignedPickTote, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.AssignedPickTotePageControls.ToteEntryControl, e.IsFocused));
         }
 
         private void ToteEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlFocusIds.AssignedPickTote);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.AssignedPickTotePageControls.ToteEntryControl);
         }
     }
 }

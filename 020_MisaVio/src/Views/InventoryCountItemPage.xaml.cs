@@ -1,5 +1,4 @@
 using MisaVio.Events;
-using MisaVio.Helpers;
 using MisaVio.ViewModels;
 using Prism.Events;
 using System;

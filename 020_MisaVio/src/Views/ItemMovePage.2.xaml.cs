@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BrisaRex.Entities;
 using MisaVio.CustomRenderers;
 using MisaVio.ViewModels;
 using Prism.Navigation;

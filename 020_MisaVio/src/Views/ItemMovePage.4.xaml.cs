@@ -1,9 +1,5 @@
-using MisaVio.Controllers;
 using MisaVio.ViewModels;
 using BrisaRex;
-using BrisaRex.Models;
-using BrisaRex.Requests;
-using BrisaRex.Requests.MovePlanner;
 using Prism.Navigation;
 using Xamarin.Forms;
 
@@ -11,6 +7,9 @@ namespace MisaVio.Views
 {
     public partial class ItemMovePage : ContentPage, IInitialize
     {
+        // Repeats of the constructor (built in ItemMovePage.2.xaml.cs) and of Initialize (built in
+        // ItemMovePage.xaml.cs); these copies belong to another design of the page, over an ItemMoveViewModel.
+#if ITEM_MOVE_PAGE_REPEATED_MEMBERS
         public ItemMovePage()
         {
             InitializeComponent();
@@ -27,6 +26,7 @@ namespace MisaVio.Views
         }
 
 
+#endif
         /// <summary>
         /// Every view model error shows under the same "Remove Error" title.
         /// </summary>

@@ -1,22 +1,15 @@
 using Prism.Navigation;
-using MisaVio.Utilities;
 using Prism.Services;
 using Prism.Logging;
-using static MisaVio.Model.Common;
-using MisaVio.ApplicationModel;
 using Prism.AppModel;
 using System;
-using MisaVio.Resources;
-using MisaVio.ViewModels.Inventory;
 using MisaVio.Services;
-using MisaVio.Model;
 using Xamarin.Forms.Xaml;
 using MisaVio.ViewModels;
 using Xamarin.Forms;
 
 namespace MisaVio.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ItemPutawayPage : ContentPage, IInitialize
     {
         public ItemPutawayPage() : base()
@@ -24,6 +17,9 @@ namespace MisaVio.Views
             InitializeComponent();
         }
 
+        // Repeat of Initialize, built in ItemPutawayPage.xaml.cs (this copy belongs to another design of
+        // the page, over an ItemPutawayViewModel).
+#if ITEM_PUTAWAY_PAGE_REPEATED_MEMBERS
         /// <summary>
         /// Prism calls this with the navigation parameters. Without the type key nothing is read,
         /// so the page opens without an item.
@@ -47,5 +43,6 @@ namespace MisaVio.Views
                 }
             }
         }
+#endif
     }
 }

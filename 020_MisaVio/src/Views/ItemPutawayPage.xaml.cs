@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using MisaVio.Common;
 
 namespace MisaVio.Views 
 {
@@ -35,10 +36,10 @@ namespace MisaVio.Views
 			// The DataId values must match the ControlName ids used in the focus and completion
 			// events, so that a control's own handlers and SetControlFocus refer to the same
 			// field.
-			BinEntryControl.DataId = (int)ControlName.Bin;
-			LotNumberEntryControl.DataId = (int)ControlName.LotNumber;
-			SerialNumberEntryControl.DataId = (int)ControlName.SerialNumber;
-			LicensePlateEntryControl.DataId = (int)ControlName.LicensePlate;
+			BinEntryControl.DataId = (int)PageCommon.ItemPutAwayPageControls.BinEntryControl;
+			LotNumberEntryControl.DataId = (int)PageCommon.ItemPutAwayPageControls.LotNumberEntryControl;
+			SerialNumberEntryControl.DataId = (int)PageCommon.ItemPutAwayPageControls.SerialNumberEntryControl;
+			LicensePlateEntryControl.DataId = (int)PageCommon.ItemPutAwayPageControls.LicensePlateEntryControl;
 
 			// The same handler serves both Focused and Unfocused; FocusEventArgs.IsFocused tells
 			// the view model which of the two happened.
@@ -121,37 +122,37 @@ namespace MisaVio.Views
         /// </summary>
         private void QuantityToPutAwayEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.QuantityToPutAway, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.QuantityToPutAwayEntryControl, e.IsFocused));
         }
 
         private void BinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.Bin, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.BinEntryControl, e.IsFocused));
         }
 
         private void LotNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.LotNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.LotNumberEntryControl, e.IsFocused));
         }
 
         private void SerialNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.SerialNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.SerialNumberEntryControl, e.IsFocused));
         }
 
         private void FromInventoryStatusPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.FromInventoryStatus, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.FromInventoryStatusPickerControl, e.IsFocused));
         }
 
         private void ToInventoryStatusPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.ToInventoryStatus, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.ToInventoryStatusPickerControl, e.IsFocused));
         }
 
         private void LicensePlateEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlName.LicensePlate, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemPutAwayPageControls.LicensePlateEntryControl, e.IsFocused));
         }
 
         /// <summary>
@@ -162,47 +163,47 @@ namespace MisaVio.Views
         {
             // The tuple element keeps the name isForcused from the event data, so the cases below
             // read controlData.isForcused.
-            var controlData = (controlName: (ControlName)eventData.controlId, eventData.isForcused);
+            var controlData = (controlName: (PageCommon.ItemPutAwayPageControls)eventData.controlId, eventData.isForcused);
 
             switch (controlData.controlName)
             {
-                case ControlName.QuantityToPutAway:
+                case PageCommon.ItemPutAwayPageControls.QuantityToPutAwayEntryControl:
                     if (controlData.isForcused)
                         QuantityToPutAwayEntryControl.Focus();
                     else
                         QuantityToPutAwayEntryControl.Unfocus();
                     break;
-                case ControlName.Bin:
+                case PageCommon.ItemPutAwayPageControls.BinEntryControl:
                     if (controlData.isForcused)
                         BinEntryControl.EntryElement.Focus();
                     else
                         BinEntryControl.EntryElement.Unfocus();
                     break;
-                case ControlName.SerialNumber:
+                case PageCommon.ItemPutAwayPageControls.SerialNumberEntryControl:
                     if (controlData.isForcused)
                         SerialNumberEntryControl.EntryElement.Focus();
                     else
                         SerialNumberEntryControl.EntryElement.Unfocus();
                     break;
-                case ControlName.FromInventoryStatus:
+                case PageCommon.ItemPutAwayPageControls.FromInventoryStatusPickerControl:
                     if (controlData.isForcused)
                         FromInventoryStatusPickerControl.Focus();
                     else
                         FromInventoryStatusPickerControl.Unfocus();
                     break;
-                case ControlName.ToInventoryStatus:
+                case PageCommon.ItemPutAwayPageControls.ToInventoryStatusPickerControl:
                     if (controlData.isForcused)
                         ToInventoryStatusPickerControl.Focus();
                     else
                         ToInventoryStatusPickerControl.Unfocus();
                     break;
-                case ControlName.LotNumber:
+                case PageCommon.ItemPutAwayPageControls.LotNumberEntryControl:
                     if (controlData.isForcused)
                         LotNumberEntryControl.EntryElement.Focus();
                     else
                         LotNumberEntryControl.EntryElement.Unfocus();
                     break;
-                case ControlName.LicensePlate:
+                case PageCommon.ItemPutAwayPageControls.LicensePlateEntryControl:
                     if (controlData.isForcused)
                         LicensePlateEntryControl.EntryElement.Focus();
                     else
@@ -217,27 +218,27 @@ namespace MisaVio.Views
         /// </summary>
         private void BinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlName.Bin);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemPutAwayPageControls.BinEntryControl);
         }
 
         private void LotNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlName.LotNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemPutAwayPageControls.LotNumberEntryControl);
         }
 
         private void SerialNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlName.SerialNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemPutAwayPageControls.SerialNumberEntryControl);
         }
 
         private void QuantityToPutAwayEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlName.QuantityToPutAway);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemPutAwayPageControls.QuantityToPutAwayEntryControl);
         }
 
         private void LicensePlateEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlName.LicensePlate);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemPutAwayPageControls.LicensePlateEntryControl);
         }
 
         /// <summary>

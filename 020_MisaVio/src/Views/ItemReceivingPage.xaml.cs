@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -33,10 +34,10 @@ namespace MisaVio.Views
             this.configurationService = configurationService;
             this.eventAggregator = eventAggregator;
 
-            ReceiveBinEntryControl.DataId = (int)ScannableDataIds.ReceiveBin;
-            LotNumberEntryControl.DataId = (int)ScannableDataIds.LotNumber;
-            ExpirationDateEntryControl.DataId = (int)ScannableDataIds.ExpirationDate;
-            SerialNumberEntryControl.DataId = (int)ScannableDataIds.SerialNumber;
+            ReceiveBinEntryControl.DataId = (int)PageCommon.ItemReceivingPageControls.ReceiveBinEntryControl;
+            LotNumberEntryControl.DataId = (int)PageCommon.ItemReceivingPageControls.LotNumberEntryControl;
+            ExpirationDateEntryControl.DataId = (int)PageCommon.ItemReceivingPageControls.ExpirationDateEntryControl;
+            SerialNumberEntryControl.DataId = (int)PageCommon.ItemReceivingPageControls.SerialNumberEntryControl;
 
             // Focused and Unfocused share one handler per field because FocusEventArgs.IsFocused
             // already tells gain from loss; the view model hears both as a (control id, focused)
@@ -125,7 +126,7 @@ namespace MisaVio.Views
         {
             switch (eventData.controlId)
             {
-                case (int)ScannableDataIds.ReceiveBin:
+                case (int)PageCommon.ItemReceivingPageControls.ReceiveBinEntryControl:
                     if (eventData.focused)
                     {
                         ReceiveBinEntryControl.EntryElement.Focus();
@@ -135,7 +136,7 @@ namespace MisaVio.Views
                         ReceiveBinEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.InventoryStatus:
+                case (int)PageCommon.ItemReceivingPageControls.StatusPickerControl:
                     if (eventData.focused)
                     {
                         InventoryStatusPickerControl.Focus();
@@ -145,7 +146,7 @@ namespace MisaVio.Views
                         InventoryStatusPickerControl.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.LotNumber:
+                case (int)PageCommon.ItemReceivingPageControls.LotNumberEntryControl:
                     if (eventData.focused)
                     {
                         LotNumberEntryControl.EntryElement.Focus();
@@ -155,7 +156,7 @@ namespace MisaVio.Views
                         LotNumberEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.ExpirationDate:
+                case (int)PageCommon.ItemReceivingPageControls.ExpirationDateEntryControl:
                     if (eventData.focused)
                     {
                         ExpirationDateEntryControl.EntryElement.Focus();
@@ -165,7 +166,7 @@ namespace MisaVio.Views
                         ExpirationDateEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.SerialNumber:
+                case (int)PageCommon.ItemReceivingPageControls.SerialNumberEntryControl:
                     if (eventData.focused)
                     {
                         SerialNumberEntryControl.EntryElement.Focus();
@@ -175,7 +176,7 @@ namespace MisaVio.Views
                         SerialNumberEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.Quantity:
+                case (int)PageCommon.ItemReceivingPageControls.QuantityToReceiveEntryControl:
                     if (eventData.focused)
                     {
                         QuantityToReceiveEntryControl.Focus();
@@ -185,7 +186,7 @@ namespace MisaVio.Views
                         QuantityToReceiveEntryControl.Unfocus();
                     }
                     break;
-                case (int)ScannableDataIds.UnitOfMeasure:
+                case (int)PageCommon.ItemReceivingPageControls.UnitOfMeasurePickerControl:
                     if (eventData.focused)
                     {
                         UnitOfMeasurePickerControl.Focus();
@@ -203,52 +204,52 @@ namespace MisaVio.Views
 
         private void ReceiveBinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableDataIds.ReceiveBin, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemReceivingPageControls.ReceiveBinEntryControl, e.IsFocused));
         }
 
         private void LotNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableDataIds.LotNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemReceivingPageControls.LotNumberEntryControl, e.IsFocused));
         }
 
         private void ExpirationDateEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableDataIds.ExpirationDate, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemReceivingPageControls.ExpirationDateEntryControl, e.IsFocused));
         }
 
         private void SerialNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableDataIds.SerialNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemReceivingPageControls.SerialNumberEntryControl, e.IsFocused));
         }
 
         private void QuantityToReceiveEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableDataIds.Quantity, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ItemReceivingPageControls.QuantityToReceiveEntryControl, e.IsFocused));
         }
 
         private void ReceiveBinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableDataIds.ReceiveBin);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemReceivingPageControls.ReceiveBinEntryControl);
         }
 
         private void LotNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableDataIds.LotNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemReceivingPageControls.LotNumberEntryControl);
         }
 
         private void ExpirationDateEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableDataIds.ExpirationDate);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemReceivingPageControls.ExpirationDateEntryControl);
         }
 
         private void SerialNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableDataIds.SerialNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemReceivingPageControls.SerialNumberEntryControl);
         }
 
         private void QuantityToReceiveEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableDataIds.Quantity);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ItemReceivingPageControls.QuantityToReceiveEntryControl);
         }
 
         #endregion

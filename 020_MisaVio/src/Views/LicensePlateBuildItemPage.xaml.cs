@@ -7,6 +7,7 @@ using System;
 using Xamarin.Forms;
 using MisaVio.Services;
 using System.Linq;
+using MisaVio.Common;
 
 
 namespace MisaVio.Views
@@ -122,9 +123,9 @@ namespace MisaVio.Views
             // These ids must match the DataId values the view model uses in
             // RequestControlFocusEvent and UserDataEntryCompleteEvent, or focus and completion
             // events reach the wrong field.
-            BinEntryControl.DataId = (int)DataId.Bin;
-            LotNumberEntryControl.DataId = (int)DataId.Lot;
-            SerialNumberEntryControl.DataId = (int)DataId.Serial;
+            BinEntryControl.DataId = (int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl;
+            LotNumberEntryControl.DataId = (int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl;
+            SerialNumberEntryControl.DataId = (int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl;
 
             // The same handler is wired to both Focused and Unfocused. e.IsFocused tells them
             // apart, so subscribers get (id, true) on focus and (id, false) on blur.
@@ -151,9 +152,9 @@ namespace MisaVio.Views
         /// </summary>
         private void SetControlFocus(ValueTuple<int, bool> eventData)
         {
-            switch ((DataId)eventData.Item1)
+            switch ((PageCommon.LicensePlateBuildItemPageControls)eventData.Item1)
             {
-                case DataId.Bin:
+                case PageCommon.LicensePlateBuildItemPageControls.BinEntryControl:
                     if (eventData.Item2)
                     {
                         BinEntryControl.EntryElement.Focus();
@@ -164,7 +165,7 @@ namespace MisaVio.Views
                     }
                     break;
 
-                case DataId.Lot:
+                case PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl:
                     if (eventData.Item2)
                     {
                         LotNumberEntryControl.EntryElement.Focus();
@@ -175,7 +176,7 @@ namespace MisaVio.Views
                     }
                     break;
 
-                case DataId.Serial:
+                case PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl:
                     if (eventData.Item2)
                     {
                         SerialNumberEntryControl.EntryElement.Focus();
@@ -186,7 +187,7 @@ namespace MisaVio.Views
                     }
                     break;
 
-                case DataId.InventoryStatus:
+                case PageCommon.LicensePlateBuildItemPageControls.StatusPickerControl:
                     if (eventData.Item2)
                     {
                         InventoryStatusPickerControl.Focus();
@@ -197,7 +198,7 @@ namespace MisaVio.Views
                     }
                     break;
 
-                case DataId.Quantity:
+                case PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl:
                     if (eventData.Item2)
                     {
                         QuantityToAddEntryControl.Focus();
@@ -215,47 +216,47 @@ namespace MisaVio.Views
 
         private void BinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)DataId.Bin, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl, e.IsFocused));
         }
 
         private void LotNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)DataId.Lot, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl, e.IsFocused));
         }
 
         private void SerialNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)DataId.Serial, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl, e.IsFocused));
         }
 
         private void InventoryStatusPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)DataId.InventoryStatus, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.StatusPickerControl, e.IsFocused));
         }
 
         private void QuantityToAddEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)DataId.Quantity, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl, e.IsFocused));
         }
 
         private void BinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)DataId.Bin);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateBuildItemPageControls.BinEntryControl);
         }
 
         private void LotNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)DataId.Lot);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateBuildItemPageControls.LotNumberEntryControl);
         }
 
         private void SerialNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)DataId.Serial);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateBuildItemPageControls.SerialNumberEntryControl);
         }
 
         private void QuantityToAddEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)DataId.Quantity);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateBuildItemPageControls.QuantityToAddEntryControl);
         }
     }
 }

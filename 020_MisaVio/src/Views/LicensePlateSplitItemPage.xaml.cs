@@ -9,6 +9,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -25,8 +26,8 @@ namespace MisaVio.Views
 
             // The lot and serial pickers get the same ids used in focus events, so a focus request
             // for a picker reaches the picker element inside it.
-            LotNumberPickerControl.DataId = (int)ConfigurationSetting.LotNumberPickerControlId;
-            SerialNumberPickerControl.DataId = (int)ConfigurationSetting.SerialNumberPickerControlId;
+            LotNumberPickerControl.DataId = (int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl;
+            SerialNumberPickerControl.DataId = (int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl;
             
             // Focused and Unfocused share one handler, which forwards e.IsFocused, so the view
             // model learns both when a field gains focus and when it loses it.
@@ -101,7 +102,7 @@ namespace MisaVio.Views
         {
             switch(eventData.controlId)
             {
-                case (int)ConfigurationSetting.InventoryStatusPickerControlId:
+                case (int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl:
                     {
                         if(eventData.isFocused)
                         {
@@ -113,7 +114,7 @@ namespace MisaVio.Views
                         }
                         break;
                     }
-                case (int)ConfigurationSetting.LotNumberPickerControlId:
+                case (int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl:
                     {
                         if(eventData.isFocused)
                         {
@@ -125,7 +126,7 @@ namespace MisaVio.Views
                         }
                         break;
                     }
-                case (int)ConfigurationSetting.SerialNumberPickerControlId:
+                case (int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl:
                     {
                         if (eventData.isFocused)
                         {
@@ -137,7 +138,7 @@ namespace MisaVio.Views
                         }
                         break;
                     }
-                case (int)ConfigurationSetting.UOMPickerControlId:
+                case (int)PageCommon.LicensePlateSplitItemPageControls.UOMPickerControl:
                     {
                         if(eventData.isFocused)
                         {
@@ -149,7 +150,7 @@ namespace MisaVio.Views
                         }
                         break;
                     }
-                case (int)ConfigurationSetting.QuantityEntryControlId:
+                case (int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl:
                     {
                         if (eventData.isFocused)
                         {
@@ -163,7 +164,7 @@ namespace MisaVio.Views
                     }
                 // Clears focus from every input on the page, for example before the operation list
                 // replaces the data entry controls.
-                case (int)ConfigurationSetting.All:
+                case PageCommon.RemoveAllControlFocus:
                     {
                         LotNumberPickerControl.PickerElement.Unfocus();
                         SerialNumberPickerControl.PickerElement.Unfocus();
@@ -177,26 +178,26 @@ namespace MisaVio.Views
 
         private void LotNumberPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)ConfigurationSetting.LotNumberPickerControlId, isFocused: e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)PageCommon.LicensePlateSplitItemPageControls.LotNumberPickerControl, isFocused: e.IsFocused));
         }
 
         private void SerialNumberPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)ConfigurationSetting.SerialNumberPickerControlId, isFocused: e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)PageCommon.LicensePlateSplitItemPageControls.SerialNumberPickerControl, isFocused: e.IsFocused));
         }
         private void InventoryStatusPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)ConfigurationSetting.InventoryStatusPickerControlId, isFocused: e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)PageCommon.LicensePlateSplitItemPageControls.InventoryStatusPickerControl, isFocused: e.IsFocused));
         }
 
         private void QuantityEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)ConfigurationSetting.QuantityEntryControlId, isFocused: e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish((controlId: (int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl, isFocused: e.IsFocused));
         }
 
         private void QuantityEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ConfigurationSetting.QuantityEntryControlId);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateSplitItemPageControls.QuantityEntryControl);
         }
 
         /// <summary>
@@ -210,7 +211,7 @@ namespace MisaVio.Views
             // The image toggle is added only when the navigated item carries a non-blank encoded
             // image. Its text is bound to HideShowImageMenuText so the menu label follows the
             // current image state.
-            if(parameters.TryGetValue(NavigationParameterKey.LicensePlateItem.ToString(), out selectedLicensePlateItem) && !string.IsNullOrWhiteSpace(selectedLicensePlateItem.Item.EncodedStoreDisplayImage))
+            if(parameters.TryGetValue(Constants.NavigationParameterKeys.LicensePlateItem.ToString(), out selectedLicensePlateItem) && !string.IsNullOrWhiteSpace(selectedLicensePlateItem.Item.EncodedStoreDisplayImage))
             {
                 var HideShowImageToolbarItem = new ToolbarItem(null, null, InvokeHidShowImageCommand, ToolbarItemOrder.Secondary);
                 HideShowImageToolbarItem.SetBinding(MenuItem.TextProperty, new Binding("HideShowImageMenuText"));

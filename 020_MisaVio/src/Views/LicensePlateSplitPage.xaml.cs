@@ -21,8 +21,8 @@ namespace MisaVio.Views
             this.eventAggregator = eventAggregator;
 
             // Assign control focus IDs, so we can capture the focus events
-            NewLPNumberEntryControl.DataId = (int)ControlFocusEventTarget.LicensePlateControlQty;
-            NewLPBinEntryControl.DataId = (int)ControlFocusEventTarget.LicensePlateControlBin;
+            NewLPNumberEntryControl.DataId = (int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl;
+            NewLPBinEntryControl.DataId = (int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl;
 
             // Focused and Unfocused share one handler; FocusEventArgs.IsFocused tells which one
             // fired, and that flag is passed on unchanged in the published event.
@@ -122,7 +122,7 @@ namespace MisaVio.Views
         {
             switch (eventData.Item1)
             {
-                case (int)ControlFocusEventTarget.LicensePlateControlQty:
+                case (int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl:
                     if (eventData.Item2)
                     {
                         this.NewLPNumberEntryControl.EntryElement.Focus();
@@ -134,7 +134,7 @@ namespace MisaVio.Views
 
                     break;
 
-                case (int)ControlFocusEventTarget.LicensePlateControlBin:
+                case (int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl:
                     if (eventData.Item2)
                     {
                         this.NewLPBinEntryControl.EntryElement.Focus();
@@ -150,24 +150,24 @@ namespace MisaVio.Views
 
         private void NewLPNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlFocusEventTarget.LicensePlateControlQty, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl, e.IsFocused));
         }
 
         private void NewLPBinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlFocusEventTarget.LicensePlateControlBin, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl, e.IsFocused));
         }
 
         private void NewLPNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
             // Passes only the control ID; the subscriber reads the entered value from its bound
             // NewLicensePlateNumber.
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlFocusEventTarget.LicensePlateControlQty);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateSplitPageControls.NewLPNumberEntryControl);
         }
 
         private void NewLPBinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlFocusEventTarget.LicensePlateControlBin);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateSplitPageControls.NewLPBinEntryControl);
         }
     }
 }

@@ -27,8 +27,8 @@ namespace MisaVio.Views
 			InitializeComponent ();
 			this.configurationService = configurationService;
 			this.eventAggregator = eventAggregator;
-			BinEntryControl.DataId = (int)ControlId.OrderPickingTo;
-			ItemEntryControl.DataId = (int)ControlId.OrderPickingFrom;
+			BinEntryControl.DataId = (int)PageCommon.OrderItemPickingPageControls.BinEntryControl;
+			ItemEntryControl.DataId = (int)PageCommon.OrderItemPickingPageControls.ItemEntryControl;
 			BinEntryControl.EntryElement.Focused += this.BinEntryControl_Focus;
 			BinEntryControl.EntryElement.Unfocused += this.BinEntryControl_Focus;
 			ItemEntryControl.EntryElement.Focused += this.ItemEntryControl_Focus;
@@ -66,9 +66,9 @@ namespace MisaVio.Views
 
 		void SetControlFocus((int dataId, bool isFocused) eventData)
 		{
-			switch ((ControlId)eventData.dataId)
+			switch ((PageCommon.OrderItemPickingPageControls)eventData.dataId)
 			{
-				case ControlId.OrderPickingTo:
+				case PageCommon.OrderItemPickingPageControls.BinEntryControl:
 					if(eventData.isFocused)
 					{
 						BinEntryControl.EntryElement.Focus();
@@ -78,7 +78,7 @@ namespace MisaVio.Views
 						BinEntryControl.EntryElement.Unfocus();
 					}
 					break;
-				case ControlId.OrderPickingFrom:
+				case PageCommon.OrderItemPickingPageControls.ItemEntryControl:
 					if(eventData.isFocused)
 					{
 						ItemEntryControl.EntryElement.Focus();
@@ -126,12 +126,12 @@ namespace MisaVio.Views
 		{
 			// Focus changes on either entry are published with the control's DataId, so listeners
 			// know which field the scanner is writing to.
-			eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlId.OrderPickingTo, e.IsFocused));
+			eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.OrderItemPickingPageControls.BinEntryControl, e.IsFocused));
 		}
 
 		void ItemEntryControl_Focus(object sender, FocusEventArgs e)
 		{
-			eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlId.OrderPickingFrom, e.IsFocused));
+			eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.OrderItemPickingPageControls.ItemEntryControl, e.IsFocused));
 		}
 
 		private void InvokeForwardWalkRouteCommand()

@@ -3,6 +3,7 @@ using MisaVio.ViewModels;
 using Prism.Events;
 using System;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -16,9 +17,9 @@ namespace MisaVio.Views
 
             this.eventAggregator = eventAggregator;
 
-            // DataId.PickOrder tags the entry, and the same id goes out in every event this page
+            // PageCommon.OrderSearchPageControls.OrderEntryControl tags the entry, and the same id goes out in every event this page
             // publishes.
-            CommonContent.OrderEntryControl.DataId = (int)DataId.PickOrder;
+            CommonContent.OrderEntryControl.DataId = (int)PageCommon.OrderSearchPageControls.OrderEntryControl;
             CommonContent.OrderEntryControl.EntryElement.Focused += OrderEntryControl_Focus;
             // Both focus gain and loss go to one handler, which publishes e.IsFocused so listeners
             // learn either state.
@@ -58,7 +59,7 @@ namespace MisaVio.Views
         private void SetControlFocus((int TabId, bool HasFocus) eventData)
         {
             // The focus event is shared, so requests for other tab ids are ignored.
-            if (eventData.TabId == (int)DataId.PickOrder)
+            if (eventData.TabId == (int)PageCommon.OrderSearchPageControls.OrderEntryControl)
             {
                 if (eventData.HasFocus)
                 {
@@ -70,12 +71,12 @@ namespace MisaVio.Views
 
         private void OrderEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish((tabId: (int)DataId.PickOrder, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish((tabId: (int)PageCommon.OrderSearchPageControls.OrderEntryControl, e.IsFocused));
         }
 
         private void OrderEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)DataId.PickOrder);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.OrderSearchPageControls.OrderEntryControl);
         }
     }
 }

@@ -1,9 +1,9 @@
-using MisaVio.Enums;
 using MisaVio.Events;
 using MisaVio.ViewModels;
 using Prism.Events;
 using System;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -19,7 +19,7 @@ namespace MisaVio.Views
 
             this.eventAggregator.GetEvent<RequestControlFocusEvent>().Subscribe(SetControlFocus);
 
-            StagingBinEntryControl.DataId = (int)PutAwayControlType.StagingBin;
+            StagingBinEntryControl.DataId = (int)PageCommon.PutawayLookupPageControls.StagingBinEntryControl;
             // Focused and Unfocused share one handler; e.IsFocused tells the view model which of
             // the two happened.
             StagingBinEntryControl.EntryElement.Focused += StagingBinEntryControl_Focus;
@@ -59,12 +59,12 @@ namespace MisaVio.Views
 
         private void StagingBinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PutAwayControlType.StagingBin, (e.IsFocused)));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.PutawayLookupPageControls.StagingBinEntryControl, (e.IsFocused)));
         }
 
         private void StagingBinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PutAwayControlType.StagingBin);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.PutawayLookupPageControls.StagingBinEntryControl);
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace MisaVio.Views
         /// </summary>
         private void SetControlFocus((int ControlId, bool IsFocused) eventData)
         {
-            switch ((PutAwayControlType)eventData.ControlId)
+            switch ((PageCommon.PutawayLookupPageControls)eventData.ControlId)
             {
-                case PutAwayControlType.StagingBin:
+                case PageCommon.PutawayLookupPageControls.StagingBinEntryControl:
                     if (eventData.IsFocused)
                         StagingBinEntryControl.EntryElement.Focus();
                     else

@@ -5,6 +5,7 @@ using Prism.Events;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using MisaVio.Common;
 
 
 namespace MisaVio.Views
@@ -25,8 +26,8 @@ namespace MisaVio.Views
 
             // DataId tags each entry so published events and incoming focus requests can name the
             // order or tote field.
-            this.OrderEntryControl.DataId = (int)ControlFocusDataId.Order;
-            this.ToteEntryControl.DataId = (int)ControlFocusDataId.Tote;
+            this.OrderEntryControl.DataId = (int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl;
+            this.ToteEntryControl.DataId = (int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl;
             // Focused and Unfocused share one handler; e.IsFocused tells the view model which of
             // the two happened.
             this.OrderEntryControl.EntryElement.Focused += this.OrderEntryControl_Focus;
@@ -73,7 +74,7 @@ namespace MisaVio.Views
         {
             switch (eventData.DataId)
             {
-                case (int)ControlFocusDataId.Order:
+                case (int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.OrderEntryControl.EntryElement.Focus();
@@ -83,7 +84,7 @@ namespace MisaVio.Views
                         this.OrderEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ControlFocusDataId.Tote:
+                case (int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.ToteEntryControl.EntryElement.Focus();
@@ -98,24 +99,24 @@ namespace MisaVio.Views
 
         private void OrderEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusDataId.Order, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl, e.IsFocused));
         }
 
         private void ToteEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusDataId.Tote, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl, e.IsFocused));
         }
 
         private void OrderEntryControl_EntryComplete(object sender, EventArgs e)
         {
             // Only the field id is published; the typed text reaches the view model through the
             // OrdersToSearchFor binding.
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlFocusDataId.Order);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl);
         }
 
         private void ToteEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ControlFocusDataId.Tote);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl);
         }
 
     }

@@ -8,6 +8,7 @@ using MisaVio.Services;
 using MisaVio.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -25,9 +26,9 @@ namespace MisaVio.Views
 
             // These ids must match the FocusedControlVariables values that SetControlFocus
             // switches on; a mismatch means focus requests for that control are silently ignored.
-            BinEntryControl.DataId = (int)ControlFocusEventData.FocusedControlVariables.Bin;
-            LotNumberEntryControl.DataId = (int)ControlFocusEventData.FocusedControlVariables.LotNumber;
-            SerialNumberEntryControl.DataId = (int)ControlFocusEventData.FocusedControlVariables.SerialNumber;
+            BinEntryControl.DataId = (int)PageCommon.WorkOrderIssueItemPageControls.BinEntryControl;
+            LotNumberEntryControl.DataId = (int)PageCommon.WorkOrderIssueItemPageControls.LotNumberEntryControl;
+            SerialNumberEntryControl.DataId = (int)PageCommon.WorkOrderIssueItemPageControls.SerialNumberEntryControl;
 
             // Only Unfocused is hooked because the location picker is disabled in the markup, so
             // in practice it publishes only a lost-focus notice.
@@ -97,31 +98,31 @@ namespace MisaVio.Views
         {
             switch (eventData.Item1)
             {
-                case (int)ControlFocusEventData.FocusedControlVariables.Bin:
+                case (int)PageCommon.WorkOrderIssueItemPageControls.BinEntryControl:
                     if (eventData.Item2)
                         BinEntryControl.EntryElement.Focus();
                     else
                         BinEntryControl.EntryElement.Unfocus();
                     break;
-                case (int)ControlFocusEventData.FocusedControlVariables.InventoryStatus:
+                case (int)PageCommon.WorkOrderIssueItemPageControls.InventoryStatusPickerControl:
                     if (eventData.Item2)
                         InventoryStatusPickerControl.Focus();
                     else
                         InventoryStatusPickerControl.Unfocus();
                     break;
-                case (int)ControlFocusEventData.FocusedControlVariables.LotNumber:
+                case (int)PageCommon.WorkOrderIssueItemPageControls.LotNumberEntryControl:
                     if (eventData.Item2)
                         LotNumberEntryControl.EntryElement.Focus();
                     else
                         LotNumberEntryControl.EntryElement.Unfocus();
                     break;
-                case (int)ControlFocusEventData.FocusedControlVariables.SerialNumber:
+                case (int)PageCommon.WorkOrderIssueItemPageControls.SerialNumberEntryControl:
                     if (eventData.Item2)
                         SerialNumberEntryControl.EntryElement.Focus();
                     else
                         SerialNumberEntryControl.EntryElement.Unfocus();
                     break;
-                case (int)ControlFocusEventData.FocusedControlVariables.QuantityToPick:
+                case (int)PageCommon.WorkOrderIssueItemPageControls.QuantityToPickEntryControl:
                     if (eventData.Item2)
                         QuantityToPickEntryControl.Focus();
                     else
@@ -132,27 +133,27 @@ namespace MisaVio.Views
 
         private void LocationPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusEventData.FocusedControlVariables.Location, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderIssueItemPageControls.LocationPickerControl, e.IsFocused));
         }
 
         private void BinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusEventData.FocusedControlVariables.Bin, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderIssueItemPageControls.BinEntryControl, e.IsFocused));
         }
 
         private void LotNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusEventData.FocusedControlVariables.LotNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderIssueItemPageControls.LotNumberEntryControl, e.IsFocused));
         }
 
         private void SerialNumberEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusEventData.FocusedControlVariables.SerialNumber, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderIssueItemPageControls.SerialNumberEntryControl, e.IsFocused));
         }
 
         private void QuantityToPickEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ControlFocusEventData.FocusedControlVariables.QuantityToPick, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderIssueItemPageControls.QuantityToPickEntryControl, e.IsFocused));
         }
 
         private void BinEntryControl_EntryComplete(object sender, EventArgs e)

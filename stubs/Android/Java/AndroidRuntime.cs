@@ -24,7 +24,10 @@ namespace Android.Runtime
 		IntPtr Handle { get; }
 	}
 
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = false)]
+	/// <summary>
+	/// AllowMultiple: each piece of a partial binding class carries the class's Register.
+	/// </summary>
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
 	public sealed class RegisterAttribute : Attribute
 	{
 		public RegisterAttribute (string name)

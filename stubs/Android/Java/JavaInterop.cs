@@ -88,6 +88,22 @@ namespace Java.Interop
 		}
 	}
 
+	/// <summary>
+	/// The arguments of a call as the bindings pass them: a stackalloc'ed JniArgumentValue*, or null
+	/// (which also compiles outside an unsafe context).
+	/// </summary>
+	public sealed unsafe class JniArgumentValues
+	{
+		internal readonly JniArgumentValue* Pointer;
+
+		JniArgumentValues (JniArgumentValue* pointer)
+		{
+			Pointer = pointer;
+		}
+
+		public static implicit operator JniArgumentValues (JniArgumentValue* pointer) => pointer == null ? null : new JniArgumentValues (pointer);
+	}
+
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method, AllowMultiple = false)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
@@ -151,7 +167,7 @@ namespace Java.Interop
 			implementations [jniPeerTypeName + "." + encodedMember] = member;
 		}
 
-		internal unsafe object Invoke (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters, out bool answered)
+		internal unsafe object Invoke (string encodedMember, IJavaPeerable self, JniArgumentValues parameters, out bool answered)
 		{
 			answered = implementations.TryGetValue (JniPeerTypeName + "." + encodedMember, out var member);
 			if (!answered)
@@ -159,7 +175,7 @@ namespace Java.Interop
 			var types = ParameterTypes (encodedMember);
 			var args = new object [types.Count];
 			for (int n = 0; n < args.Length && parameters != null; n++)
-				args [n] = parameters [n].ToObject (types [n]);
+				args [n] = parameters.Pointer [n].ToObject (types [n]);
 			return member (self, args);
 		}
 
@@ -207,49 +223,49 @@ namespace Java.Interop
 				this.members = members;
 			}
 
-			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValues parameters)
 			{
 				return new JniObjectReference (JniHandles.NewPeerHandle (), JniObjectReferenceType.Local);
 			}
 
-			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
+			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				members.Invoke ("<init>." + constructorSignature, self, parameters, out _);
 			}
 
-			object Call (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			object Call (string encodedMember, IJavaPeerable self, JniArgumentValues parameters)
 			{
 				return members.Invoke (encodedMember, self, parameters, out _);
 			}
 
-			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call (encodedMember, self, parameters);
-			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool> (Call (encodedMember, self, parameters));
-			public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<sbyte> (Call (encodedMember, self, parameters));
-			public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<char> (Call (encodedMember, self, parameters));
-			public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<short> (Call (encodedMember, self, parameters));
-			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<int> (Call (encodedMember, self, parameters));
-			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<long> (Call (encodedMember, self, parameters));
-			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<float> (Call (encodedMember, self, parameters));
-			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<double> (Call (encodedMember, self, parameters));
-			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => AsReference (Call (encodedMember, self, parameters));
+			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => Call (encodedMember, self, parameters);
+			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<bool> (Call (encodedMember, self, parameters));
+			public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<sbyte> (Call (encodedMember, self, parameters));
+			public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<char> (Call (encodedMember, self, parameters));
+			public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<short> (Call (encodedMember, self, parameters));
+			public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<int> (Call (encodedMember, self, parameters));
+			public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<long> (Call (encodedMember, self, parameters));
+			public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<float> (Call (encodedMember, self, parameters));
+			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<double> (Call (encodedMember, self, parameters));
+			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => AsReference (Call (encodedMember, self, parameters));
 
-			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call (encodedMember, self, parameters);
-			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool> (Call (encodedMember, self, parameters));
-			public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<char> (Call (encodedMember, self, parameters));
-			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<int> (Call (encodedMember, self, parameters));
-			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<long> (Call (encodedMember, self, parameters));
-			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<float> (Call (encodedMember, self, parameters));
-			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<double> (Call (encodedMember, self, parameters));
-			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => AsReference (Call (encodedMember, self, parameters));
+			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => Call (encodedMember, self, parameters);
+			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<bool> (Call (encodedMember, self, parameters));
+			public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<char> (Call (encodedMember, self, parameters));
+			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<int> (Call (encodedMember, self, parameters));
+			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<long> (Call (encodedMember, self, parameters));
+			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<float> (Call (encodedMember, self, parameters));
+			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<double> (Call (encodedMember, self, parameters));
+			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => AsReference (Call (encodedMember, self, parameters));
 
-			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call (encodedMember, self, parameters);
-			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool> (Call (encodedMember, self, parameters));
-			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<char> (Call (encodedMember, self, parameters));
-			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<int> (Call (encodedMember, self, parameters));
-			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<long> (Call (encodedMember, self, parameters));
-			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<float> (Call (encodedMember, self, parameters));
-			public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<double> (Call (encodedMember, self, parameters));
-			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => AsReference (Call (encodedMember, self, parameters));
+			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => Call (encodedMember, self, parameters);
+			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<bool> (Call (encodedMember, self, parameters));
+			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<char> (Call (encodedMember, self, parameters));
+			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<int> (Call (encodedMember, self, parameters));
+			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<long> (Call (encodedMember, self, parameters));
+			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<float> (Call (encodedMember, self, parameters));
+			public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => As<double> (Call (encodedMember, self, parameters));
+			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValues parameters) => AsReference (Call (encodedMember, self, parameters));
 		}
 
 		public sealed unsafe class JniStaticMethods
@@ -261,18 +277,18 @@ namespace Java.Interop
 				this.members = members;
 			}
 
-			object Call (string encodedMember, JniArgumentValue* parameters)
+			object Call (string encodedMember, JniArgumentValues parameters)
 			{
 				return members.Invoke (encodedMember, null, parameters, out _);
 			}
 
-			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Call (encodedMember, parameters);
-			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => As<bool> (Call (encodedMember, parameters));
-			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => As<int> (Call (encodedMember, parameters));
-			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => As<long> (Call (encodedMember, parameters));
-			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => As<float> (Call (encodedMember, parameters));
-			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => As<double> (Call (encodedMember, parameters));
-			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => AsReference (Call (encodedMember, parameters));
+			public void InvokeVoidMethod (string encodedMember, JniArgumentValues parameters) => Call (encodedMember, parameters);
+			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValues parameters) => As<bool> (Call (encodedMember, parameters));
+			public int InvokeInt32Method (string encodedMember, JniArgumentValues parameters) => As<int> (Call (encodedMember, parameters));
+			public long InvokeInt64Method (string encodedMember, JniArgumentValues parameters) => As<long> (Call (encodedMember, parameters));
+			public float InvokeSingleMethod (string encodedMember, JniArgumentValues parameters) => As<float> (Call (encodedMember, parameters));
+			public double InvokeDoubleMethod (string encodedMember, JniArgumentValues parameters) => As<double> (Call (encodedMember, parameters));
+			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValues parameters) => AsReference (Call (encodedMember, parameters));
 		}
 
 		/// <summary>Field values of one object, by encoded field ("name.sig"). Object fields hold the value itself.</summary>

@@ -98,6 +98,9 @@ namespace Java.Nio
 	public class ByteBuffer : Java.Lang.Object
 	{
 		public ByteBuffer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		/// <summary>No Java heap here, so a direct buffer has no address.</summary>
+		public IntPtr GetDirectBufferAddress () => IntPtr.Zero;
 	}
 }
 

@@ -1,6 +1,4 @@
 // Stands in for Prism.Unity.PrismApplication (Prism.Unity.Forms, with PrismApplicationBase of Prism.Forms): not served.
-using System.Linq;
-using Prism.AppModel;
 using Prism.Events;
 using Prism.Ioc;
 using Prism.Mvvm;
@@ -63,32 +61,6 @@ namespace Prism.Unity
             var navigationService = (PageNavigationService)containerExtension.Resolve(typeof(INavigationService));
             navigationService.Page = page;
             return navigationService;
-        }
-
-        protected override void OnResume()
-        {
-            base.OnResume();
-            InvokeOnCurrentPage(aware => aware.OnResume());
-        }
-
-        protected override void OnSleep()
-        {
-            base.OnSleep();
-            InvokeOnCurrentPage(aware => aware.OnSleep());
-        }
-
-        /// <summary>Calls the shown page and its view model when they follow the application's lifecycle.</summary>
-        private void InvokeOnCurrentPage(System.Action<IApplicationLifecycleAware> action)
-        {
-            Page page = PageNavigationService.VisiblePage(MainPage?.Navigation.ModalStack.LastOrDefault() ?? MainPage);
-            if (page is IApplicationLifecycleAware pageAware)
-            {
-                action(pageAware);
-            }
-            if (page?.BindingContext is IApplicationLifecycleAware viewModelAware)
-            {
-                action(viewModelAware);
-            }
         }
     }
 }

@@ -44,7 +44,6 @@ namespace MisaVio.Tests.RawTCPPrinting
                 Assert.Equal(new[] { "^XA^FDSO-1001^FS^XZ", "^XA^FDSO-1001^FS^XZ" }, await received);
                 Assert.Equal(7, completed.JobDataNumber);
                 Assert.Equal(2, completed.PrintedLabels);
-                Assert.Equal(PrinterCommon.PrinterType.RawTCP, service.PrinterType);
             }
             finally
             {

@@ -303,33 +303,6 @@ namespace Device.Common
 			/// signature suffix. Each one starts null and is filled in by its Get...Handler method
 			/// on first use.
 			/// </summary>
-			static Delegate cb_aDecodeEndLaserCalibration;
-			static Delegate cb_aDecodeForceChangeScanner_I;
-			static Delegate cb_aDecodeGet1DQuietZoneLevel;
-			static Delegate cb_aDecodeGetAPIVersion;
-			static Delegate cb_aDecodeGetAdaptiveScanningMode;
-			static Delegate cb_aDecodeGetAimOn;
-			static Delegate cb_aDecodeGetAimerEnable;
-			static Delegate cb_aDecodeGetAimerTimeOut;
-			static Delegate cb_aDecodeGetBeepEnable;
-			static Delegate cb_aDecodeGetBeepFailFile;
-			static Delegate cb_aDecodeGetBeepSuccessFile;
-			static Delegate cb_aDecodeGetBidirectionalMode;
-			static Delegate cb_aDecodeGetCameraBusy;
-			static Delegate cb_aDecodeGetCenterWindowEnable;
-			static Delegate cb_aDecodeGetCenterWindowTolerance;
-			static Delegate cb_aDecodeGetCharset;
-			static Delegate cb_aDecodeGetClockMode24Mhz;
-			static Delegate cb_aDecodeGetDecodeDelay;
-			static Delegate cb_aDecodeGetDecodeEnable;
-			static Delegate cb_aDecodeGetDecodeMode;
-			static Delegate cb_aDecodeGetDefaultEnable;
-			static Delegate cb_aDecodeGetDriverVersion;
-			static Delegate cb_aDecodeGetEngineConfig_Ldevice_common_EngineConfig_;
-			static Delegate cb_aDecodeGetExposureSettings_Ldevice_common_ExposureSettings_;
-			static Delegate cb_aDecodeGetFocusType;
-			static Delegate cb_aDecodeGetGroupSeparator;
-			static Delegate cb_aDecodeGetIllumLevel;
 			static Delegate cb_aDecodeGetIllumOn;
 			static Delegate cb_aDecodeGetImagerPower;
 			static Delegate cb_aDecodeGetIntercharacterGapSize;

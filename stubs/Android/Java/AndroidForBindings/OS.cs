@@ -44,6 +44,12 @@ namespace Android.OS
 		internal Parcel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	[Register ("android/os/ParcelFileDescriptor", DoNotGenerateAcw=true)]
+	public class ParcelFileDescriptor : Java.Lang.Object
+	{
+		protected ParcelFileDescriptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
 	[Flags]
 	public enum ParcelableWriteFlags
 	{

@@ -1,0 +1,27 @@
+using MisaVio.CustomRenderers;
+using Xamarin.Forms;
+
+namespace MisaVio.Views
+{
+    public partial class ItemReceivingPage : ContentPage, Prism.Navigation.IInitialize
+    {
+        // The named controls that InitializeComponent (ItemReceivingPage.2.xaml.cs) builds in code.
+        private Picker ReceiveLocationPickerControl;
+        private ScannableEntryControl ReceiveBinEntryControl;
+        private Entry LicensePlateEntryControl;
+        private Picker InventoryStatusPickerControl;
+        private ScannableEntryControl LotNumberEntryControl;
+        private ScannableEntryControl ExpirationDateEntryControl;
+        private ScannableEntryControl SerialNumberEntryControl;
+        private Picker UnitOfMeasurePickerControl;
+        private Entry QuantityToReceiveEntryControl;
+
+        /// <summary>
+        /// Builds one row of the receive operation list with the cell of ItemReceivingPage.3.xaml.cs.
+        /// </summary>
+        private object LoadOperationTemplate()
+        {
+            return new ReceiveOperationTemplate().LoadDataTemplate();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evsanix.Datacapture.Barcode.Internal.Module.Capture {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.internal.module.capture']/class[@name='NativeBarcodeCapture']"
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/barcode/internal/module/capture/NativeBarcodeCapture", DoNotGenerateAcw=true)]
+	public abstract class NativeBarcodeCapture : global::Java.Lang.Object {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/barcode/internal/module/capture/NativeBarcodeCapture", typeof (NativeBarcodeCapture));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected NativeBarcodeCapture (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

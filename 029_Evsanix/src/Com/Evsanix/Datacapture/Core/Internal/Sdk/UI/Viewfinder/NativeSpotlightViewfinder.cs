@@ -1,0 +1,30 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.viewfinder']/class[@name='NativeSpotlightViewfinder']"
+	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/internal/sdk/ui/viewfinder/NativeSpotlightViewfinder", DoNotGenerateAcw=true)]
+	public abstract class NativeSpotlightViewfinder : global::Java.Lang.Object {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/internal/sdk/ui/viewfinder/NativeSpotlightViewfinder", typeof (NativeSpotlightViewfinder));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected NativeSpotlightViewfinder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
