@@ -1,5 +1,6 @@
 // Stands in for the warehouse server's SignalR side: the ten hubs of 022 VALNETIAHubRoutes that the app
 // connects to, with the methods the app invokes answered from the Store.
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using BrisaRex;
@@ -24,15 +25,45 @@ namespace WarehouseServer
             Store = store;
         }
 
-        protected Session FindSession(RequestMessage message) => message == null ? null : Store.FindSession(message.SessionID, message.RequestingUsername);
+        /// <summary>
+        /// The session the message names; the status message hub connection it names is kept for the server's status pushes.
+        /// </summary>
+        protected Session FindSession(RequestMessage message)
+        {
+            var session = message == null ? null : Store.FindSession(message.SessionID, message.RequestingUsername);
+            if (session != null)
+                session.StatusSignalRID = message.ClientStatusMessageSignalRID ?? session.StatusSignalRID;
+            return session;
+        }
 
         /// <summary>
         /// The reply for a request whose session the server does not know.
         /// </summary>
         protected static T Refused<T>() where T : ResponseMessage, new() => new T { Error = true, ErrorCode = 401, ErrorMessage = InvalidSessionMessage };
+
+        /// <summary>
+        /// Answers a request for its session under the store's lock; a submit the store refuses comes back as the reply's error.
+        /// </summary>
+        protected T Answer<T>(RequestMessage message, Func<Session, T> handler) where T : ResponseMessage, new()
+        {
+            var session = FindSession(message);
+            if (session == null)
+                return Refused<T>();
+            lock (Store)
+            {
+                try
+                {
+                    return handler(session);
+                }
+                catch (StoreException e)
+                {
+                    return new T { Error = true, ErrorCode = 400, ErrorMessage = e.Message };
+                }
+            }
+        }
     }
 
-    public class AssignedJobHub : SessionHub
+    public partial class AssignedJobHub : SessionHub
     {
         public AssignedJobHub(Store store) : base(store) { }
 
@@ -46,7 +77,7 @@ namespace WarehouseServer
         }
     }
 
-    public class InventoryHub : SessionHub
+    public partial class InventoryHub : SessionHub
     {
         public InventoryHub(Store store) : base(store) { }
 
@@ -59,27 +90,27 @@ namespace WarehouseServer
         }
     }
 
-    public class PickingHub : SessionHub
+    public partial class PickingHub : SessionHub
     {
         public PickingHub(Store store) : base(store) { }
     }
 
-    public class ReceivingHub : SessionHub
+    public partial class ReceivingHub : SessionHub
     {
         public ReceivingHub(Store store) : base(store) { }
     }
 
-    public class CountHub : SessionHub
+    public partial class CountHub : SessionHub
     {
         public CountHub(Store store) : base(store) { }
     }
 
-    public class LicensePlateHub : SessionHub
+    public partial class LicensePlateHub : SessionHub
     {
         public LicensePlateHub(Store store) : base(store) { }
     }
 
-    public class ManufacturingHub : SessionHub
+    public partial class ManufacturingHub : SessionHub
     {
         public ManufacturingHub(Store store) : base(store) { }
     }
@@ -87,7 +118,7 @@ namespace WarehouseServer
     /// <summary>
     /// Forced logouts are sent to a device through this hub, by the connection it reports here.
     /// </summary>
-    public class ServerManagementHub : SessionHub
+    public partial class ServerManagementHub : SessionHub
     {
         public ServerManagementHub(Store store) : base(store) { }
 
@@ -99,7 +130,7 @@ namespace WarehouseServer
         }
     }
 
-    public class DiagnosticHub : SessionHub
+    public partial class DiagnosticHub : SessionHub
     {
         public DiagnosticHub(Store store) : base(store) { }
 
@@ -112,7 +143,7 @@ namespace WarehouseServer
         }
     }
 
-    public class StatusMessageHub : SessionHub
+    public partial class StatusMessageHub : SessionHub
     {
         public StatusMessageHub(Store store) : base(store) { }
     }

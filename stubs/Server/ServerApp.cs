@@ -16,7 +16,7 @@ using Newtonsoft.Json;
 
 namespace WarehouseServer
 {
-    public static class ServerApp
+    public static partial class ServerApp
     {
         /// <summary>
         /// Builds the server; Kestrel listens where --urls says. The seed file defaults to seed.json beside the program.
@@ -31,6 +31,16 @@ namespace WarehouseServer
 
             MapSession(app, store);
             MapConfiguration(app, store);
+            MapInventory(app, store);
+            MapPicking(app, store);
+            MapReceiving(app, store);
+            MapManufacturing(app, store);
+            MapCount(app, store);
+            MapLicensePlates(app, store);
+            MapSavedSessions(app, store);
+            MapCustomPages(app, store);
+            MapTransactions(app, store);
+            MapSupport(app, store);
 
             app.MapHub<AssignedJobHub>("/" + VALNETIAHubRoutes.AssignedJobHub);
             app.MapHub<InventoryHub>("/" + VALNETIAHubRoutes.InventoryHub);
@@ -145,6 +155,7 @@ namespace WarehouseServer
                 {
                     session.WorkingLocationGroup = message.WorkingLocationGroup;
                     session.WorkingLocation = message.WorkingLocation;
+                    session.StatusSignalRID = message.ClientStatusMessageSignalRID ?? session.StatusSignalRID;
                     return Results.Ok();
                 });
             });
@@ -195,21 +206,73 @@ namespace WarehouseServer
         private static IResult WithSession(Store store, HttpRequest request, Func<Session, IResult> handler)
         {
             Session session = null;
-            string header = request.Headers["omwdata"];
-            if (!string.IsNullOrEmpty(header))
+            var data = Header(request);
+            if (data != null && (data.Company == null || store.IsCompany(data.Company)) && Guid.TryParse(data.SessionID, out var sessionID))
+                session = store.FindSession(sessionID, data.User);
+            if (session == null)
+                return Results.Unauthorized();
+            session.StatusSignalRID = data.RequestorSignalRClientID ?? session.StatusSignalRID;
+            return Run(store, () => handler(session));
+        }
+
+        /// <summary>
+        /// Runs the handler for the header's session with the request data the header carries (the app's GET requests).
+        /// </summary>
+        private static IResult WithRequest<T>(Store store, HttpRequest request, Func<Session, T, IResult> handler)
+        {
+            var header = Header(request);
+            var data = JsonConvert.DeserializeObject<T>(header?.RequestData ?? "null");
+            // A request message carried in the header data names its session itself (the custom page lookup sends no other).
+            if (string.IsNullOrEmpty(header?.SessionID) && data is RequestMessage message)
+            {
+                var session = store.FindSession(message.SessionID, message.RequestingUsername);
+                return session == null ? Results.Unauthorized() : Run(store, () => handler(session, data));
+            }
+            return WithSession(store, request, session => handler(session, data));
+        }
+
+        /// <summary>
+        /// Runs the handler for a request message in the body, for the session the message names, or answers 401.
+        /// </summary>
+        private static async Task<IResult> WithBody<T>(Store store, HttpRequest request, Func<Session, T, IResult> handler) where T : RequestMessage
+        {
+            var message = await Body<T>(request);
+            var session = message == null ? null : store.FindSession(message.SessionID, message.RequestingUsername);
+            if (session == null)
+                return Results.Unauthorized();
+            session.StatusSignalRID = message.ClientStatusMessageSignalRID ?? session.StatusSignalRID;
+            return Run(store, () => handler(session, message));
+        }
+
+        /// <summary>
+        /// Runs a handler under the store's lock; a submit the store refuses answers 400 with its reason.
+        /// </summary>
+        private static IResult Run(Store store, Func<IResult> handler)
+        {
+            lock (store)
             {
                 try
                 {
-                    var data = JsonConvert.DeserializeObject<OMWHTTPHeaderData>(SecurityCommon.DecryptValue(header));
-                    if ((data.Company == null || store.IsCompany(data.Company)) && Guid.TryParse(data.SessionID, out var sessionID))
-                        session = store.FindSession(sessionID, data.User);
+                    return handler();
                 }
-                catch (Exception)
+                catch (StoreException e)
                 {
-                    session = null;
+                    return Bad(e.Message);
                 }
             }
-            return session == null ? Results.Unauthorized() : handler(session);
+        }
+
+        private static OMWHTTPHeaderData Header(HttpRequest request)
+        {
+            string header = request.Headers["omwdata"];
+            try
+            {
+                return string.IsNullOrEmpty(header) ? null : JsonConvert.DeserializeObject<OMWHTTPHeaderData>(SecurityCommon.DecryptValue(header));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         private static async Task<T> Body<T>(HttpRequest request)
@@ -217,6 +280,19 @@ namespace WarehouseServer
             using var reader = new StreamReader(request.Body);
             return JsonConvert.DeserializeObject<T>(await reader.ReadToEndAsync());
         }
+
+        public static T Clone<T>(T value) => JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
+
+        public static bool InUserLocations(Session session, int locationID) =>
+            session.User.Settings.AvailableLocations == null || !session.User.Settings.AvailableLocations.Any() || session.User.Settings.AvailableLocations.Any(l => l.InternalID == locationID);
+
+        /// <summary>
+        /// Whether an order is one a search asks for: its type named by the type filter ("All" or empty: every type)
+        /// and its number holding the search text (empty: every number).
+        /// </summary>
+        public static bool Matches(string typeFilter, string typeName, string search, string number) =>
+            (string.IsNullOrEmpty(typeFilter) || typeFilter == "All" || string.Equals(typeFilter.Replace(" ", ""), typeName, StringComparison.OrdinalIgnoreCase))
+            && (string.IsNullOrWhiteSpace(search) || number.Contains(search.Trim(), StringComparison.OrdinalIgnoreCase));
 
         public static IResult Json(object value) => Results.Content(JsonConvert.SerializeObject(value), "application/json");
 

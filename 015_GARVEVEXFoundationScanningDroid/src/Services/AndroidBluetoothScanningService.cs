@@ -13,7 +13,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
     /// <summary>
     ///     Interface to use to connect to android bluetooth devices.
     /// </summary>
-    public class AndroidBluetoothScanningService : AbstractScanningService, IBluetoothScanningService
+    public partial class AndroidBluetoothScanningService : AbstractScanningService, IBluetoothScanningService
     {
         /// <summary>
         /// Reads and writes of the state go through lock(this) so the scan thread and callers stay

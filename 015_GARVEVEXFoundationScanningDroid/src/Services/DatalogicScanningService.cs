@@ -27,7 +27,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
     /// Scanner service for Datalogic devices. A read listener is attached only while the app is
     /// resumed and the scanner is enabled.
     /// </summary>
-    internal class DatalogicScanningService : AbstractScanningService
+    internal partial class DatalogicScanningService : AbstractScanningService
     {
         /// <summary>
         /// Logged only at startup.

@@ -23,7 +23,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
     /// Scanner service for Dordario devices. Scans arrive as broadcasts, and the receiver then pulls
     /// the result from the device library.
     /// </summary>
-    public class DordarioScanningService : AbstractScanningService
+    public partial class DordarioScanningService : AbstractScanningService
     {
         /// <summary>
         /// Static, so every instance shares one receiver. Start and Stop here register and

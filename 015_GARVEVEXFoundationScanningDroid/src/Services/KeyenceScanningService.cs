@@ -10,7 +10,7 @@ using GARVEVEX.Foundation.Scanning.Services;
 
 namespace GARVEVEX.Foundation.Scanning.Droid.Services
 {
-    public class KeyenceScanningService : AbstractScanningService
+    public partial class KeyenceScanningService : AbstractScanningService
     {
         private KeyenceDataListener dataListener { get; set; }
         private ScanManager scanManager;

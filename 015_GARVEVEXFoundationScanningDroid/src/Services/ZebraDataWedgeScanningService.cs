@@ -15,7 +15,7 @@ using GARVEVEX.Foundation.Scanning.Services;
 
 namespace GARVEVEX.Foundation.Scanning.Droid.Services
 {
-    public class ZebraDataWedgeScanningService : AbstractScanningService
+    public partial class ZebraDataWedgeScanningService : AbstractScanningService
     {
         private readonly string appName;
         private ZebraDataWedgeScanningService.DWProfile activeProfile;

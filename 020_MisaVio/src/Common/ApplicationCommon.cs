@@ -94,7 +94,10 @@ namespace MisaVio.Common
         public enum ReceivingOperation
         {
             ToBin,
-            ToStaging
+            ToStaging,
+            CheckIn,
+            Invoice,
+            Inventory
         }
 
         /// <summary>
@@ -445,7 +448,7 @@ namespace MisaVio.Common
         /// <param name="item">InventoryItem containing the item to validate for</param>
         /// <param name="alternateLookup">AlternateLookup that is populated with the scanned value</param>
         /// <returns>returns True if this is valid for this item and false otherwise</returns>
-        public static bool ValidateInventoryItemBarcodeScan(string barcodeData, int locationID, InventoryItem item, AlternateLookup alternateLookup)
+        public static bool ValidateInventoryItemBarcodeScan(string barcodeData, int locationID, InventoryItem item, AlternateLookup alternateLookup = null)
         {
             // A literal match on the item's Name or UPC wins before any alternate lookup is
             // consulted, so no lookup is recorded for such scans. Name and UPC must be non-null
@@ -667,7 +670,7 @@ namespace MisaVio.Common
         /// <param name="targetUnitOfMeasure">Target UOM to be converted to</param>
         /// <param name="fromUnitOfMeasure">Original UOM which needs to be converted</param>
         /// <returns>Calculated quantity after the required UOMs are applied.</returns>
-        public static double CalculateUOMQty(double quantity, UnitOfMeasure targetUnitOfMeasure, UnitOfMeasure fromUnitOfMeasure)
+        public static double CalculateUOMQty(this double quantity, UnitOfMeasure targetUnitOfMeasure, UnitOfMeasure fromUnitOfMeasure)
         {
             // The quantity is returned unchanged when either unit is missing or both units are the
             // same unit (same InternalID).
@@ -1500,7 +1503,7 @@ namespace MisaVio.Common
         /// <param name="loggingService">ILoggingService for logging any issues</param>
         /// <returns>returns tuple of ImageSource, int for width and int for height, ImageSource representing the converted
         /// image and ints representing the width and height of the image source</returns>
-        public static (ImageSource, int, int) GetImageSourceFromInventoryItem(InventoryItem inventoryItem, ILoggingService loggingService)
+        public static (ImageSource imageSource, int imageWidth, int imageHeight) GetImageSourceFromInventoryItem(InventoryItem inventoryItem, ILoggingService loggingService)
         {
             ImageSource imageToReturn = null;
             int imageWidth = 0;

@@ -37,7 +37,7 @@ namespace MisaVio.Common
                 {
                     // When a status is chosen, both the bin name and the status must match. This
                     // is needed because one bin name can appear under several inventory statuses.
-                    List<Bin> bins = location.GetBinsForItem(itemModel.Item.InternalID);
+                    List<Bin> bins = location.GetBinsForItem(itemModel.Item.InternalID).ToList();
                     foreach (Bin bin in bins)
                     {
                         if (bin.BinName.Equals(operation.ItemBin) && bin.InventoryStatus.InternalID == operation.SelectedStatus.InternalID)
@@ -97,12 +97,12 @@ namespace MisaVio.Common
                 }
                 else
                 {
-                    loggingService.LogEvent(nameof(LicensePlateWorkflowCommon), $"{nameof(RemoveLicensePlateOperation)}(...) - Bin data dictionary doesn't contain key for item {itemModel.Item.Name}", LogLevel.Warning);
+                    loggingService.LogEvent(nameof(LicensePlateWorkflowCommon), $"{nameof(RemoveLicensePlateOperation)}(...) - Bin data dictionary doesn't contain key for item {itemModel.Item.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                 }
             }
             else
             {
-                loggingService.LogEvent(nameof(LicensePlateWorkflowCommon), $"{nameof(RemoveLicensePlateOperation)}(...) - Bin object not found for item {itemModel.Item.Name}", LogLevel.Warning);
+                loggingService.LogEvent(nameof(LicensePlateWorkflowCommon), $"{nameof(RemoveLicensePlateOperation)}(...) - Bin object not found for item {itemModel.Item.Name}", (int)System.Diagnostics.TraceLevel.Warning);
             }
             if (!itemModel.Item.IsSerialItem)
             {
@@ -124,7 +124,7 @@ namespace MisaVio.Common
             // above.
             itemModel.LicensePlateOperations.Remove(operation);
             loggingService.LogDebugEvent(nameof(LicensePlateWorkflowCommon), $"Quantities for item {itemModel.Item.Name} after editing operation. " +
-                $"Quantity: {itemModel.Quantity}", LogLevel.Debug);
+                $"Quantity: {itemModel.Quantity}", (int)System.Diagnostics.TraceLevel.Verbose);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace MisaVio.Common
                     {
                         // When a status is chosen, the match needs both bin name and status, since
                         // the same bin name can exist once for each status.
-                        List<Bin> bins = location.GetBinsForItem(itemModel.InventoryItem.InternalID);
+                        List<Bin> bins = location.GetBinsForItem(itemModel.InventoryItem.InternalID).ToList();
                         foreach (Bin bin in bins)
                         {
                             if (bin.BinName.Equals(operation.Bin) && bin.InventoryStatus.InternalID == operation.Status.InternalID)
@@ -139,17 +139,17 @@ namespace MisaVio.Common
                     }
                     else
                     {
-                        loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Bin data dictionary doesn't contain key for item {itemModel.InventoryItem.Name}", LogLevel.Warning);
+                        loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Bin data dictionary doesn't contain key for item {itemModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                     }
                 }
                 else
                 {
-                    loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Bin object not found for item {itemModel.InventoryItem.Name}", LogLevel.Warning);
+                    loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Bin object not found for item {itemModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                 }
             }
             else
             {
-                loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Location object not found for item {itemModel.InventoryItem.Name}", LogLevel.Warning);
+                loggingService.LogEvent(nameof(ManufactureWorkflowCommon), $"{nameof(RemoveIssueOperation)}(...) - Location object not found for item {itemModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
             }
             if (!itemModel.InventoryItem.IsSerialItem)
             {
@@ -210,7 +210,7 @@ namespace MisaVio.Common
             // The operation is removed only after all its quantities have been used above.
             itemModel.PickingOperations.Remove(operation);
             loggingService.LogDebugEvent(nameof(ManufactureWorkflowCommon), $"Quantities for item {itemModel.InventoryItem.Name} from order {itemModel.PickableOrderNumber} after editing a pick operation. " +
-                $"Picked: {itemModel.Picked} Remaining: {itemModel.Remaining}", LogLevel.Debug);
+                $"Picked: {itemModel.Picked} Remaining: {itemModel.Remaining}", (int)System.Diagnostics.TraceLevel.Verbose);
         }
     }
 }

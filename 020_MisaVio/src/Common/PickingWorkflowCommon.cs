@@ -363,7 +363,7 @@ namespace MisaVio.Common
                                 {
                                     if (licensePlate.CurrentBin != null)
                                     {
-                                        if (licensePlate.CurrentBin.BinType != Bin.BinTypes.VirtualStaging &&
+                                        if (licensePlate.CurrentBin.BinType != Bin.BinTypes.Virtual &&
                                             licensePlate.CurrentBin.BinType != Bin.BinTypes.Order)
                                         {
                                             tempLicensePlates.Add(licensePlate);
@@ -394,10 +394,10 @@ namespace MisaVio.Common
                 // after the license plate filter has already used bin types.
                 foreach(Location location in returnData.locations)
                 {
-                    location.Bins.RemoveAll((b) => b.BinType == Bin.BinTypes.VirtualStaging);
+                    location.Bins.RemoveAll((b) => b.BinType == Bin.BinTypes.Virtual);
                     foreach(Zone zone in location.Zones)
                     {
-                        zone.Bins.RemoveAll((b) => b.BinType == Bin.BinTypes.VirtualStaging);
+                        zone.Bins.RemoveAll((b) => b.BinType == Bin.BinTypes.Virtual);
                     }
                 }
             }

@@ -3,6 +3,7 @@ using BrisaRex.ConfigurationObjects;
 using BrisaRex.DataObjects;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 
 namespace MisaVio.Services
 {

@@ -1,6 +1,7 @@
 using MisaVio.Common;
 using BrisaRex;
 using BrisaRex.DataObjects;
+using System.Diagnostics;
 
 namespace MisaVio.Services
 {
@@ -14,10 +15,10 @@ namespace MisaVio.Services
 
         int DebugLevel { get; set; }
 
-        void LogEvent(string source, string message, int level);
+        void LogEvent(string source, string message, int level = (int)TraceLevel.Error);
         /// <summary>
         /// Events are filtered against DebugLevel by the level argument.
         /// </summary>
-        void LogDebugEvent(string source, string message, int level);
+        void LogDebugEvent(string source, string message, int level = (int)TraceLevel.Error);
     }
 }

@@ -5,6 +5,7 @@ using BrisaRex.Events;
 using BrisaRex.ResponseMessageObjects;
 using Prism.Events;
 using System;
+using System.Diagnostics;
 
 namespace MisaVio.Services
 {
@@ -48,22 +49,22 @@ namespace MisaVio.Services
             int internalLogLevel = 0; // TraceLevel.Info
             switch (loggingData.Level)
             {
-                case LoggingData.LoggingLevel.Error:
+                case LoggingData.LoggingLevel.ErrorLogEvent:
                     internalLogLevel = (int)TraceLevel.Error;
                     break;
-                case LoggingData.LoggingLevel.Info:
+                case LoggingData.LoggingLevel.InformationLogEvent:
                     internalLogLevel = (int)TraceLevel.Info;
                     break;
-                case LoggingData.LoggingLevel.Fatal:
+                case LoggingData.LoggingLevel.MajorDebugLogEvent:
                     internalLogLevel = (int)TraceLevel.Error;
                     break;
-                case LoggingData.LoggingLevel.Verbose:
+                case LoggingData.LoggingLevel.VerboseDebugLogEvent:
                     internalLogLevel = (int)TraceLevel.Verbose;
                     break;
-                case LoggingData.LoggingLevel.Warning:
+                case LoggingData.LoggingLevel.WarningLogEvent:
                     internalLogLevel = (int)TraceLevel.Warning;
                     break;
-                case LoggingData.LoggingLevel.Debug:
+                case LoggingData.LoggingLevel.MinorDebugLogEvent:
                     internalLogLevel = (int)TraceLevel.Warning;
                     break;
             }
@@ -80,7 +81,7 @@ namespace MisaVio.Services
             }
         }
 
-        public void LogEvent(string source, string message, int level)
+        public void LogEvent(string source, string message, int level = (int)TraceLevel.Error)
         {
             LogEvent logEvent = new LogEvent()
             {
@@ -127,7 +128,7 @@ namespace MisaVio.Services
         /// more severe. Live streaming ignores this filter and sends every debug event when it is
         /// on.
         /// </summary>
-        public void LogDebugEvent(string source, string message, int level)
+        public void LogDebugEvent(string source, string message, int level = (int)TraceLevel.Error)
         {
             // The time is taken once, so the stored and streamed copies carry the same timestamp.
             DateTime dbgInsertTime = DateTime.Now;

@@ -66,7 +66,7 @@ namespace MisaVio.ViewModels
                 {
                     // The task's own exception is logged as well as the caught one, since awaiting
                     // rethrows only the first inner exception of a faulted task.
-                    loggingService.LogEvent(nameof(AboutPageViewModel) + "." + nameof(InitializeAsync), "Exception occured during task execution of sending get current server verison request. caught exception: " + ex.Message + " task exception: " + serverVersionTask.Exception?.Message, Events.MessageSeverity.High);
+                    loggingService.LogEvent(nameof(AboutPageViewModel) + "." + nameof(InitializeAsync), "Exception occured during task execution of sending get current server verison request. caught exception: " + ex.Message + " task exception: " + serverVersionTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                     currentServerVersionsResponseMessage = null;
                     // Marks that the failure was already logged, so the "no response" message
                     // below is not set and no alert is shown for a thrown request.

@@ -105,7 +105,7 @@ namespace MisaVio.ViewModels
                     {
                         this.AvailableJobFilters.Add(AssignedJob.JobType.Pick.ToString());
                         this.AvailableJobFilters.Add(AssignedJob.JobType.Receive.ToString());
-                        this.AvailableJobFilters.Add(AssignedJob.JobType.Count.ToString());
+                        this.AvailableJobFilters.Add(AssignedJob.JobType.InventoryCount.ToString());
 
                         this.GroupByTypes = new List<string>() { AssignedJobsPageViewModel.None,
                             AssignedJobsPageViewModel.DueDate, AssignedJobsPageViewModel.Status };
@@ -286,7 +286,7 @@ namespace MisaVio.ViewModels
                     {
                         returnString += "Showing all receive jobs ";
                     }
-                    else if ( this.jobFilter.Equals(AssignedJob.JobType.Count.ToString()))
+                    else if ( this.jobFilter.Equals(AssignedJob.JobType.InventoryCount.ToString()))
                     {
                         returnString += "Showing all inventory count jobs ";
                     }
@@ -469,7 +469,7 @@ namespace MisaVio.ViewModels
                     // A count job can only be started as a whole when it has one task, because the
                     // count branch of StartTasks accepts exactly one task. Count jobs with more
                     // tasks have to go through StartTasksCommand with one task ticked.
-                    if(this.selectedJob.Job.AssignedJobType == AssignedJob.JobType.Count && Convert.ToInt32(this.selectedJob.TaskCount) > 1)
+                    if(this.selectedJob.Job.AssignedJobType == AssignedJob.JobType.InventoryCount && Convert.ToInt32(this.selectedJob.TaskCount) > 1)
                     {
                         return false;
                     }
@@ -641,16 +641,16 @@ namespace MisaVio.ViewModels
                             continue;
                         }
                     }
-                    else if (this.jobFilter.Equals(AssignedJob.JobType.Count.ToString()))
+                    else if (this.jobFilter.Equals(AssignedJob.JobType.InventoryCount.ToString()))
                     {
-                        if (iterJob.AssignedJobType != AssignedJob.JobType.Count)
+                        if (iterJob.AssignedJobType != AssignedJob.JobType.InventoryCount)
                         {
                             continue;
                         }
                     }
-                    else if (this.jobFilter.Equals(AssignedJob.JobType.Other.ToString()))
+                    else if (this.jobFilter.Equals(AssignedJob.JobType.Unknown.ToString()))
                     {
-                        if (iterJob.AssignedJobType != AssignedJob.JobType.Other)
+                        if (iterJob.AssignedJobType != AssignedJob.JobType.Unknown)
                         {
                             continue;
                         }
@@ -685,7 +685,7 @@ namespace MisaVio.ViewModels
                     {
                         receiveGrouping.Add(jobListViewModel);
                     }
-                    else if (iterJob.AssignedJobType == AssignedJob.JobType.Count)
+                    else if (iterJob.AssignedJobType == AssignedJob.JobType.InventoryCount)
                     {
                         countGrouping.Add(jobListViewModel);
                     }
@@ -865,7 +865,7 @@ namespace MisaVio.ViewModels
                     this.loggingService.LogEvent("AssignedJobsPageViewModel.RefreshJobs", 
                         "Exception occured during task execution of sending get assigned jobs request. caught exception: " + e.Message + 
                         " task exception: " + getJobsTask.Exception?.Message, 
-                        Severity.Error);
+                        (int)System.Diagnostics.TraceLevel.Error);
                     response = null;
                     requestError = true;
                 }
@@ -1071,7 +1071,7 @@ namespace MisaVio.ViewModels
                                         {
                                             this.loggingService.LogEvent("AssignedJobsPageViewModel.StartTasks", 
                                                 "Exception occured during task execution of sending update assigned job status message. caught exception: " + e.Message + 
-                                                " task exception: " + updateJobTask.Exception?.Message, Severity.Error);
+                                                " task exception: " + updateJobTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                                         }
                                     }
 
@@ -1203,7 +1203,7 @@ namespace MisaVio.ViewModels
                                     {
                                         this.loggingService.LogEvent("AssignedJobsPageViewModel.StartTasks",
                                             "Exception occured during task execution of sending update assigned job status message. caught exception: " + e.Message +
-                                            " task exception: " + updateJobTask.Exception?.Message, Severity.Error);
+                                            " task exception: " + updateJobTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                                     }
                                 }
 
@@ -1226,7 +1226,7 @@ namespace MisaVio.ViewModels
                             }
                         }
                         break;
-                    case AssignedJob.JobType.Count:
+                    case AssignedJob.JobType.InventoryCount:
                         {
                             // An inventory count is loaded one count at a time, so exactly one
                             // task must be chosen.
@@ -1262,7 +1262,7 @@ namespace MisaVio.ViewModels
                             {
                                 this.loggingService.LogEvent("AssignedJobsPageViewModel.StartTasks",
                                     "Exception occured during task execution of loading inventory count request. caught exception: " + e.Message +
-                                    " task exception: " + getInventoryCountTask.Exception?.Message, Severity.Error);
+                                    " task exception: " + getInventoryCountTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                                 countResponse = null;
                                 taskError = true;
                             }
@@ -1286,7 +1286,7 @@ namespace MisaVio.ViewModels
                                         {
                                             this.loggingService.LogEvent("AssignedJobsPageViewModel.StartTasks",
                                                 "Exception occured during task execution of sending update assigned job status message. caught exception: " + e.Message +
-                                                " task exception: " + updateJobTask.Exception?.Message, Severity.Error);
+                                                " task exception: " + updateJobTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                                         }
                                     }
 

@@ -229,7 +229,7 @@ namespace MisaVio.ViewModels
 
             if (this.orderInfoList.Count > 0)
             {
-                this.loggingService.LogDebugEvent("AssignedPickTotePageViewModel", "Attempting to loading selected orders for picking", EventType.TaskExecution);
+                this.loggingService.LogDebugEvent("AssignedPickTotePageViewModel", "Attempting to loading selected orders for picking", (int)System.Diagnostics.TraceLevel.Info);
 
                 this.ShowDialog("StatusDialog", null);
 
@@ -274,7 +274,7 @@ namespace MisaVio.ViewModels
                         {
                             this.loggingService.LogEvent("AssignedPickTotePageViewModel.PickOrder",
                                 "Exception occured during task execution of sending update assigned job status message. caught exception: " + 
-                                exce.Message + " task exception: " + updateStatusTask.Exception?.Message, EventType.TaskExecution);
+                                exce.Message + " task exception: " + updateStatusTask.Exception?.Message, (int)System.Diagnostics.TraceLevel.Info);
                         }
                     }
 

@@ -22,6 +22,7 @@ namespace MisaVio.ViewModels
     using System.Threading.Tasks;
     using Xamarin.Forms;
     using static MisaVio.Common.ApplicationCommon;
+    using MisaVio.Dialogs;
 
     /// <summary>
     /// View model for the BinLookupPage page.
@@ -239,9 +240,9 @@ namespace MisaVio.ViewModels
                 // location's name when no location is selected.
                 var binValidationResult = string.IsNullOrWhiteSpace(this.SelectedLocation) ? await this.ValidateEnteredBin(this.CurrentBin, false, ApplicationCommon.WorkingLocation.LocationName) : await this.ValidateEnteredBin(this.CurrentBin, false, this.SelectedLocation);
 
-                if (binValidationResult.validatedBin != null)
+                if (binValidationResult.bin != null)
                 {
-                    Task<BinLookupResponseMessage> binLookupTask = this.dataCommunicationService.LoadBinLookupDataAsync(binValidationResult.validatedLocation, binValidationResult.validatedBin.InternalID, false);
+                    Task<BinLookupResponseMessage> binLookupTask = this.dataCommunicationService.LoadBinLookupDataAsync(binValidationResult.binLocation, binValidationResult.bin.InternalID, false);
                     BinLookupResponseMessage binLookupResponseMessage = null;
 
                     try
@@ -252,7 +253,7 @@ namespace MisaVio.ViewModels
                     {
                         // The lookup request threw, so this shows the validation message, and
                         // taskError suppresses the generic no-response alert further down.
-                        await this.ShowAlertDialog("Bin Validation Error", binValidationResult.validationResultMessage, "OK");
+                        await this.ShowAlertDialog("Bin Validation Error", binValidationResult.message, "OK");
                         this.loggingService.LogEvent($"{nameof(BinLookupPageViewModel)}.{nameof(this.BinLookup)}", "Exception occured during task execution of sending bin lookup request. " + $"caught exception: {ex.Message} task exception: {binLookupTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                     }
@@ -266,7 +267,7 @@ namespace MisaVio.ViewModels
                         if (!binLookupResponseMessage.Error)
                         {
                             this.isBinLoaded = true;
-                            this.loadedBin = binValidationResult.validatedBin;
+                            this.loadedBin = binValidationResult.bin;
 
                             if (string.IsNullOrWhiteSpace(this.SelectedLocation))
                             {
@@ -312,7 +313,7 @@ namespace MisaVio.ViewModels
                 else
                 {
                     this.eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
-                    await this.ShowAlertDialog("Bin Validation Error", binValidationResult.validationResultMessage, "OK");
+                    await this.ShowAlertDialog("Bin Validation Error", binValidationResult.message, "OK");
                     // The rejected bin text is cleared and focus goes back to control 0, ready for
                     // the next scan or entry.
                     this.CurrentBin = string.Empty;

@@ -16,6 +16,7 @@ namespace MisaVio.ViewModels
     using System;
     using System.Collections.ObjectModel;
     using System.Threading.Tasks;
+    using MisaVio.Dialogs;
 
     /// <summary>
     /// View model for the BinSettingsPage page.

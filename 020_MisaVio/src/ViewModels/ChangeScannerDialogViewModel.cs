@@ -123,7 +123,7 @@ namespace MisaVio.ViewModels
             AvailableDevices.Clear();
             availableDeviceInfo.Clear();
 
-            List<(string deviceName, string deviceAddress)> bluetoothDevices = bluetoothService.GetPairedDevices();
+            List<(string deviceName, string deviceAddress)> bluetoothDevices = bluetoothService.GetPairedDevices().ToList();
 
             foreach ((string deviceName, string deviceAddress) bluetoothDevice in bluetoothDevices)
             {

@@ -126,8 +126,8 @@ namespace MisaVio.ViewModels
       }
       catch(Exception ex)
       {
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CancelBinCount), ex.Message, MisaVio.Services.LoggingService.DebugLogLevel.Error);
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CancelBinCount), ex.StackTrace, MisaVio.Services.LoggingService.DebugLogLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CancelBinCount), ex.Message, (int)System.Diagnostics.TraceLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CancelBinCount), ex.StackTrace, (int)System.Diagnostics.TraceLevel.Error);
       }
     }
 
@@ -202,8 +202,8 @@ namespace MisaVio.ViewModels
       }
       catch(Exception ex)
       {
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CountItem), ex.Message, MisaVio.Services.LoggingService.DebugLogLevel.Error);
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CountItem), ex.StackTrace, MisaVio.Services.LoggingService.DebugLogLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CountItem), ex.Message, (int)System.Diagnostics.TraceLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(CountItem), ex.StackTrace, (int)System.Diagnostics.TraceLevel.Error);
       }
     }
 
@@ -359,8 +359,8 @@ namespace MisaVio.ViewModels
       }
       catch (Exception ex)
       {
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(BarcodeScanned), ex.Message, MisaVio.Services.LoggingService.DebugLogLevel.Error);
-        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(BarcodeScanned), ex.StackTrace, MisaVio.Services.LoggingService.DebugLogLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(BarcodeScanned), ex.Message, (int)System.Diagnostics.TraceLevel.Error);
+        loggingService.LogDebugEvent(nameof(InventoryCountItemPageViewModel) + "." + nameof(BarcodeScanned), ex.StackTrace, (int)System.Diagnostics.TraceLevel.Error);
       }
     }
 

@@ -375,7 +375,7 @@ namespace MisaVio.ViewModels
                                         String[] bypassScanValidationWorkflowSteps = new String[] { "Ignore" };
 
                                         //No default location returned if we are not using a location group since the user here cannot change locations.
-                                        List<Location> returnedLocationData = (await ApplicationCommon.LoadItemInventoryData(false, itemLocation.LocationName, inventoryItems, null, bypassScanValidationWorkflowSteps, dataCommunicationService, pageDialogService, configurationService, loggingService)).locationWorkingData;
+                                        List<Location> returnedLocationData = (await ApplicationCommon.LoadItemInventoryData(false, itemLocation.LocationName, inventoryItems, null, bypassScanValidationWorkflowSteps, dataCommunicationService, pageDialogService, configurationService, loggingService)).inventoryLocations;
                                         navigationParameters.Add("ItemLocations", returnedLocationData);
                                     }
 

@@ -505,21 +505,21 @@ namespace MisaVio.ViewModels
             }
 
             parameters.Add(nameof(PrintLabelPageViewModel.AvailableLabels), configurationService.CompanyConfiguration.LookupConfiguration.AvailableLabels);
-            parameters.Add(nameof(PrintLabelPageViewModel.DefaultLabel), configurationService.CompanyConfiguration.LookupConfiguration.DefaultLabel);
+            parameters.Add("DefaultLabel", configurationService.CompanyConfiguration.LookupConfiguration.DefaultLabel);
 
             // Number labels are offered only when the item has lot or serial numbers to print.
             if (inventoryItem.IsLotItem || inventoryItem.IsSerialItem)
             {
-                parameters.Add(nameof(PrintLabelPageViewModel.SupportedPrintingData), new List<PrintingDataSupport> { PrintingDataSupport.InventoryItem, PrintingDataSupport.InventoryNumber, PrintingDataSupport.Bin });
+                parameters.Add("SupportedPrintingData", new List<PrintingDataSupport> { PrintingDataSupport.InventoryItem, PrintingDataSupport.InventoryNumber, PrintingDataSupport.Bin });
             }
             else
             {
-                parameters.Add(nameof(PrintLabelPageViewModel.SupportedPrintingData), new List<PrintingDataSupport> { PrintingDataSupport.InventoryItem, PrintingDataSupport.Bin });
+                parameters.Add("SupportedPrintingData", new List<PrintingDataSupport> { PrintingDataSupport.InventoryItem, PrintingDataSupport.Bin });
             }
 
-            parameters.Add(nameof(PrintLabelPageViewModel.AvailableInventoryItemPrintData), inventoryItemPrintData);
-            parameters.Add(nameof(PrintLabelPageViewModel.AvailableInventoryNumberPrintData), inventoryNumberPrintData);
-            parameters.Add(nameof(PrintLabelPageViewModel.AvailableBinPrintData), binPrintData);
+            parameters.Add("AvailableInventoryItemPrintData", inventoryItemPrintData);
+            parameters.Add("AvailableInventoryNumberPrintData", inventoryNumberPrintData);
+            parameters.Add("AvailableBinPrintData", binPrintData);
 
             await NavigateToNewPage(nameof(Views.PrintLabelPage), parameters);
         }
@@ -875,8 +875,8 @@ namespace MisaVio.ViewModels
 
             NavigationParameters parameters = new NavigationParameters
             {
-                { nameof(ItemMovePageViewModel.SelectedItem), inventoryItem },
-                { nameof(ItemMovePageViewModel.ItemLocations), itemLocations }
+                { "SelectedItem", inventoryItem },
+                { "ItemLocations", itemLocations }
             };
 
             // Compares the displayed text, so this matches only a row whose quantity text is
@@ -889,7 +889,7 @@ namespace MisaVio.ViewModels
 
             if (itemLicensePlates != null)
             {
-                parameters.Add(nameof(ItemMovePageViewModel.LicensePlates), itemLicensePlates);
+                parameters.Add("LicensePlates", itemLicensePlates);
                 // Rows built from a license plate must be moved from the plate page. The selection
                 // is cleared so the same row can be tapped again after the dialog.
                 if (itemLicensePlates.Any() && itemLicensePlates.Any(x => x.LicensePlateNumber == listViewModel.LicensePlate?.LicensePlateNumber))
@@ -900,7 +900,7 @@ namespace MisaVio.ViewModels
                     {
                         NavigationParameters navigationParams = new NavigationParameters
                         {
-                            { nameof(LicensePlateStatusPageViewModel.SelectedLicensePlate), listViewModel.LicensePlate }
+                            { "SelectedLicensePlate", listViewModel.LicensePlate }
                         };
 
                         await NavigateToNewPage(nameof(Views.LicensePlateStatusPage), navigationParams);
@@ -921,26 +921,26 @@ namespace MisaVio.ViewModels
                 }
                 else if (configurationService.UserConfiguration.AvailableLocations.Count > 1)
                 {
-                    parameters.Add(nameof(ItemMovePageViewModel.CanMoveBetweenLocations), true);
+                    parameters.Add("CanMoveBetweenLocations", true);
                 }
                 else
                 {
-                    parameters.Add(nameof(ItemMovePageViewModel.CanMoveBetweenLocations), false);
+                    parameters.Add("CanMoveBetweenLocations", false);
                 }
             }
 
             if (ApplicationCommon.WorkingLocationGroup != null)
             {
-                parameters.Add(nameof(ItemMovePageViewModel.CanMoveBetweenLocations), true);
+                parameters.Add("CanMoveBetweenLocations", true);
             }
 
             if (ShowLocationSelection)
             {
                 var location = itemLocations.FirstOrDefault(x => x.LocationName.Equals(selectedLocation));
 
-                parameters.Add(nameof(ItemMovePageViewModel.SelectedLocation), location);
+                parameters.Add("SelectedLocation", location);
                 // The move page expects the plain bin name, so the preferred marker is stripped.
-                parameters.Add(nameof(ItemMovePageViewModel.SelectedBin), listViewModel.LocationName.Replace(" (Preferred)", ""));
+                parameters.Add("SelectedBin", listViewModel.LocationName.Replace(" (Preferred)", ""));
 
                 loggingService.LogDebugEvent(nameof(ItemDetailPageViewModel), "Moving item " + inventoryItem.Name + " from bin " + listViewModel.LocationName + " in location " + selectedLocation);
             }
@@ -950,21 +950,21 @@ namespace MisaVio.ViewModels
                 {
                     loggingService.LogDebugEvent(nameof(ItemDetailPageViewModel), "Moving item " + inventoryItem.Name + " from bin " + listViewModel.LocationName + " in location " + itemLocations.First()?.LocationName);
 
-                    parameters.Add(nameof(ItemMovePageViewModel.SelectedLocation), itemLocations.First());
-                    parameters.Add(nameof(ItemMovePageViewModel.SelectedBin), listViewModel.LocationName.Replace(" (Preferred)", ""));
+                    parameters.Add("SelectedLocation", itemLocations.First());
+                    parameters.Add("SelectedBin", listViewModel.LocationName.Replace(" (Preferred)", ""));
                 }
                 else
                 {
                     loggingService.LogDebugEvent(nameof(ItemDetailPageViewModel), "Moving item " + inventoryItem.Name + " from location " + listViewModel.LocationName);
                     // For non-binned rows the row name is the location name, and it is used to
                     // find the location.
-                    parameters.Add(nameof(ItemMovePageViewModel.SelectedLocation), itemLocations.FirstOrDefault(x => x.LocationName.Equals(listViewModel.LocationName)));
+                    parameters.Add("SelectedLocation", itemLocations.FirstOrDefault(x => x.LocationName.Equals(listViewModel.LocationName)));
                 }
             }
 
             if (configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
             {
-                parameters.Add(nameof(ItemMovePageViewModel.SelectedInventoryStatus), listViewModel.Status);
+                parameters.Add("SelectedInventoryStatus", listViewModel.Status);
             }
 
             // Starts the move flow with an empty queue of pending lot or serial validations, so
@@ -983,7 +983,7 @@ namespace MisaVio.ViewModels
 
             NavigationParameters parameters = new NavigationParameters
             {
-                { nameof(InventoryStatusChangePageViewModel.SelectedItem), inventoryItem }
+                { "SelectedItem", inventoryItem }
             };
 
             if (listViewModel.QuantityAvailable == "0")
@@ -1002,7 +1002,7 @@ namespace MisaVio.ViewModels
                     {
                         NavigationParameters navigationParams = new NavigationParameters
                         {
-                            { nameof(LicensePlateStatusPageViewModel.SelectedLicensePlate), listViewModel.LicensePlate }
+                            { "SelectedLicensePlate", listViewModel.LicensePlate }
                         };
 
                         await NavigateToNewPage(nameof(Views.LicensePlateStatusPage), navigationParams);
@@ -1021,14 +1021,14 @@ namespace MisaVio.ViewModels
                     parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedLocation), location);
                     // The bin must match both the stripped name and the row's status id. If
                     // nothing matches, null is passed as the bin.
-                    parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedBin), location.Bins.FirstOrDefault(x => x.BinName.Equals(listViewModel.LocationName.Replace(" (Preferred)", "")) && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
+                    parameters.Add("SelectedBin", location.Bins.FirstOrDefault(x => x.BinName.Equals(listViewModel.LocationName.Replace(" (Preferred)", "")) && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
                 }
                 else
                 {
                     parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedLocation), location);
                     // Non-binned stock is found through the location's bin flagged for non-binned
                     // items with the row's status.
-                    parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedBin), location.Bins.FirstOrDefault(x => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
+                    parameters.Add("SelectedBin", location.Bins.FirstOrDefault(x => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
                 }
             }
             else if (itemLocations != null)
@@ -1038,12 +1038,12 @@ namespace MisaVio.ViewModels
                 if (inventoryItem.IsBinnedItem)
                 {
                     parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedLocation), location);
-                    parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedBin), location.Bins.FirstOrDefault(x => x.BinName.Equals(listViewModel.LocationName.Replace(" (Preferred)", "")) && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
+                    parameters.Add("SelectedBin", location.Bins.FirstOrDefault(x => x.BinName.Equals(listViewModel.LocationName.Replace(" (Preferred)", "")) && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
                 }
                 else
                 {
                     parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedLocation), location);
-                    parameters.Add(nameof(InventoryStatusChangePageViewModel.SelectedBin), location.Bins.FirstOrDefault(x => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
+                    parameters.Add("SelectedBin", location.Bins.FirstOrDefault(x => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == listViewModel.Status.InternalID));
                 }
             }
 

@@ -6,6 +6,7 @@ using Prism.Commands;
 using Prism.Navigation;
 using System;
 using System.Linq;
+using BrisaRex.ConfigurationObjects;
 namespace MisaVio.ViewModels
 {
     public partial class ItemPickingPageViewModel : ViewModelBase, IInitialize
@@ -33,7 +34,7 @@ namespace MisaVio.ViewModels
                 quantityToPick = 1;
             }
 
-            if(configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == ScanningMode.Fast && IsLotItem && ShowInventoryNumberPicker)
+            if(configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.FastScanScanningMode && IsLotItem && ShowInventoryNumberPicker)
             {
                 // The fast-scanned lot is kept here because the fields are refreshed after the
                 // pick. It is selected again further down, but only if it is still available.
@@ -371,7 +372,7 @@ namespace MisaVio.ViewModels
             if (itemLocation is null)
             {
                 await ShowAlertDialog("Invalid Pick", "No location data received for item " + ItemName + ".", "OK");
-                loggingService.LogEvent("ItemPickingPageViewModel", "Pick(...) - Item " + ItemName + " doesn't exist in provided location data.", BrisaRex.Services.Logging.LogLevel.Error);
+                loggingService.LogEvent("ItemPickingPageViewModel", "Pick(...) - Item " + ItemName + " doesn't exist in provided location data.", BrisaRex.LoggingEnums.LogLevel.Error);
                 return;
             }
 
@@ -510,10 +511,10 @@ namespace MisaVio.ViewModels
 
             // Only normal scanning mode clears the entry fields after a pick. Fast mode keeps them
             // so the next scan can repeat the same pick.
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == ScanningMode.Normal)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.StandardScanningMode)
             {
 
-                if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == ItemPickingMode.PickSameBin)
+                if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
                 {
                     EnteredBin = "";
                     if(itemsToPick.First().InventoryItem.IsBinnedItem)
@@ -599,7 +600,7 @@ namespace MisaVio.ViewModels
             // The default quantity is only applied in normal mode.
             if(defaultQuantityFieldValue > 0)
             {
-                if(configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == ScanningMode.Normal)
+                if(configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.StandardScanningMode)
                 {
                     quantityToPick = defaultQuantityFieldValue;
                 }

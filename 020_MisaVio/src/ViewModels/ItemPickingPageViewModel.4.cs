@@ -82,7 +82,7 @@ namespace MisaVio.ViewModels
 
                         enteredBin = "";
                         RaisePropertyChanged("EnteredBin");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredBin, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.BinEntryControl, true));
                     }
                     else if (!String.IsNullOrWhiteSpace(EnteredLicensePlate))
                     {
@@ -90,7 +90,7 @@ namespace MisaVio.ViewModels
 
                         enteredLicensePlate = "";
                         RaisePropertyChanged("EnteredLicensePlate");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredLicensePlate, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.LicensePlateEntryControl, true));
                     }
 
                     // This returns false after any of the three messages, and also when neither
@@ -142,7 +142,7 @@ namespace MisaVio.ViewModels
                 if (String.IsNullOrWhiteSpace(EnteredBinOrLicensePlate))
                 {
                     await ShowAlertDialog("Validation Error", "You must enter a bin or license plate to pick the item from.", "OK");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredBinOrLicensePlate, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.BinOrLicensePlateEntryControl, true));
                     return false;
                 }
 
@@ -160,7 +160,7 @@ namespace MisaVio.ViewModels
 
                     enteredBinOrLicensePlate = "";
                     RaisePropertyChanged("EnteredBinOrLicensePlate");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredBinOrLicensePlate, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.BinOrLicensePlateEntryControl, true));
                     return false;
                 }
                 else
@@ -200,7 +200,7 @@ namespace MisaVio.ViewModels
                 if (String.IsNullOrWhiteSpace(EnteredLicensePlate))
                 {
                     await ShowAlertDialog("Validation Error", "You must enter a license plate to pick the item from.", "OK");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredLicensePlate, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.LicensePlateEntryControl, true));
                     return false;
                 }
 
@@ -218,7 +218,7 @@ namespace MisaVio.ViewModels
 
                     enteredLicensePlate = "";
                     RaisePropertyChanged("EnteredLicensePlate");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.EnteredLicensePlate, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.LicensePlateEntryControl, true));
                     return false;
                 }
                 else if (filteredLPs.Count == 1)
@@ -250,7 +250,7 @@ namespace MisaVio.ViewModels
                 // This is logged as an error because it means the local bin data is out of step
                 // with the lookup, not that the picker entered something wrong.
                 loggingService.LogEvent(nameof(ItemPickingPageViewModel), "PickValidationForLicensePlates(...) - Bin object not found for item " +
-                    itemsToPick.First().InventoryItem.Name, (int)LoggingLevels.Error);
+                    itemsToPick.First().InventoryItem.Name, (int)System.Diagnostics.TraceLevel.Error);
                 return false;
             }
 
@@ -269,7 +269,7 @@ namespace MisaVio.ViewModels
 
                     quantityToPick = 0;
                     RaisePropertyChanged("QuantityToPick");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.QuantityToPick, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.QuantityToPickEntryControl, true));
                     return false;
                 }
 
@@ -362,7 +362,7 @@ namespace MisaVio.ViewModels
 
                         quantityToPick = 0;
                         RaisePropertyChanged("QuantityToPick");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.QuantityToPick, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.QuantityToPickEntryControl, true));
                         return false;
                     }
                 }
@@ -415,13 +415,13 @@ namespace MisaVio.ViewModels
                     {
                         SelectedInventoryNumber = "";
                         RaisePropertyChanged("SelectedInventoryNumber");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SelectedInventoryNumber, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.InventoryNumberPickerControl, true));
                     }
                     else
                     {
                         lotNumber = "";
                         RaisePropertyChanged("LotNumber");
-                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.LotNumber, true));
+                        eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.LotNumberEntryControl, true));
                     }
 
                     return false;
@@ -454,13 +454,13 @@ namespace MisaVio.ViewModels
                         {
                             SelectedInventoryNumber = "";
                             RaisePropertyChanged("SelectedInventoryNumber");
-                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SelectedInventoryNumber, true));
+                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.InventoryNumberPickerControl, true));
                         }
                         else
                         {
                             SerialNumber = "";
                             RaisePropertyChanged("SerialNumber");
-                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SerialNumber, true));
+                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.SerialNumberEntryControl, true));
                         }
 
                         return false;
@@ -498,13 +498,13 @@ namespace MisaVio.ViewModels
                             {
                                 SelectedInventoryNumber = "";
                                 RaisePropertyChanged("SelectedInventoryNumber");
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SelectedInventoryNumber, true));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.InventoryNumberPickerControl, true));
                             }
                             else
                             {
                                 SerialNumber = "";
                                 RaisePropertyChanged("SerialNumber");
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SerialNumber, true));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.SerialNumberEntryControl, true));
                             }
 
                             return false;
@@ -546,13 +546,13 @@ namespace MisaVio.ViewModels
                             {
                                 SelectedInventoryNumber = "";
                                 RaisePropertyChanged("SelectedInventoryNumber");
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SelectedInventoryNumber, true));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.InventoryNumberPickerControl, true));
                             }
                             else
                             {
                                 SerialNumber = "";
                                 RaisePropertyChanged("SerialNumber");
-                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SerialNumber, true));
+                                eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.SerialNumberEntryControl, true));
                             }
 
                             return false;
@@ -582,13 +582,13 @@ namespace MisaVio.ViewModels
                         {
                             SelectedInventoryNumber = "";
                             RaisePropertyChanged("SelectedInventoryNumber");
-                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SelectedInventoryNumber, true));
+                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.InventoryNumberPickerControl, true));
                         }
                         else
                         {
                             SerialNumber = "";
                             RaisePropertyChanged("SerialNumber");
-                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.SerialNumber, true));
+                            eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.SerialNumberEntryControl, true));
                         }
 
                         return false;
@@ -608,7 +608,7 @@ namespace MisaVio.ViewModels
 
                     quantityToPick = 0;
                     RaisePropertyChanged("QuantityToPick");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.QuantityToPick, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.QuantityToPickEntryControl, true));
                     return false;
                 }
 
@@ -681,7 +681,7 @@ namespace MisaVio.ViewModels
                     }
                     quantityToPick = 0;
                     RaisePropertyChanged("QuantityToPick");
-                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((RequestControlFocusEvent.ControlIDs.QuantityToPick, true));
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(((int)PageCommon.ItemPickingPageControls.QuantityToPickEntryControl, true));
                     return false;
                 }
             }

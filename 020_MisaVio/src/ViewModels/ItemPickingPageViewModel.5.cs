@@ -11,6 +11,8 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using MisaVio.Common;
 using MisaVio.Services;
+using Location = BrisaRex.DataObjects.Location;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -390,7 +392,7 @@ namespace MisaVio.ViewModels
                 if (!SetControlFocus())
                 {
                     var scanMode = configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode;
-                    if (scanMode == ScanMode.AfterQuantity)
+                    if (scanMode == PickingConfiguration.FastScanScanningMode)
                     {
                         if (!IsNonSerial)
                         {
@@ -408,7 +410,7 @@ namespace MisaVio.ViewModels
                             }
                         }
                     }
-                    else if(scanMode != ScanMode.ManualEntry)
+                    else if(scanMode != PickingConfiguration.StandardScanningMode)
                     {
                         Pick();
                     }

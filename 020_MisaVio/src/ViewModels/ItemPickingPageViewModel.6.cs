@@ -10,6 +10,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Location = BrisaRex.DataObjects.Location;
 
 namespace MisaVio.ViewModels
 {

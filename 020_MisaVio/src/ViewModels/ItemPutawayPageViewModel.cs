@@ -22,6 +22,7 @@ using System.Linq;
 
 using Xamarin.Forms;
 using Page = Xamarin.Forms.Page;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -678,9 +679,9 @@ namespace MisaVio.ViewModels
                     // a location that matches locationID.
                     var validationResults = await ValidateEnteredBin(EnteredBin, false, location.LocationName, true, binTypesToExclude);
 
-                    if (validationResults.resultBin != null)
+                    if (validationResults.bin != null)
                     {
-                        destinationBin = validationResults.resultBin;
+                        destinationBin = validationResults.bin;
                         destinationBin.InventoryStatus = SelectedPutAwayStatus;
                         // A bin new to this device gets BinData for this item only, with the
                         // quantity being put away. It is added to the location and the walk route
@@ -1461,7 +1462,7 @@ namespace MisaVio.ViewModels
 
             // Multi-scan clears the per-scan fields for the next unit. Single-scan keeps bin,
             // quantity and lot so repeated scans go to the same place.
-            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ScanningMode.MultiScan)
+            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.StandardScanningMode)
             {
                 LicensePlateNumber = string.Empty;
                 EnteredBin = string.Empty;
@@ -1825,7 +1826,7 @@ namespace MisaVio.ViewModels
                 {
                     if (itemToPutAway.Remaining > 0)
                     {
-                        if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ScanningMode.SingleScan)
+                        if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.FastScanScanningMode)
                         {
                             if (!itemToPutAway.InventoryItem.IsSerialItem)
                             {
@@ -2296,7 +2297,7 @@ namespace MisaVio.ViewModels
             // remaining gives 8.
             if (alternateLookup == null)
             {
-                if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ScanningMode.SingleScan)
+                if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.FastScanScanningMode)
                 {
                     QuantityToPutAway = "1";
                 }
@@ -2325,7 +2326,7 @@ namespace MisaVio.ViewModels
                 RaisePropertyChanged("SerialNumber");
             }
 
-            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ScanningMode.SingleScan)
+            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.FastScanScanningMode)
             {
                 CanEnterQuantity = false;
             }
@@ -2344,7 +2345,7 @@ namespace MisaVio.ViewModels
                 {
                     foreach (Bin putAwaySource in itemLocation.GetBinsForItem(item.InventoryItem.InternalID))
                     {
-                        if ((putAwaySource.InternalID != putAwayBinInternalID) && (putAwaySource.BinType == Bin.BinTypes.Normal))
+                        if ((putAwaySource.InternalID != putAwayBinInternalID) && (putAwaySource.BinType == Bin.BinTypes.None))
                         {
                             var data = new ItemLocationListViewModel();
                             data.LocationName = putAwaySource.BinName;

@@ -23,6 +23,7 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using Location = BrisaRex.DataObjects.Location;
 using OrderType = BrisaRex.DataObjects.ReceivableOrder.ReceivableOrderType;
+using MisaVio.Dialogs;
 
 namespace MisaVio.ViewModels
 {

@@ -413,7 +413,7 @@ namespace MisaVio.ViewModels
 				message += " from bin " + Bin;
 
 			loggingService.LogEvent("LicensePlateBuildItemPageViewModel", message,
-				(int)LogEventLevel.Debug);
+				(int)System.Diagnostics.TraceLevel.Verbose);
 
 			// Every later lookup uses this location's data. When no data is found for the plate's
 			// location, the add stops here.
@@ -422,7 +422,7 @@ namespace MisaVio.ViewModels
 			{
 				await ShowAlertDialog("Invalid Add", "No location data received for item " + ItemName + ".", "OK");
 				loggingService.LogEvent("LicensePlateBuildItemPageViewModel", nameof(AddItem) + "(...) - Item " + ItemName + " doesn't exist in provided location data.",
-					(int)LogEventLevel.Warning);
+					(int)System.Diagnostics.TraceLevel.Warning);
 				return;
 			}
 
@@ -560,7 +560,7 @@ namespace MisaVio.ViewModels
 					{
 						loggingService.LogEvent(nameof(LicensePlateBuildItemPageViewModel) + "." + nameof(AddItem), "Exception occured during task execution of sending validate license plate serial number request. " +
 							"caught exception: " + ex.Message + " task exception: " + task.Exception?.Message,
-							(int)LogEventLevel.Warning);
+							(int)System.Diagnostics.TraceLevel.Warning);
 
 						taskError = true;
 						resp = null;
@@ -753,7 +753,7 @@ namespace MisaVio.ViewModels
 					inventoryNumber = null;
 			}
 			else
-				loggingService.LogEvent("LicensePlateBuildItemPageViewModel", nameof(AddItem) + "(...) - Bin data dictionary doesn't contain key for item " + ItemName, (int)LogEventLevel.Warning);
+				loggingService.LogEvent("LicensePlateBuildItemPageViewModel", nameof(AddItem) + "(...) - Bin data dictionary doesn't contain key for item " + ItemName, (int)System.Diagnostics.TraceLevel.Warning);
 
 			// Stock is kept in the stock unit. A quantity entered in the stock unit, or with no
 			// unit, is subtracted as is. Any other unit is converted to the stock unit first.

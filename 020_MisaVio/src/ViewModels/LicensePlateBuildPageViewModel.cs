@@ -1053,7 +1053,7 @@ namespace MisaVio.ViewModels
                                                 if (itemLoadResponse.InventoryItems.First().IsBinnedItem)
                                                 {
                                                     string[] binTypesExcluded = {"Ignore"};
-                                                    (string messages, List<Location> locations) results;
+                                                    (List<InventoryItem> items, List<Location> locations) results;
 
                                                     results = await ApplicationCommon.LoadItemInventoryData(false, location.LocationName, itemLoadResponse.InventoryItems, null, binTypesExcluded, dataCommunicationService, 
                                                                                                             pageDialogService, configurationService, loggingService);

@@ -16,6 +16,7 @@ using Prism.Services;
 using Prism.Services.Dialogs;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Location = BrisaRex.DataObjects.Location;
 
 namespace MisaVio.ViewModels
 {

@@ -299,7 +299,7 @@ namespace MisaVio.ViewModels
 
                 if (!valid)
                 {
-                    _ = await ShowAlertDialog(title, message, "OK");
+                    await ShowAlertDialog(title, message, "OK");
                     loggingIn = false;
                     this.LoginCommand.RaiseCanExecuteChanged();
 
@@ -497,7 +497,7 @@ namespace MisaVio.ViewModels
 
                             if (newCompanySetting == null)
                             {
-                                _ = await ShowAlertDialog("Request Failed", "Failed to retrieve the new version of the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached company configuration will be used.", "OK");
+                                await ShowAlertDialog("Request Failed", "Failed to retrieve the new version of the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached company configuration will be used.", "OK");
 
                                 this.configurationService.CompanyConfiguration = localCompanySettings;
                             }
@@ -513,7 +513,7 @@ namespace MisaVio.ViewModels
                             //no update so cache
                             if (!string.IsNullOrWhiteSpace(dataCommunicationService.LastHTTPErrorMessage)) 
                             {
-                               _ = await ShowAlertDialog("Request Failed", "Failed to check for a new version of the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached company configuration will be used.", "OK"); 
+                               await ShowAlertDialog("Request Failed", "Failed to check for a new version of the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached company configuration will be used.", "OK"); 
                             }
 
                             this.configurationService.CompanyConfiguration = localCompanySettings;
@@ -526,7 +526,7 @@ namespace MisaVio.ViewModels
 
                         if (newCompanySetting == null)
                         {
-                            _ = await ShowAlertDialog("Request Failed", "Failed to retrieve the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ".", "OK");
+                            await ShowAlertDialog("Request Failed", "Failed to retrieve the company configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ".", "OK");
 
                             loggingIn = false;
                             this.LoginCommand.RaiseCanExecuteChanged();
@@ -552,7 +552,7 @@ namespace MisaVio.ViewModels
 
                             if (newUserSetting == null)
                             {
-                                _ = await ShowAlertDialog("Request Failed", "Failed to retrieve the new version of the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached user configuration will be used.", "OK");
+                                await ShowAlertDialog("Request Failed", "Failed to retrieve the new version of the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached user configuration will be used.", "OK");
 
                                 this.configurationService.UserConfiguration = localAccountSettings;
                             }
@@ -568,7 +568,7 @@ namespace MisaVio.ViewModels
                             //no update so cache
                             if (!string.IsNullOrWhiteSpace(dataCommunicationService.LastHTTPErrorMessage)) 
                             {
-                                _ = await ShowAlertDialog("Request Failed", "Failed to check for a new version of the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached user configuration will be used.", "OK");
+                                await ShowAlertDialog("Request Failed", "Failed to check for a new version of the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ". Cached user configuration will be used.", "OK");
                             }
 
                             this.configurationService.UserConfiguration = localAccountSettings;
@@ -582,7 +582,7 @@ namespace MisaVio.ViewModels
 
                         if (newUserSetting == null)
                         {
-                            _ = await ShowAlertDialog("Request Failed", "Failed to retrieve the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ".", "OK");
+                            await ShowAlertDialog("Request Failed", "Failed to retrieve the user configuration, " + this.dataCommunicationService.LastHTTPErrorMessage + ".", "OK");
 
                             loggingIn = false;
                             this.LoginCommand.RaiseCanExecuteChanged();
@@ -631,7 +631,7 @@ namespace MisaVio.ViewModels
                                         }
                                         else
                                         {
-                                            _ = await ShowAlertDialog("Request Failed", "Failed to retrieve custom page " + pair.Key + ", " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");                                            }
+                                            await ShowAlertDialog("Request Failed", "Failed to retrieve custom page " + pair.Key + ", " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");                                            }
                                     }
                                     else
                                     {
@@ -651,7 +651,7 @@ namespace MisaVio.ViewModels
                                     }
                                     else
                                     {
-                                        _ = await ShowAlertDialog("Request Failed", "Failed to retrieve custom page " + pair.Key + ", " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");
+                                        await ShowAlertDialog("Request Failed", "Failed to retrieve custom page " + pair.Key + ", " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");
                                     }
                                 }
                             }
@@ -680,7 +680,7 @@ namespace MisaVio.ViewModels
                     {
                         if (!string.IsNullOrWhiteSpace(dataCommunicationService.LastHTTPErrorMessage)) 
                         {
-                            _ = await ShowAlertDialog("Request Failed", "Failed to check for a new versions of the custom pages, " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");
+                            await ShowAlertDialog("Request Failed", "Failed to check for a new versions of the custom pages, " + this.dataCommunicationService.LastHTTPErrorMessage, "OK");
                         }
                     }
 
@@ -702,19 +702,19 @@ namespace MisaVio.ViewModels
                                 {
                                     await ShowErrorDialog("Load Error", "Error occured when retrieving available inventory statuses. Unable to retrieve default inventory item status, auto picking via fast scan will not function.", inventoryStatusResult);
 
-                                    _ = await ShowAlertDialog("Login Failure", "Unable to load Inventory Status", "OK");
+                                    await ShowAlertDialog("Login Failure", "Unable to load Inventory Status", "OK");
                                 }
                             }
                             else
                             {
-                                _ = await ShowAlertDialog("Login Failure", "Unable to load Inventory Status", "OK");
+                                await ShowAlertDialog("Login Failure", "Unable to load Inventory Status", "OK");
                             }
                         }
 
                         //Check that atleast one location/location group was provided to the user
                         if (configurationService.UserConfiguration.AvailableLocations.Count == 0 && configurationService.UserConfiguration.AvailableLocationGroups.Count == 0)
                         {
-                            _ = await ShowAlertDialog("Invalid User Configuration", "No available locations or locations groups have been configured for this user. At least one available location or location group must be configured for this user.", "OK");
+                            await ShowAlertDialog("Invalid User Configuration", "No available locations or locations groups have been configured for this user. At least one available location or location group must be configured for this user.", "OK");
 
                             this.loggingIn = false;
                             this.LoginCommand.RaiseCanExecuteChanged();
@@ -841,7 +841,7 @@ namespace MisaVio.ViewModels
             {
                 eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
 
-                this.loggingService.LogEvent("LoginPageViewModel", "Exception occured while attempting to log in to server, " + e.Message, LogEventInfo.SeverityType.Error);
+                this.loggingService.LogEvent("LoginPageViewModel", "Exception occured while attempting to log in to server, " + e.Message, (int)System.Diagnostics.TraceLevel.Error);
 
                 await ShowAlertDialog("Login Failure", "Failed to login to the server!" + Environment.NewLine + e.Message, "OK");
             }
@@ -871,7 +871,7 @@ namespace MisaVio.ViewModels
             }
             catch (Exception e) 
             {
-                this.loggingService.LogEvent("LoginPageViewModel.AuthenticateUser", "Exception occured during task execution of sending authenticate user request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, LogEventInfo.SeverityType.Warning);
+                this.loggingService.LogEvent("LoginPageViewModel.AuthenticateUser", "Exception occured during task execution of sending authenticate user request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, (int)System.Diagnostics.TraceLevel.Warning);
                 taskError = true;
                 loginResponseMessage = null;
             }
@@ -901,7 +901,7 @@ namespace MisaVio.ViewModels
                                     }
                                     catch (Exception e)
                                     {
-                                        this.loggingService.LogEvent("LoginPageViewModel.AuthenticateUser", "Exception occured during task execution of sending force user logout request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, LogEventInfo.SeverityType.Warning);
+                                        this.loggingService.LogEvent("LoginPageViewModel.AuthenticateUser", "Exception occured during task execution of sending force user logout request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, (int)System.Diagnostics.TraceLevel.Warning);
                                         taskError = true;
                                         loginResponseMessage = null;
                                     }
@@ -1020,7 +1020,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception e)
                 {
-                    this.loggingService.LogEvent("LoginPageViewModel.PasswordConfirmResult", "Exception occured during task execution of sending force user logout request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, LogEventInfo.SeverityType.Warning);
+                    this.loggingService.LogEvent("LoginPageViewModel.PasswordConfirmResult", "Exception occured during task execution of sending force user logout request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message, (int)System.Diagnostics.TraceLevel.Warning);
                     taskError = true;
                     loginResponseMessage = null;
                 }

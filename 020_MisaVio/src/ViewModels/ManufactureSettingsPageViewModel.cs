@@ -12,6 +12,7 @@ using Prism.Events;
 using Prism.Navigation;
 using Prism.Services;
 using Prism.Services.Dialogs;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -94,11 +95,11 @@ namespace MisaVio.ViewModels
             {
                 case "Standard":
                     configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode =
-                        ManufacturingScanningModes.Standard;
+                        ManufactureConfiguration.StandardScanningMode;
                     break;
                 case "Fast Scan":
                     configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode =
-                        ManufacturingScanningModes.FastScan;
+                        ManufactureConfiguration.FastScanScanningMode;
                     break;
             }
 
@@ -172,12 +173,12 @@ namespace MisaVio.ViewModels
         {
             // Scanning Mode
             if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode ==
-                ManufacturingScanningModes.Standard)
+                ManufactureConfiguration.StandardScanningMode)
             {
                 SelectedScanningMode = "Standard";
             }
             else if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode ==
-                     ManufacturingScanningModes.FastScan)
+                     ManufactureConfiguration.FastScanScanningMode)
             {
                 SelectedScanningMode = "Fast Scan";
             }

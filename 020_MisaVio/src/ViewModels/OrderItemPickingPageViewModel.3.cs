@@ -133,9 +133,9 @@ namespace MisaVio.ViewModels
                                     // not validated, for example one only queued, lets the pick go
                                     // ahead without the serial being confirmed.
                                     var result = await ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
-                                    if (result.isValidated)
+                                    if (result.sendingRequestToServer)
                                     {
-                                        if (result.isValid)
+                                        if (result.error)
                                             bin.BinData[item.InventoryItem.InternalID].InventoryNumbers.Add(result.inventoryNumber);
                                         else
                                         {
@@ -239,9 +239,9 @@ namespace MisaVio.ViewModels
                                     // As above, a null bin throws here, and a result that is not
                                     // validated is treated as no objection.
                                     var result = await ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
-                                    if (result.isValidated)
+                                    if (result.sendingRequestToServer)
                                     {
-                                        if (result.isValid)
+                                        if (result.error)
                                             bin.BinData[item.InventoryItem.InternalID].InventoryNumbers.Add(result.inventoryNumber);
                                         else
                                         {
@@ -303,7 +303,7 @@ namespace MisaVio.ViewModels
             // session rely on these decrements matching what the pick operation records.
             if (retVal)
             {
-                loggingService.LogEvent($"{GetType().Name}", $"Auto picked item {itemName}", LoggingLevel.Information);
+                loggingService.LogEvent($"{GetType().Name}", $"Auto picked item {itemName}", (int)System.Diagnostics.TraceLevel.Info);
                 LogCurrentPickingModelInfo();
                 PickingWorkflowCommon.UpdateKitQuantityPicked(orderPickingModels);
                 // Every line carrying this item name is visited, so when several lines share a
@@ -368,13 +368,13 @@ namespace MisaVio.ViewModels
                                                 Math.Round(ApplicationCommon.CalculateUOMQty(1, pickingModel.InventoryItem.SaleUnitOfMeasure, pickingModel.LineItemUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision);
                                     }
                                     else
-                                        loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Bin data dictionary doesn't contain a key for item {pickingModel.InventoryItem.Name}", LoggingLevel.Warning);
+                                        loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Bin data dictionary doesn't contain a key for item {pickingModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                                 }
                                 else
-                                    loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Unable to find bin object to update item inventory data for auto pick operation for item {pickingModel.InventoryItem.Name}", LoggingLevel.Warning);
+                                    loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Unable to find bin object to update item inventory data for auto pick operation for item {pickingModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                             }
                             else
-                                loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Unable to find location object to update item inventory data for auto pick operation for item {pickingModel.InventoryItem.Name}", LoggingLevel.Warning);
+                                loggingService.LogEvent($"{GetType().Name}", $"AutoPickItem(...) - Unable to find location object to update item inventory data for auto pick operation for item {pickingModel.InventoryItem.Name}", (int)System.Diagnostics.TraceLevel.Warning);
                         }
                     }
                 }

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Location = BrisaRex.DataObjects.Location;
 
 namespace MisaVio.ViewModels
 {
@@ -71,7 +72,7 @@ namespace MisaVio.ViewModels
                     {
                         // Any direction other than these two leaves the group in insertion order,
                         // which follows the order and line sequence of the source models.
-                        if (walkRouteDirection == WalkRouteDirection.WalkRoute)
+                        if (walkRouteDirection == WalkRouteDirection.ForwardWalkRoute)
                         {
                             group.Sort(new ItemGroupByComparer());
                         }
@@ -201,7 +202,7 @@ namespace MisaVio.ViewModels
             }
             // The non-kit group is sorted once, after every order has been merged in, so
             // quantities added to an existing row do not change its place.
-            if (walkRouteDirection == WalkRouteDirection.WalkRoute)
+            if (walkRouteDirection == WalkRouteDirection.ForwardWalkRoute)
             {
                 nonKitGroup.Sort(new ItemGroupByComparer());
             }
@@ -383,10 +384,10 @@ namespace MisaVio.ViewModels
                     // TransactionType unset.
                     switch (orderModel.OrderType)
                     {
-                        case PickableOrder.PickableOrderType.Sales:
+                        case PickableOrder.PickableOrderType.SalesOrder:
                             orderPrintData.TransactionType = "Sales Order";
                             break;
-                        case PickableOrder.PickableOrderType.Transfer:
+                        case PickableOrder.PickableOrderType.TransferOrder:
                             orderPrintData.TransactionType = "Transfer Order";
                             break;
                     }

@@ -298,8 +298,8 @@ namespace MisaVio.ViewModels
                 {
                     requestReasons.Add(new SaveSessionReasonListInfo()
                     {
-                        ItemName = reason.skipItem,
-                        BinName = reason.skipBin,
+                        ItemName = reason.itemName,
+                        BinName = reason.binName,
                         Reason = reason.skipReason
                     });
                 }

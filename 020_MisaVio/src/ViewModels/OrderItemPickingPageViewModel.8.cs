@@ -51,8 +51,8 @@ namespace MisaVio.ViewModels
                     foreach (var result1 in resultList)
                     {
 
-                        var serialNumber = result1.SerialNumber;
-                        var validationResponse = result1.Response;
+                        var serialNumber = result1.parameter;
+                        var validationResponse = result1.validationResult;
                         foreach (var orderPickingModel in orderPickingModels)
                         {
                             foreach (var itemPickingModel in orderPickingModel.GetAllItemsToPick())

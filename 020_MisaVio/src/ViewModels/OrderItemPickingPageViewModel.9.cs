@@ -146,7 +146,7 @@ public partial class OrderItemPickingPageViewModel : ViewModelBase, Prism.Naviga
                     continue;
                 }
 
-                System.Collections.Generic.List<Models.ItemPickingModel> pickedItems = pickedOrder.GetAllItemsToPick();
+                System.Collections.Generic.List<Models.ItemPickingModel> pickedItems = pickedOrder.GetAllItemsToPick().ToList();
 
                 double qtyToRemove = putAwayInfo.PutAwayQuantity;
 

@@ -18,6 +18,7 @@ using BrisaRex.Services;
 using MisaVio.Common;
 using Xamarin.CommunityToolkit.Extensions;
 using BrisaRex.RequestMessageObjects;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -42,7 +43,7 @@ namespace MisaVio.ViewModels
         private string suggestedZone;
         private string suggestedBinOrBinlessLP;
         private string suggestedItem;
-        private List<System.ValueTuple<string, string, string>> skipReasonList;
+        private List<(string itemName, string binName, string skipReason)> skipReasonList;
         private ServerOperation lastServerOperation;
         private int savedSessionBinId;
         private bool autoSubmitSentFlag;
@@ -780,7 +781,7 @@ namespace MisaVio.ViewModels
                     ignoreSetter = false;
                     // In paper tape mode, focus returns to control 1 so the next scan can be made
                     // without touching the screen.
-                    if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == (int)ItemPickingMode.PaperTape)
+                    if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
                     {
                         eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((1, true));
                     }

@@ -1570,8 +1570,8 @@ namespace MisaVio.ViewModels {
                                 // A virtual bin created by the server for a binless plate takes
                                 // priority over the bin recorded on the operation.
                                 if (orderSubmitResponse.ReceivedVirtualBinsForLicensePlates.TryGetValue(operationModel.LicensePlateNumber, out var licenseInfo)) {
-                                    bin = licenseInfo.BinName;
-                                    binID = licenseInfo.BinID;
+                                    bin = licenseInfo.virtualBin;
+                                    binID = licenseInfo.virtualBinID;
                                 } else {
                                     bin = operationModel.Bin;
                                     binID = operationModel.BinId;
@@ -2008,7 +2008,7 @@ namespace MisaVio.ViewModels {
                                             // with no dialog shown and no operations removed.
                                             // Otherwise the serial is cleared from the barcode
                                             // data and this order's item loop stops.
-                                            if (!(serialNumberPassedValidation.IsValid && !serialNumberPassedValidation.DialogSuccess && !serialNumberPassedValidation.OperationsRemoved)) {
+                                            if (!(serialNumberPassedValidation.sendingRequestToServer && !serialNumberPassedValidation.error && !serialNumberPassedValidation.exists)) {
                                                 parsedBarcodeData.SerialNumber = "";
                                                 break;
                                             }
@@ -2044,7 +2044,7 @@ namespace MisaVio.ViewModels {
                                     if (this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation) {
                                         if (item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber)) {
                                             var serialNumberPassedValidation = await ValidateSerialNumberDoesNotExist(item.InventoryItem.InternalID, item.InventoryItem.ItemType, binId, serialNumber, item.InventoryItem.IsBinnedItem, ReceivingWorkflowCommon.QueuedInventoryNumberValidations);
-                                            if (!(serialNumberPassedValidation.IsValid && !serialNumberPassedValidation.DialogSuccess && !serialNumberPassedValidation.OperationsRemoved)) {
+                                            if (!(serialNumberPassedValidation.sendingRequestToServer && !serialNumberPassedValidation.error && !serialNumberPassedValidation.exists)) {
                                                 parsedBarcodeData.SerialNumber = "";
                                                 break;
                                             }
@@ -2579,8 +2579,8 @@ namespace MisaVio.ViewModels {
                 if (responseData != null && responseData.Any()) {
                     var failedSerialNumbers = new List<string>();
                     foreach (var responsePair in responseData) {
-                        var serialNumber = responsePair.SerialNumber;
-                        var responseMessage = responsePair.ResponseMessage;
+                        var serialNumber = responsePair.parameter;
+                        var responseMessage = responsePair.validationResult;
                         foreach (var order in this.orderReceivingModels) {
                             foreach (var itemModel in order.ItemReceivingModels) {
                                 // Walks backwards because RemoveReceivingOperation may take the

@@ -86,12 +86,12 @@ namespace MisaVio.ViewModels
 			//If no order type support has been defined, default to enabling all order types.
 			if (configurationService.CompanyConfiguration.PickingConfiguration.SupportedOrderTypes.Count() > 0)
 			{
-				if (configurationService.CompanyConfiguration.PickingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.SO))
+				if (configurationService.CompanyConfiguration.PickingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.SalesOrder))
 				{
 					OrderTypesList.Add("Sales Order");
 				}
 
-				if (configurationService.CompanyConfiguration.PickingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.TO))
+				if (configurationService.CompanyConfiguration.PickingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.TransferOrder))
 				{
 					OrderTypesList.Add("Transfer Order");
 				}
@@ -301,7 +301,7 @@ namespace MisaVio.ViewModels
 									// The selection handler is attached only for standard picking.
 									// Other operations list orders without reacting to
 									// OrderModel_Selected.
-									if (pickingOperation == PickingOperation.Standard)
+									if (pickingOperation == ApplicationCommon.OrderPickingOperation.SingleOrder)
 									{
 										orderModel.Selected += OrderModel_Selected;
 									}

@@ -13,6 +13,7 @@ using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Services;
 using BrisaRex.Services;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -142,10 +143,10 @@ namespace MisaVio.ViewModels
             switch (SelectedScanningMode)
             {
                 case "Standard":
-                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode = PickingScanningMode.Standard;
+                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode = PickingConfiguration.StandardScanningMode;
                     break;
                 case "Fast Scan":
-                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode = PickingScanningMode.Fast;
+                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode = PickingConfiguration.FastScanScanningMode;
                     break;
                 default:
                     break;
@@ -226,11 +227,11 @@ namespace MisaVio.ViewModels
         public void Initialize(INavigationParameters parameters)
         {
             //Scanning Mode
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingScanningMode.Standard)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.StandardScanningMode)
             {
                 SelectedScanningMode = "Standard";
             }
-            else if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingScanningMode.Fast)
+            else if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.FastScanScanningMode)
             {
                 SelectedScanningMode = "Fast Scan";
             }

@@ -528,7 +528,7 @@ namespace MisaVio.ViewModels
                         if (jobData.SubmitResultData.Count > 0)
                             translator.SetSubmitPrintData(jobData.SubmitResultData);
                         //Create the print data
-                        if (translator.ReplaceTemplateTags(ref errorMessage))
+                        if (translator.ReplaceTemplateTags(out errorMessage))
                         {
                             jobData.LabelData = translator.LabelTagReplaceData;
                         }

@@ -11,6 +11,7 @@ using Prism.Services.Dialogs;
 using System;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -83,10 +84,10 @@ namespace MisaVio.ViewModels
             switch (SelectedScanningMode)
             {
                 case "Standard":
-                    configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode = ApplicationCommon.ScanningMode.Standard;
+                    configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode = PutAwayConfiguration.StandardScanningMode;
                     break;
                 case "Fast Scan":
-                    configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode = ApplicationCommon.ScanningMode.FastScan;
+                    configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode = PutAwayConfiguration.FastScanScanningMode;
                     break;
             }
 
@@ -144,11 +145,11 @@ namespace MisaVio.ViewModels
         {
             // A stored mode other than Standard or FastScan leaves SelectedScanningMode unset, so
             // the picker shows no selection.
-            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ApplicationCommon.ScanningMode.Standard)
+            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.StandardScanningMode)
             {
                 SelectedScanningMode = "Standard";
             }
-            else if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == ApplicationCommon.ScanningMode.FastScan)
+            else if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.FastScanScanningMode)
             {
                 SelectedScanningMode = "Fast Scan";
             }

@@ -413,6 +413,61 @@ namespace MisaVio.ViewModels
         }
 
         /// <summary>
+        /// Checks the bin entered for the scanned license plate. A valid bin moves the plate at once
+        /// when plates are put away one at a time, otherwise it is queued for the session submit;
+        /// an invalid bin is cleared and asked for again.
+        /// </summary>
+        private async void ValidateLicensePlateBin()
+        {
+            var lpListViewModel = PutAwayLicensePlates.FirstOrDefault(lp => lp.LicensePlateNumber == ScannedLP);
+            var location = itemLocations.FirstOrDefault(x => x.InternalID == locationID);
+
+            if (lpListViewModel == null || location == null)
+            {
+                return;
+            }
+
+            if (CanSendNetworkRequest())
+            {
+                var binValidationResult = await ValidateEnteredBin(PutAwayLicensePlateBin, false, location.LocationName, true, binTypesToExclude);
+
+                if (binValidationResult.bin == null)
+                {
+                    if (!string.IsNullOrWhiteSpace(binValidationResult.message))
+                    {
+                        await ShowAlertDialog("Invalid Bin", binValidationResult.message, "OK");
+                    }
+
+                    PutAwayLicensePlateBin = "";
+                    RaisePropertyChanged("PutAwayLicensePlateBin");
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((2, true));
+
+                    return;
+                }
+
+                if (selectedLicensePlateOperation == "Put-Away as License Plate" &&
+                    configurationService.CompanyConfiguration.PutAwayConfiguration.AllowIndividualPutAwayForLPs)
+                {
+                    SubmitLicensePlatePutAwayToBin(lpListViewModel, binValidationResult.bin.BinName, binValidationResult.bin.InternalID);
+                }
+                else
+                {
+                    UpdateLicensePlateBinForPutAway(lpListViewModel, binValidationResult.bin.BinName, binValidationResult.bin.InternalID);
+                    ScannedLP = "";
+                    PutAwayLicensePlateBin = "";
+                    RaisePropertyChanged("ScannedLP");
+                    RaisePropertyChanged("PutAwayLicensePlateBin");
+                    eventAggregator.GetEvent<RequestControlFocusEvent>().Publish((1, true));
+                    SubmitCommand.RaiseCanExecuteChanged();
+                }
+            }
+            else
+            {
+                DisplayConnectionStatus();
+            }
+        }
+
+        /// <summary>
         /// A plate is queued once. A new bin for the same plate replaces the earlier entry.
         /// </summary>
         private void UpdateLicensePlateBinForPutAway(LicensePlatePutAwayListViewModel lpListViewModel, string putawayBin, int putawayBinId)

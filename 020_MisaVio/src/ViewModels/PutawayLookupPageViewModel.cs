@@ -18,6 +18,7 @@ using Prism.Services;
 using Prism.Services.Dialogs;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
+using MisaVio.Dialogs;
 
 namespace MisaVio.ViewModels
 {
@@ -679,7 +680,7 @@ namespace MisaVio.ViewModels
                 // to it for a new scan.
                 if (gotResponse.binData != null)
                 {
-                    if (gotResponse.binData.BinType == Bin.BinTypes.StagingIn)
+                    if (gotResponse.binData.BinType == Bin.BinTypes.Staging)
                     {
                         // Recording the validated name lets LoadPutAwayItems skip the check on its
                         // next pass.

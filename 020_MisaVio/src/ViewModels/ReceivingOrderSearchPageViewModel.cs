@@ -15,6 +15,7 @@ using Prism.Commands;
 using MisaVio.Events;
 using Xamarin.Forms;
 using System.Linq;
+using BrisaRex.ResponseMessageObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -142,17 +143,17 @@ namespace MisaVio.ViewModels
             OrderTypesList = new List<string>();
             if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Count() > 0)
             {
-                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.Purchase))
+                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.PurchaseOrder))
                 {
                     OrderTypesList.Add("Purchase Order");
                 }
 
-                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.Transfer))
+                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.TransferOrder))
                 {
                     OrderTypesList.Add("Transfer Order");
                 }
 
-                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.ReturnAuth))
+                if (configurationService.CompanyConfiguration.ReceivingConfiguration.SupportedOrderTypes.Contains(OrderInformation.OrderInformationType.ReturnAuthorization))
                 {
                     OrderTypesList.Add("Return Authorization");
                 }

@@ -16,6 +16,7 @@ using Prism.Services.Dialogs;
 using Xamarin.Forms;
 using static MisaVio.Common.ApplicationCommon;
 using Location = BrisaRex.DataObjects.Location;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -245,11 +246,11 @@ namespace MisaVio.ViewModels
             {
                 case "Standard":
                     configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode =
-                        ScanningMethod.CameraDevice;
+                        ReceivingConfiguration.StandardScanningMode;
                     break;
                 case "Fast Scan":
                     configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode =
-                        ScanningMethod.ScanGun;
+                        ReceivingConfiguration.FastScanScanningMode;
                     break;
             }
 
@@ -519,11 +520,11 @@ namespace MisaVio.ViewModels
         {
             // Only CameraDevice and ScanGun map to a display mode. Any other method leaves
             // SelectedScanningMode null.
-            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ScanningMethod.CameraDevice)
+            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.StandardScanningMode)
             {
                 SelectedScanningMode = "Standard";
             }
-            else if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ScanningMethod.ScanGun)
+            else if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode)
             {
                 SelectedScanningMode = "Fast Scan";
             }

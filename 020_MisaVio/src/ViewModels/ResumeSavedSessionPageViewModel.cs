@@ -358,7 +358,7 @@ namespace MisaVio.ViewModels
                     loggingService.LogEvent($"{nameof(ResumeSavedSessionPageViewModel)}.{nameof(SaveSelected)}", $"Exception occured during task execution of " +
                         $"sending get saved session request. " +
                         $"caught exception: {ex.Message} " +
-                        $"task exception: {getSaveSessionTask.Exception?.Message}", Priority.High);
+                        $"task exception: {getSaveSessionTask.Exception?.Message}", (int)System.Diagnostics.TraceLevel.Error);
 
                     taskError = true;
                     responseMessage = null;
@@ -511,7 +511,7 @@ namespace MisaVio.ViewModels
                     loggingService.LogEvent($"{nameof(ResumeSavedSessionPageViewModel)}.{nameof(InitializeAsync)}", $"Exception occured during task execution of " +
                         $"sending get all saved session info request. " +
                         $"caught exception: {ex.Message} " +
-                        $"task exception: {getAllSavedSessionInfoTask.Exception?.Message}", Priority.High);
+                        $"task exception: {getAllSavedSessionInfoTask.Exception?.Message}", (int)System.Diagnostics.TraceLevel.Error);
 
                     returnedSaveSessions = null;                  
                 }
@@ -550,7 +550,7 @@ namespace MisaVio.ViewModels
                 else
                 {
                     loggingService.LogEvent($"{nameof(ResumeSavedSessionPageViewModel)}.{nameof(InitializeAsync)}", $"Request error " +
-                        $"getting available saved sessions, {dataCommunicationService.LastHTTPErrorMessage}", Priority.High);
+                        $"getting available saved sessions, {dataCommunicationService.LastHTTPErrorMessage}", (int)System.Diagnostics.TraceLevel.Error);
                 }
             });
         }

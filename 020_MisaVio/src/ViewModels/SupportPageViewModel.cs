@@ -56,7 +56,7 @@ namespace MisaVio.ViewModels
             {
                 // The answer arrives through PermissionResult, which creates the zip if permission
                 // is granted.
-                eventAggregator.GetEvent<Events.RequestPermissionEvent>().Publish(MisaVio.Permission.ExternalStorage);
+                eventAggregator.GetEvent<Events.RequestPermissionEvent>().Publish(Events.RequestPermissionEvent.ExternalStorage);
             }
         }
 

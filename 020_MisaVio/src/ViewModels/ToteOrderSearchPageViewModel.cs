@@ -478,7 +478,7 @@ namespace MisaVio.ViewModels
                             // scan goes into it.
                             this.OrdersToSearchFor = "";
                             RaisePropertyChanged("OrdersToSearchFor");
-                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.FindControlID, true));
+                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl, true));
                         }
                     }
                     else
@@ -487,7 +487,7 @@ namespace MisaVio.ViewModels
 
                         this.OrdersToSearchFor = "";
                         RaisePropertyChanged("OrdersToSearchFor");
-                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.FindControlID, true));
+                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl, true));
                     }
                 }
                 else
@@ -501,7 +501,7 @@ namespace MisaVio.ViewModels
 
                     this.OrdersToSearchFor = "";
                     RaisePropertyChanged("OrdersToSearchFor");
-                    this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.FindControlID, true));
+                    this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl, true));
                 }
             }
             else
@@ -535,7 +535,7 @@ namespace MisaVio.ViewModels
 
                             this.ToteNumber = "";
                             RaisePropertyChanged("ToteNumber");
-                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.ToteControlID, true));
+                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl, true));
                             saveAllowed = false;
                             // This break only leaves the inner loop; the outer loop keeps going,
                             // so a tote found in more than one group raises the alert more than
@@ -587,7 +587,7 @@ namespace MisaVio.ViewModels
 
                         this.ToteNumber = "";
                         RaisePropertyChanged("ToteNumber");
-                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.ToteControlID, true));
+                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl, true));
                         saveAllowed = false;
                         break;
                     }
@@ -815,24 +815,24 @@ namespace MisaVio.ViewModels
 
             switch (this.controlWithFocus)
             {
-                case (int)ControlIDs.FindControlID:
+                case (int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl:
                     this.OrdersToSearchFor = barcodeScanData.BarcodeData;
                     // The search runs on the UI thread because it changes bound collections and
                     // shows dialogs.
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.FindControlID, false));
+                        this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl, false));
                         SearchForOrders();
                     });
                     break;
-                case (int)ControlIDs.ToteControlID:
+                case (int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl:
                     // A tote scan with no order selected is ignored without an alert.
                     if (CanAssignToteNumber() == true)
                     {
                         this.ToteNumber = barcodeScanData.BarcodeData;
                         Device.BeginInvokeOnMainThread(() =>
                         {
-                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)ControlIDs.ToteControlID, false));
+                            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Publish(new ValueTuple<int, bool>((int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl, false));
                             AssignToteNumber();
                         });
                     }
@@ -866,11 +866,11 @@ namespace MisaVio.ViewModels
         {
             switch (controlID)
             {
-                case (int)ControlIDs.FindControlID:
+                case (int)PageCommon.ToteOrderSearchPageControls.OrderEntryControl:
 
                     SearchForOrders();
                     break;
-                case (int)ControlIDs.ToteControlID:
+                case (int)PageCommon.ToteOrderSearchPageControls.ToteEntryControl:
                     if (CanAssignToteNumber() == true)
                     {
                         AssignToteNumber();

@@ -198,14 +198,14 @@ namespace MisaVio.ViewModels
 
                 switch (item.ResultingTransactionType)
                 {
-                  case ResultingTransactionInformation.ResultingTransactionInformationType.ItemReceipt:
+                  case ResultingTransactionInformation.ResultingTransactionInformationType.Receipt:
                     {
                       newTransactionModel.LookupType = TransactionLookupCollectionViewModel.TransactionType.Receipt;
                       newTransactionModel.ModelType = "Receipt";
                     }
                     break;
 
-                  case ResultingTransactionInformation.ResultingTransactionInformationType.ItemFulfillment:
+                  case ResultingTransactionInformation.ResultingTransactionInformationType.Fulfillment:
                     {
                       newTransactionModel.LookupType = TransactionLookupCollectionViewModel.TransactionType.Fulfillment;
                       newTransactionModel.ModelType = "Fulfillment";
@@ -302,13 +302,13 @@ namespace MisaVio.ViewModels
 
         case TransactionLookupCollectionViewModel.TransactionType.Fulfillment:
           {
-            task = dataCommunicationService.LoadTransactionDetails(selectedSearchResult.InternalID, OrderInformation.OrderInformationType.None, ResultingTransactionInformation.ResultingTransactionInformationType.ItemFulfillment);
+            task = dataCommunicationService.LoadTransactionDetails(selectedSearchResult.InternalID, OrderInformation.OrderInformationType.None, ResultingTransactionInformation.ResultingTransactionInformationType.Fulfillment);
           }
           break;
 
         case TransactionLookupCollectionViewModel.TransactionType.Receipt:
           {
-            task = dataCommunicationService.LoadTransactionDetails(selectedSearchResult.InternalID, OrderInformation.OrderInformationType.None, ResultingTransactionInformation.ResultingTransactionInformationType.ItemReceipt);
+            task = dataCommunicationService.LoadTransactionDetails(selectedSearchResult.InternalID, OrderInformation.OrderInformationType.None, ResultingTransactionInformation.ResultingTransactionInformationType.Receipt);
           }
           break;
 

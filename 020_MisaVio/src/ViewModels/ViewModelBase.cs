@@ -53,8 +53,8 @@ namespace MisaVio.ViewModels
         protected readonly BrisaRex.Services.IDataCommunicationService dataCommunicationService;
         protected readonly MisaVio.Services.ILoggingService loggingService;
 
-        public ViewModelBase(IEventAggregator eventAggregator, INavigationService navigationService, IConfigurationService configurationService, 
-            IDialogService dialogService, IPageDialogService pageDialogService, BrisaRex.Services.IDataCommunicationService dataCommunicationService, MisaVio.Services.ILoggingService loggingService)
+        public ViewModelBase(IEventAggregator eventAggregator = null, INavigationService navigationService = null, IConfigurationService configurationService = null, 
+            IDialogService dialogService = null, IPageDialogService pageDialogService = null, BrisaRex.Services.IDataCommunicationService dataCommunicationService = null, MisaVio.Services.ILoggingService loggingService = null)
         {
             this.eventAggregator = eventAggregator;
             this.navigationService = navigationService;
@@ -635,7 +635,7 @@ namespace MisaVio.ViewModels
             });
         }
 
-        protected async Task ShowAlertDialog(string title, string message, string cancelButton)
+        protected async Task ShowAlertDialog(string title, string message, string cancelButton = "OK")
         {
             if (pageDialogService != null)
             {
@@ -660,7 +660,7 @@ namespace MisaVio.ViewModels
             return result;
         }
 
-        protected async Task<string> ShowActionSheetDialog(string title, string cancelButton, string destroyButton, string[] otherButtons)
+        protected async Task<string> ShowActionSheetDialog(string title, string cancelButton, string destroyButton, params string[] otherButtons)
         {
             string selection = "";
 
@@ -872,7 +872,7 @@ namespace MisaVio.ViewModels
         /// threw.
         /// </summary>
         protected async Task<(Location binLocation, Bin bin, string message, ValidateBinResponseMessage validateBinResponse)>
-            ValidateEnteredBin(string binToValidate, bool defaultToWorkingLocation, string selectedLocation, bool showStatusDialog, IEnumerable<string> binTypesToExclude)
+            ValidateEnteredBin(string binToValidate, bool defaultToWorkingLocation, string selectedLocation, bool showStatusDialog = true, IEnumerable<string> binTypesToExclude = null)
         {
             (Location binLocation, Bin bin, string message, ValidateBinResponseMessage validateBinResponse) retVal;
             bool taskError = false;
@@ -1207,7 +1207,7 @@ namespace MisaVio.ViewModels
         }
 
         protected async Task <(bool sendingRequestToServer, bool error, bool exists)> 
-            ValidateSerialNumberDoesNotExist(int itemId, string itemType, int binInternalID, string inventoryNumber, bool isBinnedItem, Queue<ValidateInventoryNumberRequestMessage> queuedMessages)
+            ValidateSerialNumberDoesNotExist(int itemId, string itemType, int binInternalID, string inventoryNumber, bool isBinnedItem, Queue<ValidateInventoryNumberRequestMessage> queuedMessages = null)
         {
             bool taskError = false;
             var retVal = (false, false, false);
@@ -1283,7 +1283,7 @@ namespace MisaVio.ViewModels
         }
         
 
-        protected async Task GetImageContent(InventoryItem inventoryItem, bool loadByItemID, bool showStatusDialog)
+        protected async Task GetImageContent(InventoryItem inventoryItem, bool loadByItemID, bool showStatusDialog = true)
         {
             // The image and error flag are reset first, so an offline call leaves an empty image
             // with no error flagged.
@@ -1510,7 +1510,7 @@ namespace MisaVio.ViewModels
             // they are left. OnNavigatedTo sets Resize again when such a page is shown.
             if (enableResizeContentForInputUI)
             {
-                XF.Application.Current?.On<Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Pan);
+                XF.Application.Current?.On<Xamarin.Forms.PlatformConfiguration.Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Pan);
             }
         }
 
@@ -1616,7 +1616,7 @@ namespace MisaVio.ViewModels
 
             if (enableResizeContentForInputUI)
             {
-                XF.Application.Current?.On<Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
+                XF.Application.Current?.On<Xamarin.Forms.PlatformConfiguration.Android>().UseWindowSoftInputModeAdjust(WindowSoftInputModeAdjust.Resize);
             }
         }
     }

@@ -473,7 +473,7 @@ namespace MisaVio.ViewModels
             {
                 // The bin has to resolve within the order's location. The string arguments are
                 // passed straight through to the base validator.
-                var (location, bin, errMsg, response) = await ValidateEnteredBin(EnteredBin, false, manufactureOrder.Location, true, "Ignore", "LicensePlate", "SavedSession", "Virtual" );
+                var (location, bin, errMsg, response) = await ValidateEnteredBin(EnteredBin, false, manufactureOrder.Location, true, new[] { "Ignore", "LicensePlate", "SavedSession", "Virtual" });
 
                 if(bin == null)
                 {
@@ -757,7 +757,7 @@ namespace MisaVio.ViewModels
 
 					if (loggingService.DebugLevel >= 1)
 					{
-						loggingService.LogDebugEvent("WorkOrderCompletionPageViewModel.SubmitCompletion", "Work order completion data: " + JsonConvert.SerializeObject(completion), DebugLoggingLevel.Minimal);
+						loggingService.LogDebugEvent("WorkOrderCompletionPageViewModel.SubmitCompletion", "Work order completion data: " + JsonConvert.SerializeObject(completion), (int)System.Diagnostics.TraceLevel.Error);
 					}
 
                     task = dataCommunicationService.SubmitWorkOrderCompletionSessionResultAsync(completion);
@@ -771,7 +771,7 @@ namespace MisaVio.ViewModels
                     {
                         // After a thrown exception, taskError suppresses the generic "no response"
                         // alert further down.
-                        loggingService.LogEvent("WorkOrderCompletionPageViewModel.SubmitCompletion", "Exception occured during task execution of sending submit work order completion request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, DebugLoggingLevel.Minimal);
+                        loggingService.LogEvent("WorkOrderCompletionPageViewModel.SubmitCompletion", "Exception occured during task execution of sending submit work order completion request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, (int)System.Diagnostics.TraceLevel.Error);
                         taskError = true;
                         response = null;
                     }

@@ -587,9 +587,9 @@ namespace MisaVio.ViewModels
                             // When the remote check itself does not succeed, the pick goes on
                             // without adding the serial to any bin. A validation that succeeds but
                             // rejects the serial clears the field and stops.
-                            if (validationResult.validationSuccess)
+                            if (validationResult.sendingRequestToServer)
                             {
-                                if (validationResult.validatedSerial)
+                                if (validationResult.error)
                                 {
                                     // With statuses enabled, the serial is stored in the bin whose
                                     // status matches the one returned with the serial data, not
@@ -597,7 +597,7 @@ namespace MisaVio.ViewModels
                                     if (configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
                                     {
                                         issueBin = issueLocation.GetBinsForItem(itemsToPick.First().InventoryItem.InternalID)?.FirstOrDefault(x => x.BinName == Bin
-                                                                                                                                                    && x.InventoryStatus.InternalID == validationResult.serialData.StatusId);
+                                                                                                                                                    && x.InventoryStatus.InternalID == validationResult.inventoryNumberValidationBinResult.StatusId);
                                     }
 
                                     issueBin.BinData[itemsToPick.First().InventoryItem.InternalID].InventoryNumbers.Add(validationResult.Item4);
@@ -625,14 +625,14 @@ namespace MisaVio.ViewModels
                                                                                     itemsToPick.First().InventoryItem.IsBinnedItem,
                                                                                     ManufactureWorkflowCommon.QueuedInventoryNumberValidations);
 
-                            if (validationResult.validationSuccess)
+                            if (validationResult.sendingRequestToServer)
                             {
-                                if (validationResult.validatedSerial)
+                                if (validationResult.error)
                                 {
                                     if (configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
                                     {
                                         issueBin = issueLocation.GetBinsForItem(itemsToPick.First().InventoryItem.InternalID)?.FirstOrDefault(x => x.IsBinForNonBinnedItems
-                                                                                                                                                    && x.InventoryStatus.InternalID == validationResult.serialData.StatusId);
+                                                                                                                                                    && x.InventoryStatus.InternalID == validationResult.inventoryNumberValidationBinResult.StatusId);
                                     }
 
                                     issueBin.BinData[itemsToPick.First().InventoryItem.InternalID].InventoryNumbers.Add(validationResult.Item4);
@@ -1987,7 +1987,7 @@ namespace MisaVio.ViewModels
         /// </summary>
         private async void Cancel()
         {
-            _ = await NavigateToPreviousPage();
+            await NavigateToPreviousPage();
         }
 
         /// <summary>
@@ -2051,7 +2051,7 @@ namespace MisaVio.ViewModels
                 navigationParameters.Add("AlternateLookupsList", allAlternateLookups);
             }
 
-            _ = await NavigateToNewPage("ItemDetailPage", navigationParameters);
+            await NavigateToNewPage("ItemDetailPage", navigationParameters);
         }
 
         /// <summary>
@@ -2220,7 +2220,7 @@ namespace MisaVio.ViewModels
             navigationParameters.Add("AvailableInventoryNumberPrintData", inventoryNumberAndBinAddedToPrintDataList);
             navigationParameters.Add("AvailableBinPrintData", binAddedToPrintDataList);
 
-            _ = await NavigateToNewPage("PrintLabelPage", navigationParameters);
+            await NavigateToNewPage("PrintLabelPage", navigationParameters);
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ using BrisaRex.Services;
 using Prism.Common;
 using MelnoVan.DataObjects;
 using BrisaRex;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels
 {
@@ -1061,7 +1062,7 @@ namespace MisaVio.ViewModels
 									bool itemSelected = await this.PromptForItemToPick(item.InventoryItem.Name);
 									if (itemSelected)
 									{
-										bool flag11 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.PickingScanningMode.AutoPick;
+										bool flag11 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode;
 										if (flag11)
 										{
 											// Auto pick is skipped when a matched order has a
@@ -1116,7 +1117,7 @@ namespace MisaVio.ViewModels
 											}
 										}
 
-										bool flag15 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.PickingScanningMode.AutoPick;
+										bool flag15 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode;
 										if (flag15)
 										{
 											bool flag16 = assignedTotes.Count != 0 || !await this.AutoPickItem(item.InventoryItem.Name, barcodeScanData.MultiPartData);

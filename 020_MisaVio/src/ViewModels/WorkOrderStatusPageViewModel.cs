@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
+using System.Diagnostics;
 
 namespace MisaVio.ViewModels
 {

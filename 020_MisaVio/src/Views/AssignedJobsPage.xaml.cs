@@ -51,7 +51,7 @@ namespace MisaVio.Views
                 // Job types not listed here leave the previous job's template in place.
                 switch (job.AssignedJobType)
                 {
-                    case BrisaRex.DataObjects.AssignedJob.JobType.Receiving:
+                    case BrisaRex.DataObjects.AssignedJob.JobType.Receive:
                     case BrisaRex.DataObjects.AssignedJob.JobType.Delivery:
                         // Receiving and Delivery jobs share the order task cell; the template must
                         // be set before the tasks bound to AvailableTasks render.

@@ -22,6 +22,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using MelnoVan.DataObjects;
 using MisaVio.Models;
+using Switch = Xamarin.Forms.Switch;
 
 namespace MisaVio.Views
 {

@@ -4,6 +4,7 @@ using Prism.Events;
 using System;
 using System.Linq;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -15,7 +16,7 @@ namespace MisaVio.Views
         {
             InitializeComponent();
             this.eventAggregator = eventAggregator;
-            ItemEntryControl.DataId = (int)ViewModelBase.FocusControls.ItemEntry;
+            ItemEntryControl.DataId = (int)PageCommon.InventoryCountItemPageControls.ItemEntryControl;
             ItemEntryControl.EntryElement.Focused += ItemEntryControl_Focused;
             // Both focus gain and loss publish ControlFocusEvent, carrying e.IsFocused so
             // listeners see each change.
@@ -52,7 +53,7 @@ namespace MisaVio.Views
         private void SetControlFocus((int DataId, bool IsFocused) eventData)
         {
             // Requests for other DataId values are ignored here.
-            if (eventData.DataId == (int)ViewModelBase.FocusControls.ItemEntry)
+            if (eventData.DataId == (int)PageCommon.InventoryCountItemPageControls.ItemEntryControl)
             {
                 if (eventData.IsFocused)
                     ItemEntryControl.EntryElement.Focus();
@@ -63,7 +64,7 @@ namespace MisaVio.Views
         }
         private void ItemEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ViewModelBase.FocusControls.ItemEntry, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.InventoryCountItemPageControls.ItemEntryControl, e.IsFocused));
         }
     }
 }

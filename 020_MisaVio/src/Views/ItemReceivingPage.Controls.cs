@@ -5,7 +5,9 @@ namespace MisaVio.Views
 {
     public partial class ItemReceivingPage : ContentPage, Prism.Navigation.IInitialize
     {
-        // The named controls that InitializeComponent (ItemReceivingPage.2.xaml.cs) builds in code.
+        // The page itself and the named controls that InitializeComponent (ItemReceivingPage.2.xaml.cs)
+        // builds in code.
+        private ItemReceivingPage ItemReceiving;
         private Picker ReceiveLocationPickerControl;
         private ScannableEntryControl ReceiveBinEntryControl;
         private Entry LicensePlateEntryControl;

@@ -5,6 +5,7 @@ using Xamarin.Forms.Xaml;
 using MisaVio.CustomRenderers;
 using MisaVio.Events;
 using MisaVio.ViewModels;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -23,7 +24,7 @@ namespace MisaVio.Views
 
             // The DataId ties this entry to the MoveToBin id used in the focus and entry-complete
             // events below.
-            MoveToBinEntryControl.DataId = (int)ScannableEntryControl.EntryIdentifier.MoveToBin;
+            MoveToBinEntryControl.DataId = (int)PageCommon.LicensePlateMovePageControls.MoveToBinEntryControl;
             MoveToLocationPickerControl.Focused += MoveToLocationPickerControl_Focus;
             // Focus and unfocus share one handler; e.IsFocused tells the view model which of the
             // two happened.
@@ -58,7 +59,7 @@ namespace MisaVio.Views
         {
             switch (eventData.DataId)
             {
-                case ((int)ScannableEntryControl.EntryIdentifier.MoveToLocation):
+                case ((int)PageCommon.LicensePlateMovePageControls.MoveToLocationPickerControl):
                     if (eventData.UpdateFocus)
                     {
                         MoveToLocationPickerControl.Focus();
@@ -68,7 +69,7 @@ namespace MisaVio.Views
                         MoveToLocationPickerControl.Unfocus();
                     }
                     break;
-                case ((int)ScannableEntryControl.EntryIdentifier.MoveToBin):
+                case ((int)PageCommon.LicensePlateMovePageControls.MoveToBinEntryControl):
                     if (eventData.UpdateFocus)
                     {
                         MoveToBinEntryControl.EntryElement.Focus();
@@ -83,12 +84,12 @@ namespace MisaVio.Views
 
         void MoveToLocationPickerControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableEntryControl.EntryIdentifier.MoveToLocation, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateMovePageControls.MoveToLocationPickerControl, e.IsFocused));
         }
 
         void MoveToBinEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ScannableEntryControl.EntryIdentifier.MoveToBin, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.LicensePlateMovePageControls.MoveToBinEntryControl, e.IsFocused));
         }
 
         /// <summary>
@@ -96,7 +97,7 @@ namespace MisaVio.Views
         /// </summary>
         void MoveToBinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ScannableEntryControl.EntryIdentifier.MoveToBin);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.LicensePlateMovePageControls.MoveToBinEntryControl);
         }
     }
 }

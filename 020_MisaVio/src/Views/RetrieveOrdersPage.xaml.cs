@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -54,7 +55,7 @@ namespace MisaVio.Views
         /// </summary>
         private void SetControlFocus(ValueTuple<int, bool> eventData)
         {
-            if (eventData.Item1 == (int)ControlEventInformation.ControlFocusEvents.ToteNumber)
+            if (eventData.Item1 == (int)PageCommon.RetrieveOrdersPageControls.ToteEntryControl)
             {
                 if (eventData.Item2)
                 {
@@ -73,7 +74,7 @@ namespace MisaVio.Views
         private void ToteEntryControl_Focused(object sender, FocusEventArgs e)
         {
             eventAggregator.GetEvent<ControlFocusEvent>().Publish((
-                (int)ControlEventInformation.ControlFocusEvents.ToteNumber,
+                (int)PageCommon.RetrieveOrdersPageControls.ToteEntryControl,
                 (e.IsFocused)));
         }
     }

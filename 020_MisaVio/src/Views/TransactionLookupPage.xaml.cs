@@ -2,6 +2,7 @@ using MisaVio.Events;
 using Prism.Events;
 using System;
 using Xamarin.Forms;
+using MisaVio.Common;
 
 namespace MisaVio.Views
 {
@@ -15,7 +16,7 @@ namespace MisaVio.Views
 
             this.eventAggregator = eventAggregator;
 
-            SearchDataEntryControl.DataId = (int)Controls.SearchDataEntry;
+            SearchDataEntryControl.DataId = (int)PageCommon.TransactionLookupPageControls.SearchDataEntryControl;
 
             // Focus and unfocus share one handler, which publishes e.IsFocused so listeners learn
             // both changes.
@@ -56,7 +57,7 @@ namespace MisaVio.Views
         {
             // The DataId set on the control in the constructor must match this check, or focus
             // requests are ignored.
-            if (eventData.DataId == (int)Controls.SearchDataEntry)
+            if (eventData.DataId == (int)PageCommon.TransactionLookupPageControls.SearchDataEntryControl)
             {
                 if (eventData.ShouldFocus)
                     SearchDataEntryControl.EntryElement.Focus();
@@ -67,12 +68,12 @@ namespace MisaVio.Views
 
         void SearchDataEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)Controls.SearchDataEntry, e.IsFocused));
+            eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.TransactionLookupPageControls.SearchDataEntryControl, e.IsFocused));
         }
 
         void SearchDataEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)Controls.SearchDataEntry);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.TransactionLookupPageControls.SearchDataEntryControl);
         }
     }
 }

@@ -22,10 +22,10 @@ namespace MisaVio.Views
             // SetControlFocus. Listeners can therefore tell which field an event came from. The
             // Picker and the quantity Entry have no DataId; their ids are used only in the
             // handlers below.
-            BinEntryControl.DataId = (int)ManualDataCollectionType.DataCollectionActivityDestinationBinScan;
-            LotNumberEntryControl.DataId = (int)ManualDataCollectionType.DataCollectionActivityLotNumberScan;
-            SerialNumberEntryControl.DataId = (int)ManualDataCollectionType.DataCollectionActivitySerialNumberScan;
-            ExpirationDateEntryControl.DataId = (int)ManualDataCollectionType.ReceiptConfigurationExpirationDateScan;
+            BinEntryControl.DataId = (int)PageCommon.WorkOrderCompletionPageControls.BinEntryControl;
+            LotNumberEntryControl.DataId = (int)PageCommon.WorkOrderCompletionPageControls.LotNumberEntryControl;
+            SerialNumberEntryControl.DataId = (int)PageCommon.WorkOrderCompletionPageControls.SerialNumberEntryControl;
+            ExpirationDateEntryControl.DataId = (int)PageCommon.WorkOrderCompletionPageControls.ExpirationDateEntryControl;
 
             // Focus events
             BinEntryControl.EntryElement.Focused += BinEntryControl_Focused;
@@ -138,7 +138,7 @@ namespace MisaVio.Views
         {
             switch (eventData.DataTypeId)
             {
-                case (int)ManualDataCollectionType.DataCollectionActivityDestinationBinScan:
+                case (int)PageCommon.WorkOrderCompletionPageControls.BinEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.BinEntryControl.EntryElement.Focus();
@@ -148,7 +148,7 @@ namespace MisaVio.Views
                         this.BinEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ManualDataCollectionType.DataCollectionActivityInventoryStatusScan:
+                case (int)PageCommon.WorkOrderCompletionPageControls.InventoryStatusEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.InventoryStatusEntryControl.Focus();
@@ -158,7 +158,7 @@ namespace MisaVio.Views
                         this.InventoryStatusEntryControl.Unfocus();
                     }
                     break;
-                case (int)ManualDataCollectionType.DataCollectionActivityLotNumberScan:
+                case (int)PageCommon.WorkOrderCompletionPageControls.LotNumberEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.LotNumberEntryControl.EntryElement.Focus();
@@ -168,7 +168,7 @@ namespace MisaVio.Views
                         this.LotNumberEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ManualDataCollectionType.ReceiptConfigurationExpirationDateScan:
+                case (int)PageCommon.WorkOrderCompletionPageControls.ExpirationDateEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.ExpirationDateEntryControl.EntryElement.Focus();
@@ -178,7 +178,7 @@ namespace MisaVio.Views
                         this.ExpirationDateEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ManualDataCollectionType.DataCollectionActivitySerialNumberScan:
+                case (int)PageCommon.WorkOrderCompletionPageControls.SerialNumberEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.SerialNumberEntryControl.EntryElement.Focus();
@@ -188,7 +188,7 @@ namespace MisaVio.Views
                         this.SerialNumberEntryControl.EntryElement.Unfocus();
                     }
                     break;
-                case (int)ManualDataCollectionType.DataCollectionActivityQuantityEntry:
+                case (int)PageCommon.WorkOrderCompletionPageControls.QuantityEntryControl:
                     if (eventData.IsFocused)
                     {
                         this.QuantityEntryControl.Focus();
@@ -209,7 +209,7 @@ namespace MisaVio.Views
         {
             // Each focus handler sends the field's id together with whether it gained or lost
             // focus.
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.DataCollectionActivityDestinationBinScan, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.BinEntryControl, e.IsFocused));
         }
 
         /// <summary>
@@ -219,29 +219,29 @@ namespace MisaVio.Views
         {
             // Raised when the user presses enter or a scan finishes in the bin field. Subscribers
             // use the id to decide which value to commit.
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ManualDataCollectionType.DataCollectionActivityDestinationBinScan);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderCompletionPageControls.BinEntryControl);
         }
 
         private void InventoryStatusEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.DataCollectionActivityInventoryStatusScan, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.InventoryStatusEntryControl, e.IsFocused));
         }
 
         private void LotNumberEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.DataCollectionActivityLotNumberScan, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.LotNumberEntryControl, e.IsFocused));
         }
 
         private void ExpirationDateEntryControl_Focus(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.ReceiptConfigurationExpirationDateScan, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.ExpirationDateEntryControl, e.IsFocused));
         }
         /// <summary>
         /// Publishes an event when the data entry has completed and the data should be committed
         /// </summary>
         private void LotNumberEntryControl_EntryComplete(object sender, System.EventArgs e)
         {
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ManualDataCollectionType.DataCollectionActivityLotNumberScan);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderCompletionPageControls.LotNumberEntryControl);
         } 
         /// <summary>
         /// Publishes the expiration date id when entry in that field completes, the same way as the
@@ -249,12 +249,12 @@ namespace MisaVio.Views
         /// </summary>
         private void ExpirationDateEntryControl_EntryComplete(object sender, System.EventArgs e)
         {
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ManualDataCollectionType.ReceiptConfigurationExpirationDateScan);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderCompletionPageControls.ExpirationDateEntryControl);
         }
 
         private void SerialNumberEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.DataCollectionActivitySerialNumberScan, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.SerialNumberEntryControl, e.IsFocused));
         }
 
         /// <summary>
@@ -262,12 +262,12 @@ namespace MisaVio.Views
         /// </summary>
         private void SerialNumberEntryControl_EntryComplete(object sender, System.EventArgs e)
         {
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ManualDataCollectionType.DataCollectionActivitySerialNumberScan);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderCompletionPageControls.SerialNumberEntryControl);
         }
 
         private void QuantityEntryControl_Focused(object sender, FocusEventArgs e)
         {
-            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)ManualDataCollectionType.DataCollectionActivityQuantityEntry, e.IsFocused));
+            this.eventAggregator.GetEvent<ControlFocusEvent>().Publish(((int)PageCommon.WorkOrderCompletionPageControls.QuantityEntryControl, e.IsFocused));
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace MisaVio.Views
         {
             // The quantity field is a plain Entry, so its Completed event is wired directly rather
             // than through EntryElement.
-            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)ManualDataCollectionType.DataCollectionActivityQuantityEntry);
+            this.eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderCompletionPageControls.QuantityEntryControl);
         }
 
         #endregion

@@ -158,22 +158,22 @@ namespace MisaVio.Views
 
         private void BinEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)UserDataEntryCompleteEventData.ControlType.BinNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderIssueItemPageControls.BinEntryControl);
         }
 
         private void LotNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)UserDataEntryCompleteEventData.ControlType.LotNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderIssueItemPageControls.LotNumberEntryControl);
         }
 
         private void SerialNumberEntryControl_EntryComplete(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)UserDataEntryCompleteEventData.ControlType.SerialNumber);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderIssueItemPageControls.SerialNumberEntryControl);
         }
 
         private void QuantityToPickEntryControl_Completed(object sender, EventArgs e)
         {
-            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)UserDataEntryCompleteEventData.ControlType.QuantityToPick);
+            eventAggregator.GetEvent<UserDataEntryCompleteEvent>().Publish((int)PageCommon.WorkOrderIssueItemPageControls.QuantityToPickEntryControl);
         }
 
         /// <summary>

@@ -11,5 +11,7 @@ namespace Android.Content
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class BroadcastReceiverAttribute : Attribute
     {
+        public bool Enabled { get; set; }
+        public bool Exported { get; set; }
     }
 }

@@ -40,6 +40,18 @@ namespace Android.Content
                     return new Android.Net.Wifi.WifiManager();
                 case TelephonyService:
                     return new Android.Telephony.TelephonyManager();
+                case "activity":
+                    return new Android.App.ActivityManager();
+                case "connectivity":
+                    return new Android.Net.ConnectivityManager();
+                case "location":
+                    return new Android.Locations.LocationManager();
+                case "notification":
+                    return new Android.App.NotificationManager();
+                case "window":
+                    return new Android.Views.HostWindowManager();
+                case "batterymanager":
+                    return new Android.OS.BatteryManager();
                 default:
                     return null;
             }

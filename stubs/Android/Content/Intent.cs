@@ -17,6 +17,14 @@ namespace Android.Content
             Action = action;
         }
 
+        /// <summary>
+        /// An explicit intent for the given class (a service run in-process by ServiceHost).
+        /// </summary>
+        public Intent(Context packageContext, System.Type type)
+        {
+            ServiceHost.SetComponent(this, type);
+        }
+
         public string Action { get; set; }
 
         public ICollection<string> Categories { get; } = new List<string>();

@@ -22,14 +22,16 @@ namespace MisaVio.Tests.GARVEVEXFoundation
             catch (InvalidOperationException) { Device.PlatformServices = new FormsHost(); }
         }
 
-        /// <summary>Gives focus requests of every entry under the element the answer a renderer gives.</summary>
+        /// <summary>Answers focus requests of the entries under the element as renderers do: one entry has focus at a time.</summary>
         public static void ActAsRenderer(Element element)
         {
-            foreach (var entry in Find<Entry>(element))
+            var entries = Find<Entry>(element).ToList();
+            foreach (var entry in entries)
             {
                 entry.FocusChangeRequested += (s, e) =>
                 {
-                    ((IElementController)entry).SetValueFromRenderer(VisualElement.IsFocusedProperty, e.Focus);
+                    foreach (var other in entries)
+                        ((IElementController)other).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, other == entry && e.Focus);
                     e.Result = true;
                 };
             }

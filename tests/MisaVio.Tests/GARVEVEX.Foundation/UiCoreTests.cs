@@ -89,6 +89,7 @@ namespace MisaVio.Tests.GARVEVEXFoundation
         {
             var clicks = 0;
             var debouncer = new ButtonDebouncer();
+            Thread.Sleep(5);
 
             Assert.True(debouncer.HandleClick(() => clicks++));
             Assert.False(debouncer.HandleClick(() => clicks++));
@@ -99,6 +100,7 @@ namespace MisaVio.Tests.GARVEVEXFoundation
         public void DebouncerAllowsClicksAfterTheWindowButNotWhileBlocked()
         {
             var debouncer = new ButtonDebouncer { DebounceTimeMSecs = 20 };
+            Thread.Sleep(5);
             debouncer.HandleClick(null);
             Thread.Sleep(50);
             debouncer.BlockClicks();

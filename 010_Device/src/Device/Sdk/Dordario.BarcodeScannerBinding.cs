@@ -749,6 +749,19 @@ namespace Device.Sdk
 			} finally {
 			}
 		}
+		[Register ("aDecodeSymSetMax", "(II)V", "GetADecodeSymSetMax_IIHandler")]
+		public virtual unsafe void ADecodeSymSetMax (int p0, int p1)
+		{
+			const string __id = "aDecodeSymSetMax.(II)V";
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (p0);
+				__args [1] = new JniArgumentValue (p1);
+
+				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			} finally {
+			}
+		}
 #pragma warning disable 0169
 		/// <summary>
 		/// The max setter follows the two-int void pattern used by the enable setter.

@@ -179,6 +179,7 @@ namespace Device.Sdk {
 		static Delegate cb_aDecodeSymSetSymId_IC;
 		static Delegate cb_aRegisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
 		static Delegate cb_aUnregisterDecodeStateCallback_Ldevice_common_DecodeStateCallback_;
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("device/sdk/ScanManager", typeof (ScanManager));
 		/// <summary>
 		/// Hides the base member so that code in this binding gets the JNI class handle for
 		/// device/sdk/ScanManager rather than for java.lang.Object.

@@ -1,0 +1,9 @@
+namespace GARVEVEX.Foundation.AcrExt.UserDialogs.Droid
+{
+    /// <summary>
+    /// Android implementation of the extended user dialogs.
+    /// </summary>
+    public class ExtUserDialogService : IExtUserDialogService
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace MisaVio.Views {
+	
+	public partial class ItemPutawayPage : global::Xamarin.Forms.ContentPage, global::Prism.Navigation.IInitialize {
+
+		private sealed partial class ca {
+
+			/// <summary>
+			/// The elements around the template, nearest first, whose name scopes FindReference
+			/// (ItemPutawayPage.cs) searches; null when the template was built without them.
+			/// </summary>
+			internal object[] parentValues;
+		}
+	}
+}
