@@ -31,6 +31,7 @@ using MisaVio.Services;
 using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Droid.Services;
+using MisaVio.Droid.Services.Scanners;
 
 using ZebraScanner;
 using HoneywellScanner;
@@ -502,7 +503,7 @@ namespace MisaVio.Droid
 
                 // Fills label with the finished text. On false, TranslateError holds the reason,
                 // which is shown to the user.
-                if (printingTemplateTranslator.ReplaceTemplateTags(ref label))
+                if (printingTemplateTranslator.ReplaceTemplateTags(out label))
                 {
                     if (ApplicationCommon.SelectedPrinter != null)
                     {

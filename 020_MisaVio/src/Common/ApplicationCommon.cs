@@ -271,6 +271,18 @@ namespace MisaVio.Common
             public const string PasswordValidated = PasswordConfirmDialogPasswordValidatedNavigationParameter;
         }
 
+        /// <summary>
+        /// Settings of the running app that are kept for the session only.
+        /// </summary>
+        public static class AppSettings
+        {
+            /// <summary>
+            /// When set, a scan in order picking fills the matched row with its whole remaining
+            /// quantity. Off unless set.
+            /// </summary>
+            public static bool UseQuantityBestFit { get; set; }
+        }
+
         #endregion
 
         #region AnalyticsKeys

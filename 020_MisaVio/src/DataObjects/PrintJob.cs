@@ -53,7 +53,7 @@ namespace MisaVio.DataObjects
         /// <param name="submitResultPrintData">Optional additional text to print for the return desk ticket that is not related to a bin</param>
         public int AddJobData(int expectedLabels, IEnumerable<TransactionPrintData> transactionPrintData, IEnumerable<LicensePlatePrintData> licensePlatePrintData,
             IEnumerable<InventoryItemPrintData> inventoryItemPrintData, IEnumerable<InventoryNumberPrintData> inventoryNumberPrintData,
-            IEnumerable<BinPrintData> binPrintData, IEnumerable<SubmitResultPrintData> submitResultPrintData)
+            IEnumerable<BinPrintData> binPrintData = null, IEnumerable<SubmitResultPrintData> submitResultPrintData = null)
         {
             // Numbers come from Count plus one, for example the third element added gets 3;
             // elements are never removed, so numbers stay unique.

@@ -1,4 +1,5 @@
 using MisaVio.Common;
+using BrisaRex.DataObjects;
 using MisaVio.Services;
 using System;
 using System.Linq;
@@ -208,6 +209,22 @@ namespace MisaVio.Models
         public bool PaperTapeViewEntry { get; set; }
 
         public string CustomControlData { get; set; }
+
+        /// <summary>
+        /// Set when a scan opens the row to its lines (a lot or serial item, or several bins).
+        /// </summary>
+        public bool IsExpanded { get; set; }
+
+        /// <summary>
+        /// Set when a scan has taken the row's whole remaining quantity.
+        /// </summary>
+        public bool IsSelected { get; set; }
+
+        /// <summary>
+        /// The alternate lookup the row was scanned by, or null for the item's own barcode.
+        /// </summary>
+        public AlternateLookup AlternateLookup { get; set; }
+
         public bool HasCustomControlData
         {
             get { return !string.IsNullOrWhiteSpace(CustomControlData); }

@@ -435,7 +435,7 @@ namespace MisaVio.ViewModels
 						// shown.
 						ShowDialog("StatusDialog");
 						ValidateInventoryNumberResponseMessage response =
-							 await dataCommunicationService.ValidateInventoryNumberAsync(inventoryItem.InternalID, inventoryItem.ItemType, 0, SerialNumber.Trim(), quantityOnHand: true);
+							 await dataCommunicationService.ValidateInventoryNumberAsync(inventoryItem.InternalID, inventoryItem.ItemType, 0, SerialNumber.Trim(), isBinnedItem: true);
 
 						// Publish a message to let the Status Dialog know it can close
 						eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();

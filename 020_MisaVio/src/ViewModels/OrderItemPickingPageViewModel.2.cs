@@ -480,7 +480,7 @@ namespace MisaVio.ViewModels
                                     int remaining = 0;
                                     foreach (ItemPickingModel itemModel in itemModels)
                                     {
-                                        remaining += itemModel.Remaining;
+                                        remaining += (int)itemModel.Remaining;
                                     }
 
                                     // A serial row is filled only when its quantity equals the

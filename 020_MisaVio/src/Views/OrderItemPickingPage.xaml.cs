@@ -91,6 +91,18 @@ namespace MisaVio.Views
 			}
 		}
 
+		/// <summary>
+		/// Hands the item list to the view model, which has it redraw its rows after a scan.
+		/// </summary>
+		protected override void OnBindingContextChanged()
+		{
+			base.OnBindingContextChanged();
+			if (BindingContext is OrderItemPickingPageViewModel viewModel)
+			{
+				viewModel.ItemsListView = ItemsListView;
+			}
+		}
+
 		async void PromptForGoBack()
 		{
 			// The navigation and the log happen only after the user answers Yes.

@@ -3,7 +3,7 @@ using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using MisaVio.Common.ApplicationCommon;
+using MisaVio.Common;
 using MisaVio.Services;
 
 namespace MisaVio.Droid.Services

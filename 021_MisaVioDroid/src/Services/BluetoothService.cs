@@ -6,7 +6,7 @@ namespace MisaVio.Droid.Services
 {
     class BluetoothService : IBluetoothService
     {
-        public IEnumerable<(string DeviceName, string DeviceAddress)> GetPairedDevices()
+        public IEnumerable<(string deviceName, string macAddress)> GetPairedDevices()
         {
             List<(string DeviceName, string DeviceAddress)> pairedDevices = new List<(string DeviceName, string DeviceAddress)>();
 

@@ -4,7 +4,7 @@ using Android.Bluetooth;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using LinkOS.Plugin;
-using MisaVio.Common.ApplicationCommon;
+using static MisaVio.Common.ApplicationCommon;
 using MisaVio.DataObjects;
 using MisaVio.Services;
 using System;
@@ -72,7 +72,7 @@ namespace MisaVio.Droid.Services
                 case PrinterConnectionType.Network:
                     FindNetworkPrinters();
                     break;
-                case PrinterConnectionType.Usb:
+                case PrinterConnectionType.USB:
                     FindUsbPrinters();
                     break;
                 default:

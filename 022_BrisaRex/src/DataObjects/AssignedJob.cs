@@ -43,7 +43,9 @@ namespace BrisaRex.DataObjects
 			Pick,
 			Receive,
 			InventoryCount,
-			BinCount
+			BinCount,
+			Delivery,
+			CycleCount
 		}
 	}
 

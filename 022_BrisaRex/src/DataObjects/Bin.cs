@@ -74,7 +74,13 @@ namespace BrisaRex.DataObjects
 			Virtual,
 			SavedSession,
 			LicensePlate,
-			Ignore
+			Ignore,
+			Order,
+			TransferBin,
+			CartPosition,
+			StagingLane,
+			PickingLane,
+			StagedForPutAway
 		}
 	}
 }

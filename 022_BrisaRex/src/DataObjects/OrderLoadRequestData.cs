@@ -12,7 +12,7 @@ namespace BrisaRex.DataObjects
         /// Stores the caller's extra data dictionary as given, possibly null; LoadInventoryData is
         /// not a parameter and starts false.
         /// </summary>
-        public OrderLoadRequestData(int internalID, string orderNumber, OrderInformation.OrderInformationType orderType, Dictionary<string, string> extraData, int waveIterationID)
+        public OrderLoadRequestData(int internalID, string orderNumber, OrderInformation.OrderInformationType orderType, Dictionary<string, string> extraData, int waveIterationID = 0)
         {
             InternalID = internalID;
             OrderNumber = orderNumber;

@@ -42,7 +42,8 @@ namespace BrisaRex.Events
             Picking,
             Receiving,
             Resume,
-            Validation
+            Validation,
+            Default
         }
         #endregion
 

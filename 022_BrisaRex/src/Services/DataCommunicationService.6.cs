@@ -355,7 +355,7 @@ namespace BrisaRex.Services
         /// </param>
         /// <returns>ItemInventoryDataResponseMessage object</returns>
         public async Task<ItemInventoryDataResponseMessage> GetItemInventoryDataAsync(InventoryItem item,
-                                                                                      LicensePlate licensePlateData,
+                                                                                      LicensePlate licensePlateData = null,
                                                                                       bool includeOnHand = false,
                                                                                       IEnumerable<string> binTypesToExclude = null)
         {

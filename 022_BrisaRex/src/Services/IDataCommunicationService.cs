@@ -107,7 +107,7 @@ namespace BrisaRex.Services
         /// <summary>
         /// By default on-hand quantities are left out and no bin types are excluded.
         /// </summary>
-        Task<ItemInventoryDataResponseMessage> GetItemInventoryDataAsync(InventoryItem item, LicensePlate licensePlateData, bool includeOnHand =  false, IEnumerable<string> binTypesToExclude = null);
+        Task<ItemInventoryDataResponseMessage> GetItemInventoryDataAsync(InventoryItem item, LicensePlate licensePlateData = null, bool includeOnHand =  false, IEnumerable<string> binTypesToExclude = null);
         /// <summary>
         /// loadByItemID says whether loadID is read as an item ID or as another image key.
         /// </summary>

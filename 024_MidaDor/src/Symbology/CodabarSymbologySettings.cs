@@ -17,7 +17,10 @@ namespace MidaDor.Symbology
         {
             Check,
             CheckAndStrip,
-            NoCheck
+            NoCheck,
+            None,
+            ModulusOf16,
+            IBM
         }
 
         public CodabarSymbologySettings()

@@ -17,7 +17,11 @@ namespace MidaDor.Symbology
             DoubleDigitCheck,
             DoubleDigitCheckAndStrip,
             SingleDigitCheck,
-            SingleDigitCheckAndStrip
+            SingleDigitCheckAndStrip,
+            None,
+            OneModulo11,
+            TwoModulo11,
+            OneTwoModulo11
         }
 
         public Code11SymbologySettings()

@@ -16,7 +16,10 @@ namespace MidaDor.Symbology
         {
             Check,
             CheckAndStrip,
-            NoCheck
+            NoCheck,
+            None,
+            ModulusOf43,
+            HIBC
         }
 
         public Code39SymbologySettings()

@@ -12,7 +12,10 @@ namespace MidaDor.Symbology
         {
             Check,
             CheckAndStrip,
-            NoCheck
+            NoCheck,
+            None,
+            ModulusOf10,
+            ModulusOf103
         }
 
         public Interleaved2Of5SymbologySettings()

@@ -20,7 +20,14 @@ namespace MidaDor.Symbology
             SingleMod10Check,
             SingleMod10CheckAndStrip,
             SingleMod11PlusMod10Check,
-            SingleMod11PlusMod10CheckAndStrip
+            SingleMod11PlusMod10CheckAndStrip,
+            None,
+            TypeMod10,
+            TwoMod10,
+            Type1MiiMod10,
+            Type2MiiMod10,
+            Type1Amod11,
+            Type2Amod11
         }
 
         public MSISymbologySettings()

@@ -18,6 +18,27 @@ namespace Android.App
         {
         }
 
+        public virtual void OnCreate(Bundle savedInstanceState, PersistableBundle persistentState)
+        {
+        }
+
+        /// <summary>
+        /// The host's back key: the activity finishes.
+        /// </summary>
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        public void Finish() => FoundationDroidActivityExtensions.OnFinished(this);
+
+        /// <summary>
+        /// The host draws nothing: the activity only keeps the view it shows.
+        /// </summary>
+        public void SetContentView(View view) => ContentView = view;
+
+        public View ContentView { get; private set; }
+
         protected virtual void OnStart()
         {
         }

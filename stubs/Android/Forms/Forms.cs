@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.Platform.Android.Forms: Init sets Device.PlatformServices to a host
+// Stand-in for Xamarin.Forms.Forms of Xamarin.Forms.Platform.Android: Init sets Device.PlatformServices to a host
 // implementation (main-thread work on the main looper, timers on System.Threading.Timer) and
 // registers the system resources Xamarin.Forms' Application needs.
 using System;
@@ -14,7 +14,7 @@ using Android.Content;
 using Android.OS;
 using Xamarin.Forms.Internals;
 
-namespace Xamarin.Forms.Platform.Android
+namespace Xamarin.Forms
 {
     public static class Forms
     {
@@ -26,13 +26,16 @@ namespace Xamarin.Forms.Platform.Android
         {
             Context = activity;
             Looper.PrepareMainLooper();
-            Device.PlatformServices = new HostPlatformServices();
+            Device.PlatformServices = new Xamarin.Forms.Platform.Android.HostPlatformServices();
             Device.SetIdiom(TargetIdiom.Phone);
-            DependencyService.Register<ISystemResourcesProvider, HostSystemResourcesProvider>();
+            DependencyService.Register<ISystemResourcesProvider, Xamarin.Forms.Platform.Android.HostSystemResourcesProvider>();
             IsInitialized = true;
         }
     }
+}
 
+namespace Xamarin.Forms.Platform.Android
+{
     internal class HostSystemResourcesProvider : ISystemResourcesProvider
     {
         public IResourceDictionary GetSystemResources()

@@ -46,6 +46,8 @@ public static class FoundationDroidContextExtensions
 
         public void StartActivity(Intent intent) => ActivityStarted?.Invoke(context, intent);
 
+        public void StartActivity(Type activityType) => ActivityStarted?.Invoke(context, new Intent(context, activityType));
+
         /// <summary>
         /// The host has one storage volume: the app's external files folder on it.
         /// </summary>
@@ -161,10 +163,10 @@ public static class FoundationDroidActivityExtensions
     /// </summary>
     public static event EventHandler<Activity> Finished;
 
+    internal static void OnFinished(Activity activity) => Finished?.Invoke(null, activity);
+
     extension(Activity activity)
     {
-        public void Finish() => Finished?.Invoke(null, activity);
-
         public void FinishAndRemoveTask() => Finished?.Invoke(null, activity);
     }
 }

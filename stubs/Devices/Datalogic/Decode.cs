@@ -8,7 +8,7 @@ namespace Com.Datalogic.Decode
     /// <summary>
     /// The type of a decoded barcode, named as the SDK's enum names it (for example "Ean13").
     /// </summary>
-    public class BarcodeID : Java.Lang.Object
+    public partial class BarcodeID : Java.Lang.Object
     {
         private readonly string name;
 
@@ -51,7 +51,7 @@ namespace Com.Datalogic.Decode
         public BarcodeID BarcodeID { get; }
     }
 
-    public class BarcodeManager : Java.Lang.Object
+    public partial class BarcodeManager : Java.Lang.Object
     {
         private static readonly List<IReadListener> listeners = new List<IReadListener>();
 

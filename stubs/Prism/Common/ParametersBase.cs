@@ -5,6 +5,18 @@ using System.Collections.Generic;
 
 namespace Prism.Common
 {
+    /// <summary>The parameters handed to a page or dialog (what navigation and dialog parameters share).</summary>
+    public interface IParameters
+    {
+        void Add(string key, object value);
+
+        bool ContainsKey(string key);
+
+        T GetValue<T>(string key);
+
+        bool TryGetValue<T>(string key, out T value);
+    }
+
     /// <summary>
     /// Key/value parameters in the order added (a key may stand twice; the first one is read).
     /// Values are converted to the type asked for where they are not already of it.
@@ -21,6 +33,22 @@ namespace Prism.Common
         public bool ContainsKey(string key)
         {
             return entries.Exists(e => e.Key == key);
+        }
+
+        /// <summary>The first value under <paramref name="key"/>, or null when there is none.</summary>
+        public object this[string key]
+        {
+            get
+            {
+                foreach (var entry in entries)
+                {
+                    if (entry.Key == key)
+                    {
+                        return entry.Value;
+                    }
+                }
+                return null;
+            }
         }
 
         /// <summary>The value under <paramref name="key"/>, or the type's default when there is none.</summary>

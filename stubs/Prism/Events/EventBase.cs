@@ -140,6 +140,14 @@ namespace Prism.Events
             }
         }
 
+        internal bool InternalContains(Delegate action)
+        {
+            lock (subscriptions)
+            {
+                return subscriptions.Exists(s => s.Action.Matches(action));
+            }
+        }
+
         /// <summary>Live subscriptions (actions whose subscriber is gone are dropped).</summary>
         internal List<(Delegate action, Delegate filter)> LiveSubscriptions()
         {

@@ -58,5 +58,11 @@ namespace Prism.Events
         {
             InternalUnsubscribe(subscriber);
         }
+
+        /// <summary>Whether <paramref name="subscriber"/> is subscribed to this event.</summary>
+        public virtual bool Contains(Action<TPayload> subscriber)
+        {
+            return InternalContains(subscriber);
+        }
     }
 }

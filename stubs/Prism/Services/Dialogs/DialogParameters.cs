@@ -5,15 +5,9 @@ using Prism.Common;
 namespace Prism.Services.Dialogs
 {
     /// <summary>Parameters handed to a dialog when it opens and back to the caller when it closes.</summary>
-    public interface IDialogParameters
+    public interface IDialogParameters : IParameters
     {
-        void Add(string key, object value);
-
-        bool ContainsKey(string key);
-
-        T GetValue<T>(string key);
-
-        bool TryGetValue<T>(string key, out T value);
+        object this[string key] { get; }
     }
 
     public class DialogParameters : ParametersBase, IDialogParameters

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Evsanix.DataCapture.Barcode.Capture {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.capture']/class[@name='BarcodeCapture']"
 	[global::Android.Runtime.Register ("com/evsanix/datacapture/barcode/capture/BarcodeCapture", DoNotGenerateAcw=true)]
-	public sealed class BarcodeCapture : global::Java.Lang.Object {
+	public sealed partial class BarcodeCapture : global::Java.Lang.Object {
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/barcode/capture/BarcodeCapture", typeof (BarcodeCapture));
 

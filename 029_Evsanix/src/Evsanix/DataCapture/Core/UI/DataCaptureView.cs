@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Evsanix.DataCapture.Core.UI {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.core.ui']/class[@name='DataCaptureView']"
 	[global::Android.Runtime.Register ("com/evsanix/datacapture/core/ui/DataCaptureView", DoNotGenerateAcw=true)]
-	public sealed class DataCaptureView : global::Java.Lang.Object {
+	public sealed partial class DataCaptureView : global::Android.Widget.RelativeLayout {
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evsanix/datacapture/core/ui/DataCaptureView", typeof (DataCaptureView));
 
