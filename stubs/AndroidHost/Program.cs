@@ -13,10 +13,6 @@ namespace AndroidHost
     {
         public static int Main(string[] args)
         {
-            // The app's private files folder (Environment.SpecialFolder.Personal on Android): here the
-            // "files" folder under the one data folder, so every file the app keeps lands there.
-            System.Environment.SetEnvironmentVariable("HOME", HostSettings.Folder("files"));
-
             var host = new Host(Console.Out);
             host.Start();
             host.Show();
@@ -64,6 +60,13 @@ namespace AndroidHost
         /// </summary>
         public void Start()
         {
+            // The app's private files folder (Environment.SpecialFolder.Personal on Android): here the
+            // "files" folder under the one data folder, so every file the app keeps lands there
+            // (.NET on Linux takes Personal from XDG_DOCUMENTS_DIR).
+            string files = HostSettings.Folder("files");
+            System.Environment.SetEnvironmentVariable("HOME", files);
+            System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
+
             SynchronizationContext.SetSynchronizationContext(MainThreadContext.Instance);
             Screen.Attach();
 

@@ -8,7 +8,7 @@
 //   toggle <name>            flip a switch or check box
 //   select <picker> <item>   choose a picker item by its text or its number
 //   pick <n>                 tap list row n (numbers as shown)
-//   answer <button>          answer the open alert or action sheet (for a prompt: the text, or Cancel)
+//   answer <button>          answer the open alert, action sheet or dialog (for a prompt: the text, or Cancel)
 //   scan <data> [symbology]  scan a barcode with the device's scanner (or the open camera scan)
 //   back                     press the back key
 //   wait [seconds]           let the app work for a while (default 2 s)
@@ -672,6 +672,11 @@ namespace AndroidHost
 
         private void Answer(string button)
         {
+            if (openAlerts.Count == 0 && Top() is Prism.Services.Dialogs.DialogPage)
+            {
+                Tap(button);
+                return;
+            }
             if (openAlerts.Count == 0)
             {
                 throw new InvalidOperationException("no alert is open");

@@ -62,7 +62,7 @@ namespace ZXing.Mobile
                     return false;
                 }
                 if (result != null && pendingOptions.PossibleFormats != null && pendingOptions.PossibleFormats.Count > 0
-                    && !pendingOptions.PossibleFormats.Contains(result.BarcodeFormat))
+                    && !pendingOptions.PossibleFormats.Exists(format => (format & result.BarcodeFormat) != 0))
                 {
                     return false;
                 }

@@ -19,5 +19,10 @@ namespace GARVEVEX.Foundation.Scanning.Enums
 		SymbologyNotEnabled,   // back-end sym no proxy sym mapping
 		NoFilterMatch,
 		InvalidLength,
+
+		/// <summary>
+		/// The user ended scanning without a barcode (e.g. typed the value instead).
+		/// </summary>
+		UserEditedBarcode,
 	}
 }

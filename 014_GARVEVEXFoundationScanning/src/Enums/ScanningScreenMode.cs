@@ -21,6 +21,11 @@ namespace GARVEVEX.Foundation.Scanning.Enums
 		/// </summary>
 		Default,
 		Center,
-		FullScreen
+		FullScreen,
+		/// <summary>
+		/// Scanning is limited to an area inside margins of the camera view.
+		/// </summary>
+		Limited,
+		LimitedStrict
 	}
 }

@@ -12,6 +12,7 @@ namespace GARVEVEX.Foundation.Scanning.Enums
 		/// </summary>
 		Default,
 		Line,
-		Area
+		Area,
+		Rectangular
 	}
 }

@@ -71,7 +71,7 @@ namespace GARVEVEX.Foundation.Scanning.Models
 			return supported;
 		}
 
-		public bool SetEnabled(IEnumerable<Symbology> syms, bool enabled)
+		public bool SetEnabled(IEnumerable<Symbology> syms, bool enabled = true)
 		{
 			// Keeps going after a failure; returns false if any symbology was unsupported.
 			var success = true;
@@ -95,7 +95,7 @@ namespace GARVEVEX.Foundation.Scanning.Models
 		/// <summary>
 		/// The enabled argument picks enabled (true) or disabled (false) symbologies.
 		/// </summary>
-		public IEnumerable<Symbology> GetEnabledSymbologies(bool enabled)
+		public IEnumerable<Symbology> GetEnabledSymbologies(bool enabled = true)
 			=> stateMap.Where(p => p.Value == enabled).Select(p => p.Key).ToList();
 
 		public IEnumerable<Symbology> GetSupportedSymbologies()

@@ -141,54 +141,53 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                 // SymbologyConfig gives them.
                 switch (sym)
                 {
-                    case Symbology.Aztec:
-                    case Symbology.Codabar:
-                    case Symbology.Code11:
-                    case Symbology.Code128:
-                    case Symbology.Code39:
-                    case Symbology.Code93:
-                    case Symbology.DataMatrix:
-                    case Symbology.CodablockF:
-                    case Symbology.EAN13:
-                    case Symbology.EAN8:
-                    case Symbology.GS1128:
-                    case Symbology.QR:
-                    case Symbology.UPCA:
-                    case Symbology.UPCE:
+                    case Symbology.AZTEC:
+                    case Symbology.CODABAR:
+                    case Symbology.CODE_11:
+                    case Symbology.CODE_128:
+                    case Symbology.CODE_39:
+                    case Symbology.CODE_93:
+                    case Symbology.DATA_MATRIX:
+                    case Symbology.CODABLOCK_F:
+                    case Symbology.EAN_13:
+                    case Symbology.EAN_8:
+                    case Symbology.GS1_128:
+                    case Symbology.QR_CODE:
+                    case Symbology.UPC_A:
+                    case Symbology.UPC_E:
                         symConfig.SetEnabled(sym, true);
                         break;
                     case Symbology.CCA:
                     case Symbology.CCB:
-                    case Symbology.CodeZ:
-                    case Symbology.EANAddOn2:
-                    case Symbology.EANAddOn5:
-                    case Symbology.Convertible128:
-                    case Symbology.ExpandedRSS:
-                    case Symbology.Inferred25:
-                    case Symbology.InferredMSI:
-                    case Symbology.IntelligentMail:
-                    case Symbology.Maxicode:
-                    case Symbology.MicroDataMatrix:
-                    case Symbology.Micropdf417:
-                    case Symbology.Micropdf417Hibc:
-                    case Symbology.Micropdf417Truncated:
-                    case Symbology.MicroQR:
-                    case Symbology.MultiAim:
-                    case Symbology.Pdf417:
-                    case Symbology.Pdf417Hibc:
-                    case Symbology.Pdf417Truncated:
-                    case Symbology.Planet:
-                    case Symbology.Postnet:
+                    case Symbology.CODE_Z:
+                    case Symbology.EAN_ADDON_2:
+                    case Symbology.EAN_ADDON_5:
+                    case Symbology.CONVERTIBLE_128:
+                    case Symbology.INFERRED_25:
+                    case Symbology.INFERRED_MSI:
+                    case Symbology.POSTAL_USPS_IMB:
+                    case Symbology.MAXICODE:
+                    case Symbology.MICRO_DATA_MATRIX:
+                    case Symbology.MICRO_PDF:
+                    case Symbology.MICRO_PDF_HIBC:
+                    case Symbology.MICRO_PDF_TRUNCATED:
+                    case Symbology.MICRO_QR:
+                    case Symbology.MULTI_AIM:
+                    case Symbology.PDF_417:
+                    case Symbology.PDF_417_HIBC:
+                    case Symbology.PDF_417_TRUNCATED:
+                    case Symbology.POSTAL_USPS_PLANET:
+                    case Symbology.POSTAL_USPS_POSTNET:
                     case Symbology.RMQR:
-                    case Symbology.RoyalMail4State:
-                    case Symbology.RSS:
-                    case Symbology.RSSConvertedA:
-                    case Symbology.RSSConvertedB:
-                    case Symbology.RSSConvertedC:
-                    case Symbology.RSSExpanded:
-                    case Symbology.RSSLimited:
-                    case Symbology.Toggle203:
-                    case Symbology.TriOptic35:
+                    case Symbology.POSTAL_UK:
+                    case Symbology.GS1_DATABAR:
+                    case Symbology.RSS_CONVERTED_A:
+                    case Symbology.RSS_CONVERTED_B:
+                    case Symbology.RSS_CONVERTED_C:
+                    case Symbology.GS1_DATABAR_EXPANDED:
+                    case Symbology.GS1_DATABAR_LIMITED:
+                    case Symbology.TOGGLE_203:
+                    case Symbology.TRIOPTIC39:
                         symConfig.SetEnabled(sym, false);
                         break;
                 }

@@ -184,23 +184,23 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
             switch (sym)
             {
                 // one and two-dimensional
-                case Symbology.Ean8: return codeTypes.UpcEanJan = Enabled(codeTypes.UpcEanJan, enabled);
-                case Symbology.Code128: return codeTypes.Code128 = Enabled(codeTypes.Code128, enabled);
-                case Symbology.Code39: return codeTypes.Code39 = Enabled(codeTypes.Code39, enabled);
-                case Symbology.Interleaved2of5: return codeTypes.Itf = Enabled(codeTypes.Itf, enabled);
-                case Symbology.Rss14: return codeTypes.Gs1DataBar = Enabled(codeTypes.Gs1DataBar, enabled);
-                case Symbology.Datamatrix: return codeTypes.Datamatrix = Enabled(codeTypes.Datamatrix, enabled);
-                case Symbology.Qrcode: return codeTypes.QrCode = Enabled(codeTypes.QrCode, enabled);
-                case Symbology.Pdf417: return codeTypes.Pdf417 = Enabled(codeTypes.Pdf417, enabled);
+                case Symbology.EAN_8: return codeTypes.UpcEanJan = Enabled(codeTypes.UpcEanJan, enabled);
+                case Symbology.CODE_128: return codeTypes.Code128 = Enabled(codeTypes.Code128, enabled);
+                case Symbology.CODE_39: return codeTypes.Code39 = Enabled(codeTypes.Code39, enabled);
+                case Symbology.INTERLEAVED_2_OF_5: return codeTypes.Itf = Enabled(codeTypes.Itf, enabled);
+                case Symbology.GS1_DATABAR: return codeTypes.Gs1DataBar = Enabled(codeTypes.Gs1DataBar, enabled);
+                case Symbology.DATA_MATRIX: return codeTypes.Datamatrix = Enabled(codeTypes.Datamatrix, enabled);
+                case Symbology.QR_CODE: return codeTypes.QrCode = Enabled(codeTypes.QrCode, enabled);
+                case Symbology.PDF_417: return codeTypes.Pdf417 = Enabled(codeTypes.Pdf417, enabled);
 
                 //more one-dimensional
-                case Symbology.Discrete2of5: return codeTypes.Industrial2Of5 = Enabled(codeTypes.Industrial2Of5, enabled);
-                case Symbology.Codabar: return codeTypes.CodabarNw7 = Enabled(codeTypes.CodabarNw7, enabled);
-                case Symbology.Matrix2of5: return codeTypes.Coop2Of5 = Enabled(codeTypes.Coop2Of5, enabled);
-                case Symbology.Code93: return codeTypes.Code93 = Enabled(codeTypes.Code93, enabled);
-                case Symbology.Upca: return codeTypes.CompositeAbEanUpc = Enabled(codeTypes.CompositeAbEanUpc, enabled);
-                case Symbology.Ean128: return codeTypes.CompositeGs1128 = Enabled(codeTypes.CompositeGs1128, enabled);
-                case Symbology.Postnet: return codeTypes.Postal = Enabled(codeTypes.Postal, enabled);
+                case Symbology.STANDARD_2_OF_5: return codeTypes.Industrial2Of5 = Enabled(codeTypes.Industrial2Of5, enabled);
+                case Symbology.CODABAR: return codeTypes.CodabarNw7 = Enabled(codeTypes.CodabarNw7, enabled);
+                case Symbology.MATRIX_2_OF_5: return codeTypes.Coop2Of5 = Enabled(codeTypes.Coop2Of5, enabled);
+                case Symbology.CODE_93: return codeTypes.Code93 = Enabled(codeTypes.Code93, enabled);
+                case Symbology.UPC_A: return codeTypes.CompositeAbEanUpc = Enabled(codeTypes.CompositeAbEanUpc, enabled);
+                case Symbology.GS1_128: return codeTypes.CompositeGs1128 = Enabled(codeTypes.CompositeGs1128, enabled);
+                case Symbology.POSTAL_USPS_POSTNET: return codeTypes.Postal = Enabled(codeTypes.Postal, enabled);
 
             }
 

@@ -32,41 +32,41 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             if (barcodeIDMap.ContainsKey(code))
                 return barcodeIDMap[code];
 
-            return Models.Symbology.Undefined;
+            return Models.Symbology.UNKNOWN;
         }
         private void LoadMap()
         {
-            AddToMap(Symbology.Aztec, Models.Symbology.Aztec);
-            AddToMap(Symbology.Codabar, Models.Symbology.Codabar);
-            AddToMap(Symbology.Code128, Models.Symbology.Code128);
-            AddToMap(Symbology.Code39, Models.Symbology.Code39);
-            AddToMap(Symbology.Code93, Models.Symbology.Code93);
-            AddToMap(Symbology.Datamatrix, Models.Symbology.Datamatrix);
-            AddToMap(Symbology.Ean13, Models.Symbology.Ean13);
-            AddToMap(Symbology.Ean8, Models.Symbology.Ean8);
-            AddToMap(Symbology.Gs1128, Models.Symbology.Gs1128);
-            AddToMap(Symbology.Gs114, Models.Symbology.Gs114);
-            AddToMap(Symbology.Gs1Exp, Models.Symbology.Gs1DataBarExpanded);
-            AddToMap(Symbology.Gs1Limit, Models.Symbology.Gs1DataBarLim);
-            AddToMap(Symbology.Maxicode, Models.Symbology.Maxicode);
-            AddToMap(Symbology.Micropdf417, Models.Symbology.Micropdf417);
+            AddToMap(Symbology.Aztec, Models.Symbology.AZTEC);
+            AddToMap(Symbology.Codabar, Models.Symbology.CODABAR);
+            AddToMap(Symbology.Code128, Models.Symbology.CODE_128);
+            AddToMap(Symbology.Code39, Models.Symbology.CODE_39);
+            AddToMap(Symbology.Code93, Models.Symbology.CODE_93);
+            AddToMap(Symbology.Datamatrix, Models.Symbology.DATA_MATRIX);
+            AddToMap(Symbology.Ean13, Models.Symbology.EAN_13);
+            AddToMap(Symbology.Ean8, Models.Symbology.EAN_8);
+            AddToMap(Symbology.Gs1128, Models.Symbology.GS1_128);
+            AddToMap(Symbology.Gs114, Models.Symbology.GS1_DATABAR);
+            AddToMap(Symbology.Gs1Exp, Models.Symbology.GS1_DATABAR_EXPANDED);
+            AddToMap(Symbology.Gs1Limit, Models.Symbology.GS1_DATABAR_LIMITED);
+            AddToMap(Symbology.Maxicode, Models.Symbology.MAXICODE);
+            AddToMap(Symbology.Micropdf417, Models.Symbology.MICRO_PDF);
             // MicroQr is reported as the app's QrCode, so both Micro QR and QR codes appear as
             // QrCode.
-            AddToMap(Symbology.MicroQr, Models.Symbology.QrCode);
-            AddToMap(Symbology.Msi, Models.Symbology.Msi);
-            AddToMap(Symbology.Pdf417, Models.Symbology.Pdf417);
-            AddToMap(Symbology.PostalAustralian, Models.Symbology.PostalAustralian);
-            AddToMap(Symbology.PostalJapan, Models.Symbology.PostalJapan);
-            AddToMap(Symbology.PostalKix, Models.Symbology.PostalKix);
-            AddToMap(Symbology.PostalRoyalmail, Models.Symbology.PostalRoyalmail);
-            AddToMap(Symbology.PostalPlanet, Models.Symbology.PostalPlanet);
-            AddToMap(Symbology.PostalPostnet, Models.Symbology.PostalPostnet);
-            AddToMap(Symbology.Postal4state, Models.Symbology.Postal4State);
-            AddToMap(Symbology.Upca, Models.Symbology.Upca);
-            AddToMap(Symbology.Upce, Models.Symbology.Upce);
-            AddToMap(Symbology.Discrete25, Models.Symbology.Discrete25);
-            AddToMap(Symbology.Interleaved25, Models.Symbology.Interleaved25);
-            AddToMap(Symbology.Matrix25, Models.Symbology.Matrix25);
+            AddToMap(Symbology.MicroQr, Models.Symbology.QR_CODE);
+            AddToMap(Symbology.Msi, Models.Symbology.MSI_PLESSEY);
+            AddToMap(Symbology.Pdf417, Models.Symbology.PDF_417);
+            AddToMap(Symbology.PostalAustralian, Models.Symbology.POSTAL_AUSTRALIA);
+            AddToMap(Symbology.PostalJapan, Models.Symbology.POSTAL_JAPAN);
+            AddToMap(Symbology.PostalKix, Models.Symbology.POSTAL_KIX);
+            AddToMap(Symbology.PostalRoyalmail, Models.Symbology.POSTAL_UK);
+            AddToMap(Symbology.PostalPlanet, Models.Symbology.POSTAL_USPS_PLANET);
+            AddToMap(Symbology.PostalPostnet, Models.Symbology.POSTAL_USPS_POSTNET);
+            AddToMap(Symbology.Postal4state, Models.Symbology.POSTAL_USPS_IMB);
+            AddToMap(Symbology.Upca, Models.Symbology.UPC_A);
+            AddToMap(Symbology.Upce, Models.Symbology.UPC_E);
+            AddToMap(Symbology.Discrete25, Models.Symbology.STANDARD_2_OF_5);
+            AddToMap(Symbology.Interleaved25, Models.Symbology.INTERLEAVED_2_OF_5);
+            AddToMap(Symbology.Matrix25, Models.Symbology.MATRIX_2_OF_5);
         }
 
         /// <summary>
@@ -75,37 +75,37 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
         /// </summary>
         private void LoadBarcodeIdMap()
         {
-            barcodeIDMap.Add(BarcodeID.Aztec, Models.Symbology.Aztec);
-            barcodeIDMap.Add(BarcodeID.Codabar, Models.Symbology.Codabar);
-            barcodeIDMap.Add(BarcodeID.Code128, Models.Symbology.Code128);
-            barcodeIDMap.Add(BarcodeID.Code39, Models.Symbology.Code39);
+            barcodeIDMap.Add(BarcodeID.Aztec, Models.Symbology.AZTEC);
+            barcodeIDMap.Add(BarcodeID.Codabar, Models.Symbology.CODABAR);
+            barcodeIDMap.Add(BarcodeID.Code128, Models.Symbology.CODE_128);
+            barcodeIDMap.Add(BarcodeID.Code39, Models.Symbology.CODE_39);
             // Full-ASCII Code 39 results are reported as plain Code39.
-            barcodeIDMap.Add(BarcodeID.Code39Fullascii, Models.Symbology.Code39);
-            barcodeIDMap.Add(BarcodeID.Code93, Models.Symbology.Code93);
-            barcodeIDMap.Add(BarcodeID.Datamatrix, Models.Symbology.Datamatrix);
-            barcodeIDMap.Add(BarcodeID.Ean13, Models.Symbology.Ean13);
-            barcodeIDMap.Add(BarcodeID.Ean8, Models.Symbology.Ean8);
-            barcodeIDMap.Add(BarcodeID.Gs1128, Models.Symbology.Gs1128);
-            barcodeIDMap.Add(BarcodeID.Gs114, Models.Symbology.Gs114);
-            barcodeIDMap.Add(BarcodeID.Gs1Exp, Models.Symbology.Gs1DataBarExpanded);
-            barcodeIDMap.Add(BarcodeID.Gs1Limit, Models.Symbology.Gs1DataBarLim);
-            barcodeIDMap.Add(BarcodeID.Maxicode, Models.Symbology.Maxicode);
-            barcodeIDMap.Add(BarcodeID.Micropdf417, Models.Symbology.Micropdf417);
-            barcodeIDMap.Add(BarcodeID.MicroQr, Models.Symbology.QrCode);
-            barcodeIDMap.Add(BarcodeID.Msi, Models.Symbology.Msi);
-            barcodeIDMap.Add(BarcodeID.Pdf417, Models.Symbology.Pdf417);
-            barcodeIDMap.Add(BarcodeID.PostalAustralian, Models.Symbology.PostalAustralian);
-            barcodeIDMap.Add(BarcodeID.PostalJapan, Models.Symbology.PostalJapan);
-            barcodeIDMap.Add(BarcodeID.PostalKix, Models.Symbology.PostalKix);
-            barcodeIDMap.Add(BarcodeID.PostalRoyalmail, Models.Symbology.PostalRoyalmail);
-            barcodeIDMap.Add(BarcodeID.PostalPlanet, Models.Symbology.PostalPlanet);
-            barcodeIDMap.Add(BarcodeID.PostalPostnet, Models.Symbology.PostalPostnet);
-            barcodeIDMap.Add(BarcodeID.Postal4state, Models.Symbology.Postal4State);
-            barcodeIDMap.Add(BarcodeID.Upca, Models.Symbology.Upca);
-            barcodeIDMap.Add(BarcodeID.Upce, Models.Symbology.Upce);
-            barcodeIDMap.Add(BarcodeID.Discrete25, Models.Symbology.Discrete25);
-            barcodeIDMap.Add(BarcodeID.Interleaved25, Models.Symbology.Interleaved25);
-            barcodeIDMap.Add(BarcodeID.Matrix25, Models.Symbology.Matrix25);
+            barcodeIDMap.Add(BarcodeID.Code39Fullascii, Models.Symbology.CODE_39);
+            barcodeIDMap.Add(BarcodeID.Code93, Models.Symbology.CODE_93);
+            barcodeIDMap.Add(BarcodeID.Datamatrix, Models.Symbology.DATA_MATRIX);
+            barcodeIDMap.Add(BarcodeID.Ean13, Models.Symbology.EAN_13);
+            barcodeIDMap.Add(BarcodeID.Ean8, Models.Symbology.EAN_8);
+            barcodeIDMap.Add(BarcodeID.Gs1128, Models.Symbology.GS1_128);
+            barcodeIDMap.Add(BarcodeID.Gs114, Models.Symbology.GS1_DATABAR);
+            barcodeIDMap.Add(BarcodeID.Gs1Exp, Models.Symbology.GS1_DATABAR_EXPANDED);
+            barcodeIDMap.Add(BarcodeID.Gs1Limit, Models.Symbology.GS1_DATABAR_LIMITED);
+            barcodeIDMap.Add(BarcodeID.Maxicode, Models.Symbology.MAXICODE);
+            barcodeIDMap.Add(BarcodeID.Micropdf417, Models.Symbology.MICRO_PDF);
+            barcodeIDMap.Add(BarcodeID.MicroQr, Models.Symbology.QR_CODE);
+            barcodeIDMap.Add(BarcodeID.Msi, Models.Symbology.MSI_PLESSEY);
+            barcodeIDMap.Add(BarcodeID.Pdf417, Models.Symbology.PDF_417);
+            barcodeIDMap.Add(BarcodeID.PostalAustralian, Models.Symbology.POSTAL_AUSTRALIA);
+            barcodeIDMap.Add(BarcodeID.PostalJapan, Models.Symbology.POSTAL_JAPAN);
+            barcodeIDMap.Add(BarcodeID.PostalKix, Models.Symbology.POSTAL_KIX);
+            barcodeIDMap.Add(BarcodeID.PostalRoyalmail, Models.Symbology.POSTAL_UK);
+            barcodeIDMap.Add(BarcodeID.PostalPlanet, Models.Symbology.POSTAL_USPS_PLANET);
+            barcodeIDMap.Add(BarcodeID.PostalPostnet, Models.Symbology.POSTAL_USPS_POSTNET);
+            barcodeIDMap.Add(BarcodeID.Postal4state, Models.Symbology.POSTAL_USPS_IMB);
+            barcodeIDMap.Add(BarcodeID.Upca, Models.Symbology.UPC_A);
+            barcodeIDMap.Add(BarcodeID.Upce, Models.Symbology.UPC_E);
+            barcodeIDMap.Add(BarcodeID.Discrete25, Models.Symbology.STANDARD_2_OF_5);
+            barcodeIDMap.Add(BarcodeID.Interleaved25, Models.Symbology.INTERLEAVED_2_OF_5);
+            barcodeIDMap.Add(BarcodeID.Matrix25, Models.Symbology.MATRIX_2_OF_5);
         }
 
         /// <summary>
@@ -137,54 +137,54 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
         {
             switch (sym)
             {
-                case Models.Symbology.Aztec:
+                case Models.Symbology.AZTEC:
                     return sp.Aztec;
 
-                case Models.Symbology.Codabar:
+                case Models.Symbology.CODABAR:
                     return sp.Codabar;
 
-                case Models.Symbology.Code128:
+                case Models.Symbology.CODE_128:
                     return sp.Code128;
 
-                case Models.Symbology.Code39:
+                case Models.Symbology.CODE_39:
                     return sp.Code39;
 
-                case Models.Symbology.Code93:
+                case Models.Symbology.CODE_93:
                     return sp.Code93;
 
-                case Models.Symbology.Datamatrix:
+                case Models.Symbology.DATA_MATRIX:
                     return sp.Datamatrix;
 
-                case Models.Symbology.Discrete25:
+                case Models.Symbology.STANDARD_2_OF_5:
                     return sp.Discrete25;
 
-                case Models.Symbology.Gs1DataBarExpanded:
+                case Models.Symbology.GS1_DATABAR_EXPANDED:
                     return sp.Gs1DataBarExpanded;
 
-                case Models.Symbology.Interleaved25:
+                case Models.Symbology.INTERLEAVED_2_OF_5:
                     return sp.Interleaved25;
 
-                case Models.Symbology.Matrix25:
+                case Models.Symbology.MATRIX_2_OF_5:
                     return sp.Matrix25;
 
-                case Models.Symbology.Maxicode:
+                case Models.Symbology.MAXICODE:
                     return sp.Maxicode;
 
-                case Models.Symbology.Micropdf417:
+                case Models.Symbology.MICRO_PDF:
                     return sp.Micropdf417;
 
                 // MicroQr and QrCode each read their own property from sp, even though LoadMap
                 // maps the device's MicroQr to the app's QrCode.
-                case Models.Symbology.MicroQr:
+                case Models.Symbology.MICRO_QR:
                     return sp.MicroQr;
 
-                case Models.Symbology.Msi:
+                case Models.Symbology.MSI_PLESSEY:
                     return sp.Msi;
 
-                case Models.Symbology.Pdf417:
+                case Models.Symbology.PDF_417:
                     return sp.Pdf417;
 
-                case Models.Symbology.QrCode:
+                case Models.Symbology.QR_CODE:
                     return sp.QrCode;
 
                 // Symbologies without a case here, such as Ean13, Upca and the postal codes,

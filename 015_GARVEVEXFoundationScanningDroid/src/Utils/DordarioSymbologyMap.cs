@@ -19,29 +19,29 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             // Each number is the code the device reports for that symbology. The order of the
             // calls is not the numeric order: 4 is Code128, and 16 comes before 15. Each code
             // appears only once.
-            AddToMap(1, Symbology.Aztec);
-            AddToMap(2, Symbology.Codabar);
-            AddToMap(3, Symbology.CodablockF);
-            AddToMap(5, Symbology.Code32);
-            AddToMap(6, Symbology.Code39);
-            AddToMap(7, Symbology.Code93);
-            AddToMap(4, Symbology.Code128);
-            AddToMap(8, Symbology.Composite);
-            AddToMap(9, Symbology.Datamatrix);
-            AddToMap(10, Symbology.Ean13);
-            AddToMap(11, Symbology.Ean8);
-            AddToMap(12, Symbology.Gs1128);
-            AddToMap(13, Symbology.Gs114);
-            AddToMap(14, Symbology.Iata25);
-            AddToMap(16, Symbology.Industrial25);
-            AddToMap(15, Symbology.Interleaved25);
-            AddToMap(17, Symbology.Maxicode);
-            AddToMap(18, Symbology.Micropdf417);
-            AddToMap(19, Symbology.Msi);
-            AddToMap(20, Symbology.Pdf417);
-            AddToMap(21, Symbology.QrCode);
-            AddToMap(22, Symbology.Upca);
-            AddToMap(23, Symbology.Upce);
+            AddToMap(1, Symbology.AZTEC);
+            AddToMap(2, Symbology.CODABAR);
+            AddToMap(3, Symbology.CODABLOCK_F);
+            AddToMap(5, Symbology.CODE_32);
+            AddToMap(6, Symbology.CODE_39);
+            AddToMap(7, Symbology.CODE_93);
+            AddToMap(4, Symbology.CODE_128);
+            AddToMap(8, Symbology.COMPOSITE);
+            AddToMap(9, Symbology.DATA_MATRIX);
+            AddToMap(10, Symbology.EAN_13);
+            AddToMap(11, Symbology.EAN_8);
+            AddToMap(12, Symbology.GS1_128);
+            AddToMap(13, Symbology.GS1_DATABAR);
+            AddToMap(14, Symbology.IATA_2_OF_5);
+            AddToMap(16, Symbology.STANDARD_2_OF_5);
+            AddToMap(15, Symbology.INTERLEAVED_2_OF_5);
+            AddToMap(17, Symbology.MAXICODE);
+            AddToMap(18, Symbology.MICRO_PDF);
+            AddToMap(19, Symbology.MSI_PLESSEY);
+            AddToMap(20, Symbology.PDF_417);
+            AddToMap(21, Symbology.QR_CODE);
+            AddToMap(22, Symbology.UPC_A);
+            AddToMap(23, Symbology.UPC_E);
         }
     }
 }

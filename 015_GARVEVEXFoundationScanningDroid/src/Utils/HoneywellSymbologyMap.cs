@@ -42,7 +42,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
         return this.codeIdMap[symbologyType];
       }
 
-      return Symbology.Unknown;
+      return Symbology.UNKNOWN;
     }
 
     /// <summary>
@@ -60,49 +60,49 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
     /// </summary>
     private void LoadMap()
     {
-      this.AddToMap(this.barcodeReader.SettingKeys.AztecEnabled, Symbology.Aztec);
-      this.AddToMap(this.barcodeReader.SettingKeys.ChinaPostEnabled, Symbology.ChinaPost);
-      this.AddToMap(this.barcodeReader.SettingKeys.CodabarEnabled, Symbology.Codabar);
-      this.AddToMap(this.barcodeReader.SettingKeys.CodablockAEnabled, Symbology.CodablockA);
-      this.AddToMap(this.barcodeReader.SettingKeys.CodablockFEnabled, Symbology.CodablockF);
-      this.AddToMap(this.barcodeReader.SettingKeys.Code11Enabled, Symbology.Code11);
-      this.AddToMap(this.barcodeReader.SettingKeys.Code128Enabled, Symbology.Code128);
-      this.AddToMap(this.barcodeReader.SettingKeys.Code39Enabled, Symbology.Code39);
-      this.AddToMap(this.barcodeReader.SettingKeys.Code93Enabled, Symbology.Code93);
-      this.AddToMap(this.barcodeReader.SettingKeys.Iata25Enabled, Symbology.Iata25);
-      this.AddToMap(this.barcodeReader.SettingKeys.DatamatrixEnabled, Symbology.DataMatrix);
-      this.AddToMap(this.barcodeReader.SettingKeys.Ean13Enabled, Symbology.Ean13);
-      this.AddToMap(this.barcodeReader.SettingKeys.Ean8Enabled, Symbology.Ean8);
-      this.AddToMap(this.barcodeReader.SettingKeys.Gs1128Enabled, Symbology.Gs1128);
-      this.AddToMap(this.barcodeReader.SettingKeys.HanXinEnabled, Symbology.HanXin);
-      this.AddToMap(this.barcodeReader.SettingKeys.KoreanPostEnabled, Symbology.KoreanPost);
-      this.AddToMap(this.barcodeReader.SettingKeys.Interleaved25Enabled, Symbology.Interleaved2Of5);
-      this.AddToMap(this.barcodeReader.SettingKeys.Standard25Enabled, Symbology.Standard2of5);
-      this.AddToMap(this.barcodeReader.SettingKeys.Matrix25Enabled, Symbology.Matrix2of5);
-      this.AddToMap(this.barcodeReader.SettingKeys.MaxicodeEnabled, Symbology.Maxicode);
-      this.AddToMap(this.barcodeReader.SettingKeys.MicroPdf417Enabled, Symbology.MicroPdf417);
-      this.AddToMap(this.barcodeReader.SettingKeys.MsiEnabled, Symbology.Msi);
-      this.AddToMap(this.barcodeReader.SettingKeys.Pdf417Enabled, Symbology.Pdf417);
-      this.AddToMap(this.barcodeReader.SettingKeys.QrCodeEnabled, Symbology.QRCode);
-      this.AddToMap(this.barcodeReader.SettingKeys.RssEnabled, Symbology.Gs1DataBar);
-      this.AddToMap(this.barcodeReader.SettingKeys.RssExpandedEnabled, Symbology.Gs1DataBarExpanded);
-      this.AddToMap(this.barcodeReader.SettingKeys.RssLimitedEnabled, Symbology.Gs1DataBarLimited);
-      this.AddToMap(this.barcodeReader.SettingKeys.TelepenEnabled, Symbology.Telepen);
-      this.AddToMap(this.barcodeReader.SettingKeys.Tlc39Enabled, Symbology.Tlc39);
-      this.AddToMap(this.barcodeReader.SettingKeys.UpcAEnable, Symbology.Upca);
-      this.AddToMap(this.barcodeReader.SettingKeys.UpcEEnabled, Symbology.Upce);
-      this.AddToMap(this.barcodeReader.SettingKeys.UpcE1Enabled, Symbology.Upce1);
+      this.AddToMap(this.barcodeReader.SettingKeys.AztecEnabled, Symbology.AZTEC);
+      this.AddToMap(this.barcodeReader.SettingKeys.ChinaPostEnabled, Symbology.POSTAL_CHINA);
+      this.AddToMap(this.barcodeReader.SettingKeys.CodabarEnabled, Symbology.CODABAR);
+      this.AddToMap(this.barcodeReader.SettingKeys.CodablockAEnabled, Symbology.CODABLOCK_A);
+      this.AddToMap(this.barcodeReader.SettingKeys.CodablockFEnabled, Symbology.CODABLOCK_F);
+      this.AddToMap(this.barcodeReader.SettingKeys.Code11Enabled, Symbology.CODE_11);
+      this.AddToMap(this.barcodeReader.SettingKeys.Code128Enabled, Symbology.CODE_128);
+      this.AddToMap(this.barcodeReader.SettingKeys.Code39Enabled, Symbology.CODE_39);
+      this.AddToMap(this.barcodeReader.SettingKeys.Code93Enabled, Symbology.CODE_93);
+      this.AddToMap(this.barcodeReader.SettingKeys.Iata25Enabled, Symbology.IATA_2_OF_5);
+      this.AddToMap(this.barcodeReader.SettingKeys.DatamatrixEnabled, Symbology.DATA_MATRIX);
+      this.AddToMap(this.barcodeReader.SettingKeys.Ean13Enabled, Symbology.EAN_13);
+      this.AddToMap(this.barcodeReader.SettingKeys.Ean8Enabled, Symbology.EAN_8);
+      this.AddToMap(this.barcodeReader.SettingKeys.Gs1128Enabled, Symbology.GS1_128);
+      this.AddToMap(this.barcodeReader.SettingKeys.HanXinEnabled, Symbology.HANXIN);
+      this.AddToMap(this.barcodeReader.SettingKeys.KoreanPostEnabled, Symbology.POSTAL_KOREA);
+      this.AddToMap(this.barcodeReader.SettingKeys.Interleaved25Enabled, Symbology.INTERLEAVED_2_OF_5);
+      this.AddToMap(this.barcodeReader.SettingKeys.Standard25Enabled, Symbology.STANDARD_2_OF_5);
+      this.AddToMap(this.barcodeReader.SettingKeys.Matrix25Enabled, Symbology.MATRIX_2_OF_5);
+      this.AddToMap(this.barcodeReader.SettingKeys.MaxicodeEnabled, Symbology.MAXICODE);
+      this.AddToMap(this.barcodeReader.SettingKeys.MicroPdf417Enabled, Symbology.MICRO_PDF);
+      this.AddToMap(this.barcodeReader.SettingKeys.MsiEnabled, Symbology.MSI_PLESSEY);
+      this.AddToMap(this.barcodeReader.SettingKeys.Pdf417Enabled, Symbology.PDF_417);
+      this.AddToMap(this.barcodeReader.SettingKeys.QrCodeEnabled, Symbology.QR_CODE);
+      this.AddToMap(this.barcodeReader.SettingKeys.RssEnabled, Symbology.GS1_DATABAR);
+      this.AddToMap(this.barcodeReader.SettingKeys.RssExpandedEnabled, Symbology.GS1_DATABAR_EXPANDED);
+      this.AddToMap(this.barcodeReader.SettingKeys.RssLimitedEnabled, Symbology.GS1_DATABAR_LIMITED);
+      this.AddToMap(this.barcodeReader.SettingKeys.TelepenEnabled, Symbology.TELEPEN);
+      this.AddToMap(this.barcodeReader.SettingKeys.Tlc39Enabled, Symbology.TLC39);
+      this.AddToMap(this.barcodeReader.SettingKeys.UpcAEnable, Symbology.UPC_A);
+      this.AddToMap(this.barcodeReader.SettingKeys.UpcEEnabled, Symbology.UPC_E);
+      this.AddToMap(this.barcodeReader.SettingKeys.UpcE1Enabled, Symbology.UPC_E1);
 
       // Postal2DMode
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_InfoMail, Symbology.Postal2DMode_InfoMail);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Australia, Symbology.Postal2DMode_Australia);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Bpo, Symbology.Postal2DMode_Bpo);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Canada, Symbology.Postal2DMode_Canada);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Dutch, Symbology.Postal2DMode_Dutch);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Japan, Symbology.Postal2DMode_Japan);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Planet, Symbology.Postal2DMode_Planet);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Postnet, Symbology.Postal2DMode_Postnet);
-      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Usps, Symbology.Postal2DMode_Usps);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_InfoMail, Symbology.INFO_MAIL);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Australia, Symbology.POSTAL_AUSTRALIA);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Bpo, Symbology.POSTAL_UK);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Canada, Symbology.POSTAL_CANADA);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Dutch, Symbology.POSTAL_KIX);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Japan, Symbology.POSTAL_JAPAN);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Planet, Symbology.POSTAL_USPS_PLANET);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Postnet, Symbology.POSTAL_USPS_POSTNET);
+      this.AddToMap(this.barcodeReader.SettingValues.Postal2DMode_Usps, Symbology.POSTAL_USPS_IMB);
     }
 
     /// <summary>
@@ -112,49 +112,49 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
     /// </summary>
     private void LoadCodeIdMap()
     {
-      this.codeIdMap.Add(BarcodeSymbologies.AustraliaPost, Symbology.Postal2DMode_Australia);
-      this.codeIdMap.Add(BarcodeSymbologies.BritishPost, Symbology.Postal2DMode_Bpo);
-      this.codeIdMap.Add(BarcodeSymbologies.CanadaPost, Symbology.Postal2DMode_Canada);
-      this.codeIdMap.Add(BarcodeSymbologies.Ean8, Symbology.Ean8);
-      this.codeIdMap.Add(BarcodeSymbologies.Upce, Symbology.Upce);
-      this.codeIdMap.Add(BarcodeSymbologies.HanXin, Symbology.HanXin);
-      this.codeIdMap.Add(BarcodeSymbologies.JanpanPost, Symbology.Postal2DMode_Japan);
-      this.codeIdMap.Add(BarcodeSymbologies.DutchPost, Symbology.Postal2DMode_Dutch);
-      this.codeIdMap.Add(BarcodeSymbologies.UsPlanet, Symbology.Postal2DMode_Planet);
-      this.codeIdMap.Add(BarcodeSymbologies.UsIntelligent, Symbology.Postal2DMode_Usps);
-      this.codeIdMap.Add(BarcodeSymbologies.UsPostNet, Symbology.Postal2DMode_Postnet);
-      this.codeIdMap.Add(BarcodeSymbologies.ChinaPost, Symbology.ChinaPost);
-      this.codeIdMap.Add(BarcodeSymbologies.MicroPdf417, Symbology.MicroPdf417);
-      this.codeIdMap.Add(BarcodeSymbologies.Tlc39, Symbology.Tlc39);
-      this.codeIdMap.Add(BarcodeSymbologies.CodablockA, Symbology.CodablockA);
-      this.codeIdMap.Add(BarcodeSymbologies.Codabar, Symbology.Codabar);
-      this.codeIdMap.Add(BarcodeSymbologies.Code39, Symbology.Code39);
-      this.codeIdMap.Add(BarcodeSymbologies.Upca, Symbology.Upca);
-      this.codeIdMap.Add(BarcodeSymbologies.Ean13, Symbology.Ean13);
-      this.codeIdMap.Add(BarcodeSymbologies.Interleaved2Of5, Symbology.Interleaved2Of5);
+      this.codeIdMap.Add(BarcodeSymbologies.AustraliaPost, Symbology.POSTAL_AUSTRALIA);
+      this.codeIdMap.Add(BarcodeSymbologies.BritishPost, Symbology.POSTAL_UK);
+      this.codeIdMap.Add(BarcodeSymbologies.CanadaPost, Symbology.POSTAL_CANADA);
+      this.codeIdMap.Add(BarcodeSymbologies.Ean8, Symbology.EAN_8);
+      this.codeIdMap.Add(BarcodeSymbologies.Upce, Symbology.UPC_E);
+      this.codeIdMap.Add(BarcodeSymbologies.HanXin, Symbology.HANXIN);
+      this.codeIdMap.Add(BarcodeSymbologies.JanpanPost, Symbology.POSTAL_JAPAN);
+      this.codeIdMap.Add(BarcodeSymbologies.DutchPost, Symbology.POSTAL_KIX);
+      this.codeIdMap.Add(BarcodeSymbologies.UsPlanet, Symbology.POSTAL_USPS_PLANET);
+      this.codeIdMap.Add(BarcodeSymbologies.UsIntelligent, Symbology.POSTAL_USPS_IMB);
+      this.codeIdMap.Add(BarcodeSymbologies.UsPostNet, Symbology.POSTAL_USPS_POSTNET);
+      this.codeIdMap.Add(BarcodeSymbologies.ChinaPost, Symbology.POSTAL_CHINA);
+      this.codeIdMap.Add(BarcodeSymbologies.MicroPdf417, Symbology.MICRO_PDF);
+      this.codeIdMap.Add(BarcodeSymbologies.Tlc39, Symbology.TLC39);
+      this.codeIdMap.Add(BarcodeSymbologies.CodablockA, Symbology.CODABLOCK_A);
+      this.codeIdMap.Add(BarcodeSymbologies.Codabar, Symbology.CODABAR);
+      this.codeIdMap.Add(BarcodeSymbologies.Code39, Symbology.CODE_39);
+      this.codeIdMap.Add(BarcodeSymbologies.Upca, Symbology.UPC_A);
+      this.codeIdMap.Add(BarcodeSymbologies.Ean13, Symbology.EAN_13);
+      this.codeIdMap.Add(BarcodeSymbologies.Interleaved2Of5, Symbology.INTERLEAVED_2_OF_5);
       // The Standard2Of5 code ID is reported as Iata25. As a result, GetFormatForCodeId never
       // returns Standard2of5, even though LoadMap has an enable key for it.
-      this.codeIdMap.Add(BarcodeSymbologies.Standard2Of5, Symbology.Iata25);
-      this.codeIdMap.Add(BarcodeSymbologies.Msi, Symbology.Msi);
-      this.codeIdMap.Add(BarcodeSymbologies.Code11, Symbology.Code11);
-      this.codeIdMap.Add(BarcodeSymbologies.Code93, Symbology.Code93);
-      this.codeIdMap.Add(BarcodeSymbologies.Code128, Symbology.Code128);
-      this.codeIdMap.Add(BarcodeSymbologies.Matrix2Of5, Symbology.Matrix2of5);
-      this.codeIdMap.Add(BarcodeSymbologies.CodablockF, Symbology.CodablockF);
-      this.codeIdMap.Add(BarcodeSymbologies.PDF417, Symbology.Pdf417);
-      this.codeIdMap.Add(BarcodeSymbologies.Qr, Symbology.QRCode);
-      this.codeIdMap.Add(BarcodeSymbologies.Telepen, Symbology.Telepen);
-      this.codeIdMap.Add(BarcodeSymbologies.DataMatrix, Symbology.DataMatrix);
-      this.codeIdMap.Add(BarcodeSymbologies.Maxicode, Symbology.Maxicode);
+      this.codeIdMap.Add(BarcodeSymbologies.Standard2Of5, Symbology.IATA_2_OF_5);
+      this.codeIdMap.Add(BarcodeSymbologies.Msi, Symbology.MSI_PLESSEY);
+      this.codeIdMap.Add(BarcodeSymbologies.Code11, Symbology.CODE_11);
+      this.codeIdMap.Add(BarcodeSymbologies.Code93, Symbology.CODE_93);
+      this.codeIdMap.Add(BarcodeSymbologies.Code128, Symbology.CODE_128);
+      this.codeIdMap.Add(BarcodeSymbologies.Matrix2Of5, Symbology.MATRIX_2_OF_5);
+      this.codeIdMap.Add(BarcodeSymbologies.CodablockF, Symbology.CODABLOCK_F);
+      this.codeIdMap.Add(BarcodeSymbologies.PDF417, Symbology.PDF_417);
+      this.codeIdMap.Add(BarcodeSymbologies.Qr, Symbology.QR_CODE);
+      this.codeIdMap.Add(BarcodeSymbologies.Telepen, Symbology.TELEPEN);
+      this.codeIdMap.Add(BarcodeSymbologies.DataMatrix, Symbology.DATA_MATRIX);
+      this.codeIdMap.Add(BarcodeSymbologies.Maxicode, Symbology.MAXICODE);
       // The omni-directional DataBar ID maps to the plain Gs1DataBar value, which pairs with the
       // RssEnabled key in LoadMap.
-      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarOmniDir, Symbology.Gs1DataBar);
-      this.codeIdMap.Add(BarcodeSymbologies.Aztec, Symbology.Aztec);
-      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarLimited, Symbology.Gs1DataBarLimited);
-      this.codeIdMap.Add(BarcodeSymbologies.Gs1128, Symbology.Gs1128);
-      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarExpanded, Symbology.Gs1DataBarExpanded);
-      this.codeIdMap.Add(BarcodeSymbologies.Infomail, Symbology.Postal2DMode_InfoMail);
-      this.codeIdMap.Add(BarcodeSymbologies.KoreanPost, Symbology.KoreanPost);
+      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarOmniDir, Symbology.GS1_DATABAR);
+      this.codeIdMap.Add(BarcodeSymbologies.Aztec, Symbology.AZTEC);
+      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarLimited, Symbology.GS1_DATABAR_LIMITED);
+      this.codeIdMap.Add(BarcodeSymbologies.Gs1128, Symbology.GS1_128);
+      this.codeIdMap.Add(BarcodeSymbologies.Gs1DataBarExpanded, Symbology.GS1_DATABAR_EXPANDED);
+      this.codeIdMap.Add(BarcodeSymbologies.Infomail, Symbology.INFO_MAIL);
+      this.codeIdMap.Add(BarcodeSymbologies.KoreanPost, Symbology.POSTAL_KOREA);
     }
 
     /// <summary>
@@ -165,59 +165,59 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
     {
       switch (sym)
       {
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Aztec:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.AZTEC:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.AztecMininumLength, this.barcodeReader.SettingKeys.AztecMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.ChinaPost:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_CHINA:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.ChinaPostMinimumLength, this.barcodeReader.SettingKeys.ChinaPostMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Codabar:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODABAR:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.CodabarMinimumLength, this.barcodeReader.SettingKeys.CodabarMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.CodablockA:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODABLOCK_A:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.CodablockAMinimumLength, this.barcodeReader.SettingKeys.CodablockAMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.CodablockF:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODABLOCK_F:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.CodablockFMinimumLength, this.barcodeReader.SettingKeys.CodablockFMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Code11:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_11:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Code11MinimumLength, this.barcodeReader.SettingKeys.Code11MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Code128:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_128:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Code128MinimumLength, this.barcodeReader.SettingKeys.Code128MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Code39:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_39:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Code39MinimumLength, this.barcodeReader.SettingKeys.Code39MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Code93:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_93:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Code93MinimumLength, this.barcodeReader.SettingKeys.Code93MaximumLength);
         // Composite has length keys here but no enable entry in LoadMap, so it can be
         // length-limited without being switchable on its own.
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Composite:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.COMPOSITE:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.CompositeMinimumLength, this.barcodeReader.SettingKeys.CompositeMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.DataMatrix:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.DATA_MATRIX:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.DatamatrixMinimumLength, this.barcodeReader.SettingKeys.DatamatrixMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1128:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_128:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Gs1128MinimumLength, this.barcodeReader.SettingKeys.Gs1128MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.HanXin:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.HANXIN:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.HanXinMinimumLength, this.barcodeReader.SettingKeys.HanXinMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Iata25:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.IATA_2_OF_5:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Iata25MinimumLength, this.barcodeReader.SettingKeys.Iata25MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Interleaved2Of5:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.INTERLEAVED_2_OF_5:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Interleaved25MinimumLength, this.barcodeReader.SettingKeys.Interleaved25MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.KoreanPost:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_KOREA:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.KoreanPostMinimumLength, this.barcodeReader.SettingKeys.KoreanPostMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Matrix2of5:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.MATRIX_2_OF_5:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Matrix25MinimumLength, this.barcodeReader.SettingKeys.Matrix25MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Maxicode:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.MAXICODE:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.MaxicodeMinimumLength, this.barcodeReader.SettingKeys.MaxicodeMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.MicroPdf417:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.MICRO_PDF:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.MicroPdf417MinimumLength, this.barcodeReader.SettingKeys.MicroPdf417MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Msi:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.MSI_PLESSEY:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.MsiMinimumLength, this.barcodeReader.SettingKeys.MsiMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Pdf417:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.PDF_417:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Pdf417MinimumLength, this.barcodeReader.SettingKeys.Pdf417MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.QRCode:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.QR_CODE:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.QrCodeMinimumLength, this.barcodeReader.SettingKeys.QrCodeMaximumLength);
         // Only the Expanded DataBar variant has length keys. Omni and Limited fall through to
         // null.
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1DataBarExpanded:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_DATABAR_EXPANDED:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.RssExpandedMinimumLength, this.barcodeReader.SettingKeys.RssExpandedMaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Standard2of5:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.STANDARD_2_OF_5:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.Standard25MinimumLength, this.barcodeReader.SettingKeys.Standard25MaximumLength);
-        case GARVEVEX.Foundation.Scanning.Models.Symbology.Telepen:
+        case GARVEVEX.Foundation.Scanning.Models.Symbology.TELEPEN:
           return new HoneywellLengthProps(this.barcodeReader.SettingKeys.TelepenMinimumLength, this.barcodeReader.SettingKeys.TelepenMaximumLength);
       }
 

@@ -31,7 +31,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             if (!string.IsNullOrEmpty(scanCode) && scanCodeToSymMap.ContainsKey(scanCode))
                 return scanCodeToSymMap[scanCode];
 
-            return Symbology.Unknown;
+            return Symbology.UNKNOWN;
         }
 
         /// <summary>
@@ -49,51 +49,51 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             // "LABEL-TYPE-" plus the uppercased name with "_" turned to "-", used to match scans.
             // For example, "chinese_2of5" gives "decoder_chinese_2of5" and
             // "LABEL-TYPE-CHINESE-2OF5".
-            AddToMaps("aztec", Symbology.Aztec);
-            AddToMaps("chinese_2of5", Symbology.Chinese2of5);
-            AddToMaps("codabar", Symbology.Codabar);
-            AddToMaps("code128", Symbology.Code128);
-            AddToMaps("code39", Symbology.Code39);
-            AddToMaps("code93", Symbology.Code93);
-            AddToMaps("d2of5", Symbology.Discrete2of5);
-            AddToMaps("datamatrix", Symbology.Datamatrix);
-            AddToMaps("dotcode", Symbology.Dotcode);
-            AddToMaps("ean13", Symbology.Ean13);
-            AddToMaps("ean8", Symbology.Ean8);
-            AddToMaps("gs1_databar", Symbology.Rss14);
-            AddToMaps("gs1_databar_exp", Symbology.Rssexpanded);
-            AddToMaps("gs1_databar_lim", Symbology.Rsslimited);
-            AddToMaps("gs1_datamatrix", Symbology.Gs1Datamatrix);
-            AddToMaps("gs1_qrcode", Symbology.Gs1Qrcode);
-            AddToMaps("hanxin", Symbology.Hanxin);
-            AddToMaps("i2of5", Symbology.Interleaved2of5);
-            AddToMaps("korean_3of5", Symbology.Koreanpost);
-            AddToMaps("mailmark", Symbology.Mailmark29);
-            AddToMaps("matrix_2of5", Symbology.Matrix2of5);
-            AddToMaps("maxicode", Symbology.Maxicode);
-            AddToMaps("micropdf", Symbology.Micropdf);
-            AddToMaps("microqr", Symbology.Microqrcode);
-            AddToMaps("msi", Symbology.Msi);
-            AddToMaps("pdf417", Symbology.Pdf417);
-            AddToMaps("qrcode", Symbology.Qrcode);
-            AddToMaps("tlc39", Symbology.Tlc39);
-            AddToMaps("trioptic39", Symbology.Trioptic39);
-            AddToMaps("upca", Symbology.Upca);
-            AddToMaps("upce0", Symbology.Upce0);
-            AddToMaps("upce1", Symbology.Upce1);
-            AddToMaps("us4state", Symbology.Intellegentmail);
-            AddToMaps("usplanet", Symbology.Planet);
-            AddToMaps("uspostnet", Symbology.Postnet);
-            AddToMaps("composite_ab", Symbology.CompositeAb);
-            AddToMaps("composite_c", Symbology.CompositeC);
+            AddToMaps("aztec", Symbology.AZTEC);
+            AddToMaps("chinese_2of5", Symbology.POSTAL_CHINA);
+            AddToMaps("codabar", Symbology.CODABAR);
+            AddToMaps("code128", Symbology.CODE_128);
+            AddToMaps("code39", Symbology.CODE_39);
+            AddToMaps("code93", Symbology.CODE_93);
+            AddToMaps("d2of5", Symbology.STANDARD_2_OF_5);
+            AddToMaps("datamatrix", Symbology.DATA_MATRIX);
+            AddToMaps("dotcode", Symbology.DOTCODE);
+            AddToMaps("ean13", Symbology.EAN_13);
+            AddToMaps("ean8", Symbology.EAN_8);
+            AddToMaps("gs1_databar", Symbology.GS1_DATABAR);
+            AddToMaps("gs1_databar_exp", Symbology.GS1_DATABAR_EXPANDED);
+            AddToMaps("gs1_databar_lim", Symbology.GS1_DATABAR_LIMITED);
+            AddToMaps("gs1_datamatrix", Symbology.GS1_DATAMATRIX);
+            AddToMaps("gs1_qrcode", Symbology.GS1_QR_CODE);
+            AddToMaps("hanxin", Symbology.HANXIN);
+            AddToMaps("i2of5", Symbology.INTERLEAVED_2_OF_5);
+            AddToMaps("korean_3of5", Symbology.POSTAL_KOREA);
+            AddToMaps("mailmark", Symbology.POSTAL_UK_MAILMARK);
+            AddToMaps("matrix_2of5", Symbology.MATRIX_2_OF_5);
+            AddToMaps("maxicode", Symbology.MAXICODE);
+            AddToMaps("micropdf", Symbology.MICRO_PDF);
+            AddToMaps("microqr", Symbology.MICRO_QR);
+            AddToMaps("msi", Symbology.MSI_PLESSEY);
+            AddToMaps("pdf417", Symbology.PDF_417);
+            AddToMaps("qrcode", Symbology.QR_CODE);
+            AddToMaps("tlc39", Symbology.TLC39);
+            AddToMaps("trioptic39", Symbology.TRIOPTIC39);
+            AddToMaps("upca", Symbology.UPC_A);
+            AddToMaps("upce0", Symbology.UPC_E);
+            AddToMaps("upce1", Symbology.UPC_E1);
+            AddToMaps("us4state", Symbology.POSTAL_USPS_IMB);
+            AddToMaps("usplanet", Symbology.POSTAL_USPS_PLANET);
+            AddToMaps("uspostnet", Symbology.POSTAL_USPS_POSTNET);
+            AddToMaps("composite_ab", Symbology.COMPOSITE_AB);
+            AddToMaps("composite_c", Symbology.COMPOSITE_C);
             // The postal codes pass their scan name explicitly because it does not follow from the
             // config name. For example, "canadian_postal" is matched by "LABEL-TYPE-CANPOSTAL".
-            AddToMaps("canadian_postal", "CANPOSTAL", Symbology.Canadapost);
-            AddToMaps("dutch_postal", "DUTCHPOSTAL", Symbology.Dutchpost);
-            AddToMaps("uk_postal", "UKPOSTAL", Symbology.Ukpost);
-            AddToMaps("japanese_postal", "JAPPOSTAL", Symbology.Japanpost);
-            AddToMaps("finnish_postal_4s", "FINNISHPOSTAL-4S", Symbology.FinnishPost4s);
-            AddToMaps("australian_postal", "AUSPOSTAL", Symbology.Australiapost);
+            AddToMaps("canadian_postal", "CANPOSTAL", Symbology.POSTAL_CANADA);
+            AddToMaps("dutch_postal", "DUTCHPOSTAL", Symbology.POSTAL_KIX);
+            AddToMaps("uk_postal", "UKPOSTAL", Symbology.POSTAL_UK);
+            AddToMaps("japanese_postal", "JAPPOSTAL", Symbology.POSTAL_JAPAN);
+            AddToMaps("finnish_postal_4s", "FINNISHPOSTAL-4S", Symbology.POSTAL_FINLAND);
+            AddToMaps("australian_postal", "AUSPOSTAL", Symbology.POSTAL_AUSTRALIA);
         }
 
         private void AddToMaps(string enableStr, Symbology sym)
@@ -118,15 +118,15 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
         private void LoadSupportsScanLengthsSet()
         {
             // Code11 is listed here even though LoadMap does not map it.
-            supportsScanLengths.Add(Symbology.Code11);
-            supportsScanLengths.Add(Symbology.Code128);
-            supportsScanLengths.Add(Symbology.Code39);
-            supportsScanLengths.Add(Symbology.Discrete2of5);
-            supportsScanLengths.Add(Symbology.Code93);
-            supportsScanLengths.Add(Symbology.Msi);
-            supportsScanLengths.Add(Symbology.Codabar);
-            supportsScanLengths.Add(Symbology.Matrix2of5);
-            supportsScanLengths.Add(Symbology.Interleaved2of5);
+            supportsScanLengths.Add(Symbology.CODE_11);
+            supportsScanLengths.Add(Symbology.CODE_128);
+            supportsScanLengths.Add(Symbology.CODE_39);
+            supportsScanLengths.Add(Symbology.STANDARD_2_OF_5);
+            supportsScanLengths.Add(Symbology.CODE_93);
+            supportsScanLengths.Add(Symbology.MSI_PLESSEY);
+            supportsScanLengths.Add(Symbology.CODABAR);
+            supportsScanLengths.Add(Symbology.MATRIX_2_OF_5);
+            supportsScanLengths.Add(Symbology.INTERLEAVED_2_OF_5);
         }
     }
 }

@@ -31,32 +31,32 @@ namespace GARVEVEX.Foundation.Scanning.Evsanix.Utils
         /// </summary>
         private void LoadMap()
         {
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Aztec, GARVEVEX.Foundation.Scanning.Models.Symbology.Aztec);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Codabar, GARVEVEX.Foundation.Scanning.Models.Symbology.Codabar);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code11, GARVEVEX.Foundation.Scanning.Models.Symbology.Code11);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code25, GARVEVEX.Foundation.Scanning.Models.Symbology.Code25);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code32, GARVEVEX.Foundation.Scanning.Models.Symbology.Code32);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code39, GARVEVEX.Foundation.Scanning.Models.Symbology.Code39);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code93, GARVEVEX.Foundation.Scanning.Models.Symbology.Code93);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code128, GARVEVEX.Foundation.Scanning.Models.Symbology.Code128);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.DataMatrix, GARVEVEX.Foundation.Scanning.Models.Symbology.DataMatrix);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.DotCode, GARVEVEX.Foundation.Scanning.Models.Symbology.DotCode);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Ean8, GARVEVEX.Foundation.Scanning.Models.Symbology.Ean8);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Ean13Upca, GARVEVEX.Foundation.Scanning.Models.Symbology.Ean13Upca);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.InterleavedTwoOfFive, GARVEVEX.Foundation.Scanning.Models.Symbology.InterleavedTwoOfFive);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Kix, GARVEVEX.Foundation.Scanning.Models.Symbology.Kix);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Lapa4sc, GARVEVEX.Foundation.Scanning.Models.Symbology.Lapa4sc);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MaxiCode, GARVEVEX.Foundation.Scanning.Models.Symbology.MaxiCode);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MicroPdf417, GARVEVEX.Foundation.Scanning.Models.Symbology.MicroPdf417);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MicroQr, GARVEVEX.Foundation.Scanning.Models.Symbology.MicroQr);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MsiPlessey, GARVEVEX.Foundation.Scanning.Models.Symbology.MsiPlessey);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Pdf417, GARVEVEX.Foundation.Scanning.Models.Symbology.Pdf417);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Qr, GARVEVEX.Foundation.Scanning.Models.Symbology.Qr);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Rm4scc, GARVEVEX.Foundation.Scanning.Models.Symbology.Rm4scc);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Upce, GARVEVEX.Foundation.Scanning.Models.Symbology.Upce);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1Databar, GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1Databar);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1DatabarExpanded, GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1DatabarExpanded);
-            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1DatabarLimited, GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1DatabarLimited);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Aztec, GARVEVEX.Foundation.Scanning.Models.Symbology.AZTEC);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Codabar, GARVEVEX.Foundation.Scanning.Models.Symbology.CODABAR);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code11, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_11);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code25, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_25);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code32, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_32);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code39, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_39);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code93, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_93);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Code128, GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_128);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.DataMatrix, GARVEVEX.Foundation.Scanning.Models.Symbology.DATA_MATRIX);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.DotCode, GARVEVEX.Foundation.Scanning.Models.Symbology.DOTCODE);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Ean8, GARVEVEX.Foundation.Scanning.Models.Symbology.EAN_8);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Ean13Upca, GARVEVEX.Foundation.Scanning.Models.Symbology.EAN_13);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.InterleavedTwoOfFive, GARVEVEX.Foundation.Scanning.Models.Symbology.INTERLEAVED_2_OF_5);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Kix, GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_KIX);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Lapa4sc, GARVEVEX.Foundation.Scanning.Models.Symbology.LAPA4SC);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MaxiCode, GARVEVEX.Foundation.Scanning.Models.Symbology.MAXICODE);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MicroPdf417, GARVEVEX.Foundation.Scanning.Models.Symbology.MICRO_PDF);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MicroQr, GARVEVEX.Foundation.Scanning.Models.Symbology.MICRO_QR);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.MsiPlessey, GARVEVEX.Foundation.Scanning.Models.Symbology.MSI_PLESSEY);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Pdf417, GARVEVEX.Foundation.Scanning.Models.Symbology.PDF_417);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Qr, GARVEVEX.Foundation.Scanning.Models.Symbology.QR_CODE);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Rm4scc, GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_UK);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Upce, GARVEVEX.Foundation.Scanning.Models.Symbology.UPC_E);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1Databar, GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_DATABAR);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1DatabarExpanded, GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_DATABAR_EXPANDED);
+            AddToMap(global::Evsanix.DataCapture.Barcode.Data.Symbology.Gs1DatabarLimited, GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_DATABAR_LIMITED);
         }
 
         /// <summary>
@@ -66,17 +66,17 @@ namespace GARVEVEX.Foundation.Scanning.Evsanix.Utils
         /// </summary>
         private void LoadLengthFilterAllowedMap()
         {
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.MsiPlessey);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Code128);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Code11);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Code25);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Code39);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Code93);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Codabar);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Gs1DatabarExpanded);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.InterleavedTwoOfFive);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Rm4scc);
-            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.Kix);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.MSI_PLESSEY);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_128);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_11);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_25);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_39);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODE_93);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.CODABAR);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.GS1_DATABAR_EXPANDED);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.INTERLEAVED_2_OF_5);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_UK);
+            lengthFilterAllowedMap.Add(GARVEVEX.Foundation.Scanning.Models.Symbology.POSTAL_KIX);
         }
     }
 }

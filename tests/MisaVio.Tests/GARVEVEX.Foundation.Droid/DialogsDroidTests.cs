@@ -16,7 +16,7 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
         {
             try
             {
-                DroidDialogRegistrar.Initialize((Android.App.Application)Android.App.Application.Context);
+                DroidDialogRegistrar.Initialize((global::Android.App.Application)global::Android.App.Application.Context);
                 DroidDialogRegistrar.RegisterServices();
 
                 Assert.IsType<XamDialogService>(Resolver.Resolve<IDialogService>());

@@ -17,16 +17,14 @@ namespace MisaVio.Tests.GARVEVEXFoundation
     [Collection("FoundationCore")]
     public class ScanningTests
     {
+        /// <summary>A fresh service, as at app start.</summary>
         private static IScanningService RegisterZXing()
         {
+            var started = Resolver.Resolve<IScanningService>();
+            if (started != null)
+                Resolver.RemoveDependencies(started);
             ScanningRegistrar.RegisterServices();
-            var service = Resolver.Resolve<IScanningService>();
-            var config = service.GetSymbologyConfig();
-            config.ClearLengthFilters();
-            config.SetAll(true);
-            service.SetSymbologyConfig(config);
-            service.ClearRegexFilters();
-            return service;
+            return Resolver.Resolve<IScanningService>();
         }
 
         [Fact]
