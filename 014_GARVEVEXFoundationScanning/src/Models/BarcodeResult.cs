@@ -43,7 +43,7 @@ namespace GARVEVEX.Foundation.Scanning.Models
 			Groups = br.Groups;
 		}
 
-		public BarcodeResult(string barcode, Symbology sym, string code = null)
+		public BarcodeResult(string barcode, Symbology sym = Symbology.UNKNOWN, string code = null)
 		{
 			Success = true;
 			Status = BarcodeStatus.OK;

@@ -122,7 +122,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 				}
 				else
 				{
-					result = new BarcodeResult(BarcodeStatus.NotEnabled, sym, rawBarcode.Symbology);
+					result = new BarcodeResult(BarcodeStatus.SymbologyNotEnabled, sym, rawBarcode.Symbology);
 					LogInfoOrDebug($"Symbology {sym} (lib-code '{rawBarcode.Symbology}') is not enabled");
 				}
 

@@ -12,6 +12,7 @@ using GARVEVEX.Foundation.Core.Utils;
 using GARVEVEX.Foundation.Scanning.Droid.Utils;
 using GARVEVEX.Foundation.Scanning.Models;
 using GARVEVEX.Foundation.Scanning.Services;
+using UnityExt = GARVEVEX.Foundation.Core.UnityExt;
 
 namespace GARVEVEX.Foundation.Scanning.Droid.Services
 {

@@ -4,7 +4,7 @@ using Android.OS;
 
 namespace Android.Content
 {
-    public class Intent : Java.Lang.Object
+    public partial class Intent : Java.Lang.Object
     {
         private readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 

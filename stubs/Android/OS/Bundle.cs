@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Android.OS
 {
-    public class Bundle
+    public partial class Bundle
     {
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
 

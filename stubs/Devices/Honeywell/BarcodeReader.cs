@@ -17,7 +17,7 @@ namespace Honeywell.AIDC.CrossPlatform
         public string ScannerName { get; }
     }
 
-    public class BarcodeDataArgs : EventArgs
+    public partial class BarcodeDataArgs : EventArgs
     {
         public BarcodeDataArgs(string data, string symbologyName)
         {
