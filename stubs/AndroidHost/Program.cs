@@ -101,6 +101,21 @@ namespace AndroidHost
             }
             try
             {
+                if (verb == "sleep" || verb == "resume")
+                {
+                    // The user leaves the app or comes back to it: the activity pauses or resumes, and
+                    // Xamarin.Forms puts the application to sleep or resumes it (OnSleep, OnResume).
+                    if (verb == "sleep")
+                    {
+                        activity.PerformPause();
+                    }
+                    else
+                    {
+                        activity.PerformResume();
+                    }
+                    Pump();
+                    return true;
+                }
                 if (verb == "wait")
                 {
                     Pump(TimeSpan.FromSeconds(rest.Length > 0 ? double.Parse(rest, System.Globalization.CultureInfo.InvariantCulture) : 2), true);

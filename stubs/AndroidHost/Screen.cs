@@ -12,6 +12,7 @@
 //   scan <data> [symbology]  scan a barcode with the device's scanner (or the open camera scan)
 //   back                     press the back key
 //   wait [seconds]           let the app work for a while (default 2 s)
+//   sleep / resume           leave the app (the activity pauses, the app sleeps) / come back to it
 //   show                     show the screen again
 //   quit                     end the run
 using System;
@@ -384,6 +385,7 @@ namespace AndroidHost
             string text = element is Label label ? label.FormattedText?.ToString() ?? label.Text
                 : element is Button button ? button.Text
                 : element is Entry entry ? entry.Text
+                : element is Switch toggle ? "[switch " + toggle.AutomationId + "] " + (toggle.IsToggled ? "on" : "off")
                 : null;
             if (!string.IsNullOrWhiteSpace(text))
             {
@@ -446,6 +448,27 @@ namespace AndroidHost
         private void RenderCollection(CollectionView collectionView, List<string> lines, List<Target> targets, string indent)
         {
             var items = (collectionView.ItemsSource ?? new object[0]).Cast<object>().ToList();
+            if (collectionView.IsGrouped)
+            {
+                // A grouped collection view: each group is a list of rows under its header.
+                lines.Add(indent + "[list " + (collectionView.AutomationId ?? "") + "] " + items.Count + " groups");
+                foreach (object group in items)
+                {
+                    var header = collectionView.GroupHeaderTemplate?.CreateContent() as View;
+                    if (header != null)
+                    {
+                        header.BindingContext = group;
+                    }
+                    lines.Add(indent + "  -- " + (header == null ? group?.ToString() : TextOf(header)));
+                    var rows = ((IEnumerable)group).Cast<object>().ToList();
+                    for (int i = 0; i < rows.Count; i++)
+                    {
+                        View rowView = RowView(collectionView, rows[i]);
+                        AddRow(lines, targets, indent, rowView == null ? rows[i]?.ToString() : TextOf(rowView), collectionView, rows[i], -1, i);
+                    }
+                }
+                return;
+            }
             lines.Add(indent + "[list " + (collectionView.AutomationId ?? "") + "] " + items.Count + " rows");
             for (int i = 0; i < items.Count; i++)
             {
@@ -525,7 +548,7 @@ namespace AndroidHost
             }
             Render(out List<Target> targets);
             var target = targets.FirstOrDefault(t => t.Row == null && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase))
-                ?? targets.FirstOrDefault(t => t.Row == null && t.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase));
+                ?? targets.FirstOrDefault(t => t.Row == null && t.Name != null && t.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase));
             if (target == null)
             {
                 throw new InvalidOperationException("nothing named '" + name + "' on the screen");
@@ -592,7 +615,9 @@ namespace AndroidHost
 
         private void Toggle(string name)
         {
-            switch (Find(name).Element)
+            Render(out List<Target> targets);
+            object element = targets.Any(t => t.Row == null && t.Name != null && t.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase)) ? Find(name).Element : RowToggle(targets, name);
+            switch (element)
             {
                 case Switch toggle when toggle.IsEnabled:
                     toggle.IsToggled = !toggle.IsToggled;
@@ -603,6 +628,23 @@ namespace AndroidHost
                 default:
                     throw new InvalidOperationException("'" + name + "' cannot be toggled");
             }
+        }
+
+        /// <summary>A switch or check box inside a list row (the user taps it in the row), by its AutomationId.</summary>
+        private object RowToggle(List<Target> targets, string name)
+        {
+            foreach (Target row in targets.Where(t => t.Row != null))
+            {
+                Element view = row.Element is ListView listView
+                    ? (Element)(row.Group >= 0 ? ((ITemplatedItemsView<Cell>)listView).TemplatedItems.GetGroup(row.Group)[row.Index] : ((ITemplatedItemsView<Cell>)listView).TemplatedItems[row.Index])
+                    : RowView((CollectionView)row.Element, row.Row);
+                var found = view == null ? null : Descendants(view).FirstOrDefault(e => (e is Switch || e is CheckBox) && string.Equals(e.AutomationId, name, StringComparison.OrdinalIgnoreCase));
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return Find(name).Element;
         }
 
         private void Select(string name, string item)

@@ -122,11 +122,17 @@ namespace WarehouseServer
     {
         public ServerManagementHub(Store store) : base(store) { }
 
-        public void SendMobileDeviceInformation(MobileDeviceInformationMessage message)
+        public async Task SendMobileDeviceInformation(MobileDeviceInformationMessage message)
         {
             var session = FindSession(message);
+            bool forcedOut;
+            lock (Store)
+                forcedOut = message != null && Store.ForcedOutSessions.Contains(message.SessionID);
             if (session != null)
                 session.DeviceInformation = message.DeviceInformation;
+            else if (forcedOut)
+                // Forced out while its connection was stopped (the app asleep): the device is told now.
+                await Clients.Caller.SendAsync(VALNETIAHubRoutes.ForceLogoutMessage);
         }
     }
 

@@ -176,6 +176,11 @@ namespace WarehouseServer
             lock (this)
                 return sessions.Remove(sessionID);
         }
+
+        /// <summary>
+        /// Sessions the admin forced out; a device that was away when told is told again when it reconnects.
+        /// </summary>
+        public HashSet<Guid> ForcedOutSessions { get; } = new HashSet<Guid>();
     
         #region Items, bins and stock (callers hold the store's lock)
 
@@ -191,6 +196,12 @@ namespace WarehouseServer
         public Location FindLocation(int internalID) => Company.Locations.FirstOrDefault(l => l.InternalID == internalID);
 
         public Bin FindBin(int internalID) => Company.Locations.Where(l => l.Bins != null).SelectMany(l => l.Bins).FirstOrDefault(b => b.InternalID == internalID);
+
+        /// <summary>
+        /// The bin a request names: bin 0 in a location that uses bins is the location's receiving (staging) bin.
+        /// </summary>
+        public int ReceivingBin(int locationID, int binID) =>
+            binID == 0 && FindLocation(locationID)?.UsesBins == true ? FindLocation(locationID).Bins?.FirstOrDefault(b => b.BinType == Bin.BinTypes.Staging)?.InternalID ?? 0 : binID;
 
         public Location LocationOfBin(int binID) => Company.Locations.FirstOrDefault(l => l.Bins != null && l.Bins.Any(b => b.InternalID == binID));
 

@@ -12,14 +12,14 @@ namespace MisaVio.Views
 {
     public partial class ItemPutawayPage : ContentPage, IInitialize
     {
+        // Repeats of the constructor and Initialize, built in ItemPutawayPage.xaml.cs (these copies belong to
+        // another design of the page, over an ItemPutawayViewModel; the page is built with its services there).
+#if ITEM_PUTAWAY_PAGE_REPEATED_MEMBERS
         public ItemPutawayPage() : base()
         {
             InitializeComponent();
         }
 
-        // Repeat of Initialize, built in ItemPutawayPage.xaml.cs (this copy belongs to another design of
-        // the page, over an ItemPutawayViewModel).
-#if ITEM_PUTAWAY_PAGE_REPEATED_MEMBERS
         /// <summary>
         /// Prism calls this with the navigation parameters. Without the type key nothing is read,
         /// so the page opens without an item.

@@ -130,7 +130,7 @@ namespace Java.Interop
 	/// <summary>A stand-in of one Java member: gets the object (null when static) and the arguments.</summary>
 	public delegate object JavaMember (IJavaPeerable self, object [] args);
 
-	public class JniPeerMembers
+	public partial class JniPeerMembers
 	{
 		static readonly ConcurrentDictionary<string, JavaMember> implementations = new ConcurrentDictionary<string, JavaMember> ();
 

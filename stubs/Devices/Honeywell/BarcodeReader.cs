@@ -1,8 +1,10 @@
 // Stand-in for the Honeywell AIDC cross-platform SDK (Honeywell.AIDC.CrossPlatform): the device
 // has one built-in imager; a scan the host gives through BarcodeReader.Scan reaches every open
-// reader's BarcodeDataReady handlers.
+// reader's BarcodeDataReady handlers, unless the reader's settings turn its symbology off or
+// its length is outside the symbology's lengths.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Honeywell.AIDC.CrossPlatform
@@ -127,7 +129,21 @@ namespace Honeywell.AIDC.CrossPlatform
             lock (openReaders)
                 readers = new List<BarcodeReader>(openReaders);
             foreach (var reader in readers)
-                reader.BarcodeDataReady?.Invoke(reader, new BarcodeDataArgs(data, symbologyName));
+                if (reader.Decodes(data, symbologyName))
+                    reader.BarcodeDataReady?.Invoke(reader, new BarcodeDataArgs(data, symbologyName));
+        }
+
+        /// <summary>
+        /// Whether the reader's settings let it read the barcode: its symbology not turned off and the
+        /// data within the symbology's lengths (a symbology named as the host names it, e.g. CODE128).
+        /// </summary>
+        private bool Decodes(string data, string symbologyName)
+        {
+            string name = new string((symbologyName ?? "").Where(char.IsLetterOrDigit).ToArray());
+            object Setting(string suffix) => settings.FirstOrDefault(s => string.Equals(s.Key, name + suffix, StringComparison.OrdinalIgnoreCase)).Value;
+            return !(Setting("Enabled") is false)
+                && !(Setting("MinimumLength") is int minimum && data.Length < minimum)
+                && !(Setting("MaximumLength") is int maximum && data.Length > maximum);
         }
     }
 }

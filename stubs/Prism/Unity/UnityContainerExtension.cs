@@ -40,8 +40,10 @@ namespace Prism.Unity
         public IContainerRegistry Register(Type from, Type to, string name)
         {
             // A view with a parameterless constructor is built with it (a NavigationPage must start empty,
-            // not with a root page Unity would make up for its longer constructor).
-            if (to.GetConstructor(Type.EmptyTypes) != null && to.GetConstructors().Length > 1)
+            // not with a root page Unity would make up for its longer constructor), unless a longer one
+            // takes only services, which Unity (as Prism uses it) injects.
+            if (to.GetConstructor(Type.EmptyTypes) != null && to.GetConstructors().Length > 1
+                && !to.GetConstructors().Any(c => c.GetParameters().Length > 0 && c.GetParameters().All(p => p.ParameterType.IsInterface)))
             {
                 Instance.RegisterType(from, to, name, new InjectionConstructor());
             }

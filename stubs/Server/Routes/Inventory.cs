@@ -53,7 +53,7 @@ namespace WarehouseServer
                             int fromLocation = detail.FromLocation?.InternalId ?? 0, toLocation = detail.ToLocation?.InternalId ?? fromLocation, toBin = detail.ToBin?.InternalId ?? 0;
                             if (toBin != 0 && store.FindBin(toBin) == null)
                                 throw new StoreException("Bin " + detail.ToBin?.Name + " does not exist.");
-                            store.Take(fromLocation, detail.FromBin?.InternalId ?? 0, item.InventoryItem.InternalID, detail.QuantityMoved, detail.FromInventoryStatus?.InternalId ?? 0, detail.InventoryNumber?.Name);
+                            store.Take(fromLocation, store.ReceivingBin(fromLocation, detail.FromBin?.InternalId ?? 0), item.InventoryItem.InternalID, detail.QuantityMoved, detail.FromInventoryStatus?.InternalId ?? 0, detail.InventoryNumber?.Name);
                             int status = detail.ToInventoryStatus?.InternalId ?? detail.FromInventoryStatus?.InternalId ?? 0;
                             store.Put(toLocation, toBin, item.InventoryItem.InternalID, detail.QuantityMoved, status, detail.InventoryNumber?.Name);
                             record ??= store.Record(ResultingTransactionInformation.ResultingTransactionInformationType.None, "TRF", "Bin Transfer", fromLocation, null, 0);
@@ -106,7 +106,8 @@ namespace WarehouseServer
             // Bin contents: one row per item and inventory status, with the license plates in the bin.
             app.MapGet(Route(inventory, OMWHTTPRoutes.InventoryLoadBinContentsWebRoute), (HttpRequest request) => WithRequest<LookupLoadBinRequestData>(store, request, (session, data) =>
             {
-                var rows = store.Company.Stock.Where(r => r.LocationID == data.LocationInternalID && r.BinID == data.BinInternalID).GroupBy(r => (r.ItemID, r.StatusID)).Select(g =>
+                int binID = store.ReceivingBin(data.LocationInternalID, data.BinInternalID);
+                var rows = store.Company.Stock.Where(r => r.LocationID == data.LocationInternalID && r.BinID == binID).GroupBy(r => (r.ItemID, r.StatusID)).Select(g =>
                 {
                     var item = store.Item(g.Key.ItemID);
                     return new BinLookupItem
@@ -167,11 +168,11 @@ namespace WarehouseServer
         });
 
         /// <summary>
-        /// Whether the lot or serial number exists for the item (in the bin, for a binned item), with its quantities per bin.
+        /// Whether the lot or serial number exists for the item (in the bin, for a binned item; bin 0: any bin), with its quantities per bin.
         /// </summary>
         public ValidateInventoryNumberResponseMessage ValidateInventoryNumber(ValidateInventoryNumberRequestMessage message) => Answer(message, session =>
         {
-            var records = Store.Company.Stock.Where(r => r.ItemID == message.ItemInternalID && r.InventoryNumber == message.InventoryNumber && (!message.IsBinnedItem || r.BinID == message.BinInternalID)).ToList();
+            var records = Store.Company.Stock.Where(r => r.ItemID == message.ItemInternalID && r.InventoryNumber == message.InventoryNumber && (!message.IsBinnedItem || message.BinInternalID == 0 || r.BinID == message.BinInternalID)).ToList();
             return new ValidateInventoryNumberResponseMessage
             {
                 IsValid = records.Count > 0, InventoryNumber = message.InventoryNumber, InventoryNumberInternalId = records.FirstOrDefault()?.InventoryNumberID ?? 0,

@@ -29,7 +29,8 @@ namespace WarehouseServer
                 return Json(new ManufactureOrderResponseMessage
                 {
                     Order = copy,
-                    InventoryData = data.LoadInventoryData ? store.InventoryView(r => itemIDs.Contains(r.ItemID) && r.LocationID == order.LocationInternalId) : null,
+                    // The issue page picks from these bins; LoadInventoryData only asks for the inventory numbers query, not for the bins.
+                    InventoryData = store.InventoryView(r => itemIDs.Contains(r.ItemID) && r.LocationID == order.LocationInternalId),
                 });
             }));
 

@@ -31,7 +31,7 @@ namespace WarehouseServer
             }));
 
             // Each receipt puts its quantity into its bin (or the location's staging bin) and counts against the order line;
-            // more than is left to receive is refused.
+            // more than is left to receive is refused unless the company allows over receiving.
             app.MapPost(Route(receiving, OMWHTTPRoutes.ReceivingSubmitReceiptResultsWebRoute), (HttpRequest request) => WithBody<ReceiveSubmitMessage>(store, request, (session, message) =>
             {
                 var response = new OrderSubmitResponseMessage();
@@ -48,7 +48,7 @@ namespace WarehouseServer
                                 ?? throw new StoreException("Item " + item.ItemName + " is not on line " + item.LineNumber + " of order " + order.OrderNumber + ".");
                             double quantity = item.ItemReceiptData.Sum(r => r.QuantityReceived);
                             double left = line.QuantityOrdered - store.Progress(order.InternalId, line.LineNumber);
-                            if (quantity > left)
+                            if (quantity > left && !store.Company.Settings.ReceivingConfiguration.AllowOverReceiving)
                                 throw new StoreException("Received " + quantity + " of " + item.ItemName + " on order " + order.OrderNumber + ", only " + left + " remain to receive.");
                             foreach (var receipt in item.ItemReceiptData)
                             {
@@ -91,7 +91,7 @@ namespace WarehouseServer
         public OrderInformationResponseMessage GetOrderInformation(OrderInformationRequestMessage message) => Answer(message, session => new OrderInformationResponseMessage
         {
             OrderInformation = Store.Company.PurchaseOrders.Where(o => ServerApp.InUserLocations(session, o.LocationInternalId) && ServerApp.Matches(message.TypeFilter, o.OrderType.ToString(), message.OrderNumber, o.OrderNumber))
-                .Select(o => (order: o, left: o.OrderItems.Sum(i => i.QuantityOrdered - Store.Progress(o.InternalId, i.LineNumber))))
+                .Select(o => (order: o, left: o.OrderItems.Sum(i => System.Math.Max(0, i.QuantityOrdered - Store.Progress(o.InternalId, i.LineNumber)))))
                 .Where(o => o.left > 0)
                 .Select(o => new OrderInformation
                 {

@@ -51,6 +51,8 @@ namespace WarehouseServer
                     {
                         case VALNETIAHubRoutes.ForceLogoutMessage:
                             store.EndSession(session.SessionID);
+                            lock (store)
+                                store.ForcedOutSessions.Add(session.SessionID);
                             await Push(management, device?.ServerManagementSignalRID, message);
                             break;
                         case VALNETIAHubRoutes.NewMobileDebugSettingsMessage:

@@ -84,11 +84,11 @@ namespace MisaVio.Tests.GARVEVEXFoundation
         }
 
         [Fact]
-        public void CameraRegistrationFallsBackToZXingWhenEvsanixCannotBeBuilt()
+        public void CameraRegistrationFallsBackToZXingWhenEvsanixIsNotAvailable()
         {
-            var scanner = ScanningRegistrar.RegisterCameraScanningService(CameraScanningServiceType.Evsanix, "licence-key");
+            // Evsanix is either not registered or, with 015 loaded, its licence key is refused.
+            ScanningRegistrar.RegisterCameraScanningService(CameraScanningServiceType.Evsanix, "licence-key");
 
-            Assert.Null(scanner);
             Assert.IsType<ZXingScanningService>(Resolver.Resolve<IScanningService>());
         }
     }
