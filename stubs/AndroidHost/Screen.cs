@@ -5,9 +5,10 @@
 // name shown in brackets):
 //   tap <name>               tap a button, image button, toolbar item or tappable text (e.g. an expander header)
 //   type <entry> <text>      type text into an entry, editor or search bar and press Enter (Completed)
-//   toggle <name>            flip a switch or check box
+//   toggle [n] <name>        flip a switch or check box (with n: the one in list row n)
 //   select <picker> <item>   choose a picker item by its text or its number
 //   pick <n>                 tap list row n (numbers as shown)
+//   hold <n> <action>        long-press list row n and choose one of its context actions (shown as {hold: …})
 //   answer <button>          answer the open alert, action sheet or dialog (for a prompt: the text, or Cancel)
 //   scan <data> [symbology]  scan a barcode with the device's scanner (or the open camera scan)
 //   back                     press the back key
@@ -318,6 +319,11 @@ namespace AndroidHost
                         targets.Add(new Target { Name = button.AutomationId, Element = button });
                     }
                     return;
+                case Image image when image.Source != null:
+                    // As the renderer loads it: a file by name, a stream (an image sent by the server) by its size.
+                    lines.Add(indent + "[image " + (image.Source is FileImageSource file ? file.File
+                        : image.Source is StreamImageSource stream ? ReadAll(stream.Stream(System.Threading.CancellationToken.None).Result) + " bytes" : image.Source.GetType().Name) + "]");
+                    return;
                 case ImageButton imageButton:
                     name = Name(imageButton, "imagebutton", targets);
                     lines.Add(indent + "[imagebutton " + name + "]");
@@ -397,6 +403,16 @@ namespace AndroidHost
             }
         }
 
+        private static long ReadAll(Stream stream)
+        {
+            using (stream)
+            {
+                var copy = new MemoryStream();
+                stream.CopyTo(copy);
+                return copy.Length;
+            }
+        }
+
         /// <summary>A list view's rows, each shown through its cell as the renderer builds it.</summary>
         private void RenderList(ListView listView, List<string> lines, List<Target> targets, string indent)
         {
@@ -438,10 +454,29 @@ namespace AndroidHost
                 case TextCell textCell:
                     return textCell.Text + (string.IsNullOrEmpty(textCell.Detail) ? "" : " | " + textCell.Detail);
                 case ViewCell viewCell when viewCell.View != null:
-                    return TextOf(viewCell.View);
+                    return TextOf(viewCell.View) + (viewCell.ContextActions.Count > 0 ? "  {hold: " + string.Join(", ", viewCell.ContextActions.Select(a => a.Text)) + "}" : "");
                 default:
                     return item?.ToString() ?? "";
             }
+        }
+
+        /// <summary>Long-presses list row n and chooses the context action (menu item) with this text.</summary>
+        private void Hold(string number, string action)
+        {
+            Render(out List<Target> targets);
+            var row = targets.FirstOrDefault(t => t.Row != null && t.Name == number && t.Element is ListView);
+            if (row == null)
+            {
+                throw new InvalidOperationException("no list row " + number);
+            }
+            var templated = ((ITemplatedItemsView<Cell>)row.Element).TemplatedItems;
+            Cell cell = row.Group >= 0 ? templated.GetGroup(row.Group)[row.Index] : templated[row.Index];
+            MenuItem item = cell.ContextActions.FirstOrDefault(a => string.Equals(a.Text, action, StringComparison.OrdinalIgnoreCase));
+            if (item == null)
+            {
+                throw new InvalidOperationException("row " + number + " has no action '" + action + "'");
+            }
+            ((IMenuItemController)item).Activate();
         }
 
         /// <summary>A collection view's items, each shown through its item template.</summary>
@@ -524,6 +559,10 @@ namespace AndroidHost
                     return;
                 case "pick":
                     Pick(rest);
+                    return;
+                case "hold":
+                    string[] held = rest.Split(' ', 2);
+                    Hold(held[0], held.Length > 1 ? held[1] : "");
                     return;
                 case "answer":
                     Answer(rest);
@@ -633,7 +672,11 @@ namespace AndroidHost
         /// <summary>A switch or check box inside a list row (the user taps it in the row), by its AutomationId.</summary>
         private object RowToggle(List<Target> targets, string name)
         {
-            foreach (Target row in targets.Where(t => t.Row != null))
+            // "toggle <n> <name>": the one in list row n.
+            string[] words = name.Split(' ', 2);
+            string number = words.Length == 2 && int.TryParse(words[0], out _) ? words[0] : null;
+            name = number == null ? name : words[1];
+            foreach (Target row in targets.Where(t => t.Row != null && (number == null || t.Name == number)))
             {
                 Element view = row.Element is ListView listView
                     ? (Element)(row.Group >= 0 ? ((ITemplatedItemsView<Cell>)listView).TemplatedItems.GetGroup(row.Group)[row.Index] : ((ITemplatedItemsView<Cell>)listView).TemplatedItems[row.Index])

@@ -19,15 +19,16 @@ namespace WarehouseServer
     public static partial class ServerApp
     {
         /// <summary>
-        /// Builds the server; Kestrel listens where --urls says. The seed file defaults to seed.json beside the program.
+        /// Builds the server; Kestrel listens where --urls says. The seed file defaults to seed.json beside the program;
+        /// a store given (a stopped server's) is served again as it was.
         /// </summary>
-        public static WebApplication Build(string[] args, string seedFile = null)
+        public static WebApplication Build(string[] args, string seedFile = null, Store store = null)
         {
             var builder = WebApplication.CreateBuilder(args);
-            builder.Services.AddSingleton(new Store(seedFile ?? Path.Combine(AppContext.BaseDirectory, "seed.json")));
+            builder.Services.AddSingleton(store ?? new Store(seedFile ?? Path.Combine(AppContext.BaseDirectory, "seed.json")));
             builder.Services.AddSignalR();
             var app = builder.Build();
-            var store = app.Services.GetRequiredService<Store>();
+            store = app.Services.GetRequiredService<Store>();
 
             MapSession(app, store);
             MapConfiguration(app, store);

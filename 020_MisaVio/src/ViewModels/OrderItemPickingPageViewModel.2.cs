@@ -460,6 +460,15 @@ namespace MisaVio.ViewModels
                         }
                     }
 
+                    item = itemModels.FirstOrDefault()?.InventoryItem;
+                    // A scan that matches no line gets PickItem's "Item Not Found" message.
+                    if (item == null)
+                    {
+                        scannedItem = itemId;
+                        PickItem(null, null);
+                        break;
+                    }
+
                     // The list changes below touch bound UI objects, so they run on the main
                     // thread after the matching above is done.
                     Device.BeginInvokeOnMainThread(() =>

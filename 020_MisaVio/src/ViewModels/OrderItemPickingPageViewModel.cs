@@ -630,7 +630,7 @@ namespace MisaVio.ViewModels
                     }
                 }
             }
-            else
+            else if (string.IsNullOrWhiteSpace(scannedItem))
             {
                 return;
             }

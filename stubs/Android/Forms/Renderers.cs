@@ -74,17 +74,6 @@ namespace Xamarin.Forms.Platform.Android
         {
             Control = control;
         }
-
-        protected override void OnElementChanged(ElementChangedEventArgs<TView> e)
-        {
-            base.OnElementChanged(e);
-            if (e.NewElement != null && Control == null)
-            {
-                TNativeView control = CreateNativeControl();
-                if (control != null)
-                    SetNativeControl(control);
-            }
-        }
     }
 
     public class EntryRenderer : ViewRenderer<Entry, EditText>
@@ -94,6 +83,15 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         protected override EditText CreateNativeControl() => new EditText(Context);
+
+        // As on Android, a ViewRenderer creates no native view itself: the Entry and DatePicker
+        // renderers create theirs when they get their first element.
+        protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+        {
+            base.OnElementChanged(e);
+            if (e.NewElement != null && Control == null)
+                SetNativeControl(CreateNativeControl());
+        }
     }
 
     public class DatePickerRenderer : ViewRenderer<DatePicker, EditText>
@@ -103,5 +101,12 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         protected override EditText CreateNativeControl() => new EditText(Context);
+
+        protected override void OnElementChanged(ElementChangedEventArgs<DatePicker> e)
+        {
+            base.OnElementChanged(e);
+            if (e.NewElement != null && Control == null)
+                SetNativeControl(CreateNativeControl());
+        }
     }
 }

@@ -6,6 +6,7 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
+        Right = 0x05,
         CenterVertical = 0x10
     }
 
@@ -15,7 +16,7 @@ namespace Android.Views
         KeepScreenOn = 0x80
     }
 
-    public class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object
     {
         public int BackgroundResource { get; private set; }
 

@@ -5,7 +5,7 @@ using Android.Content;
 
 namespace Android.Widget
 {
-    public class TextView : Android.Views.View
+    public partial class TextView : Android.Views.View
     {
         public TextView(Context context)
         {

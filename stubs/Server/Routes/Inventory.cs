@@ -103,25 +103,25 @@ namespace WarehouseServer
                 });
             }));
 
-            // Bin contents: one row per item and inventory status, with the license plates in the bin.
+            // Bin contents: one row per item (the app keys the bin's data by item), with the license plates in the bin.
             app.MapGet(Route(inventory, OMWHTTPRoutes.InventoryLoadBinContentsWebRoute), (HttpRequest request) => WithRequest<LookupLoadBinRequestData>(store, request, (session, data) =>
             {
                 int binID = store.ReceivingBin(data.LocationInternalID, data.BinInternalID);
-                var rows = store.Company.Stock.Where(r => r.LocationID == data.LocationInternalID && r.BinID == binID).GroupBy(r => (r.ItemID, r.StatusID)).Select(g =>
+                var rows = store.Company.Stock.Where(r => r.LocationID == data.LocationInternalID && r.BinID == binID).GroupBy(r => r.ItemID).Select(g =>
                 {
-                    var item = store.Item(g.Key.ItemID);
+                    var item = store.Item(g.Key);
                     return new BinLookupItem
                     {
                         InternalID = item.InternalID, Name = item.Name, Description = item.Description, UPC = item.UPC, IsLotItem = item.IsLotItem, IsSerialItem = item.IsSerialItem,
                         StockUnitOfMeasure = item.StockUnitOfMeasure, AvailableUnitOfMeasures = item.AvailableUnitOfMeasures, AlternateLookups = item.AlternateLookups, DisplayImageID = item.InternalID,
-                        ItemCount = g.Sum(r => r.Quantity), QuantityOnHand = g.Sum(r => r.Quantity), QuantityAvailable = store.Status(g.Key.StatusID)?.MakeInventoryAvailable == false ? 0 : g.Sum(r => r.Quantity),
-                        InventoryStatus = store.Status(g.Key.StatusID),
+                        ItemCount = g.Sum(r => r.Quantity), QuantityOnHand = g.Sum(r => r.Quantity), QuantityAvailable = g.Where(r => store.Status(r.StatusID)?.MakeInventoryAvailable != false).Sum(r => r.Quantity),
+                        InventoryStatus = g.Select(r => r.StatusID).Distinct().Count() == 1 ? store.Status(g.First().StatusID) : null,
                         InventoryNumbers = data.IncludeLotSerialData ? g.Where(r => r.InventoryNumber != null).Select(r => new InventoryNumber { InternalID = r.InventoryNumberID, Name = r.InventoryNumber, QuantityOnHand = r.Quantity, QuantityAvailable = r.Quantity }).ToList() : null,
                     };
                 }).ToList();
                 return Json(new BinLookupResponseMessage
                 {
-                    BinLookupItems = rows, LocationID = data.LocationInternalID, BinInternalID = data.BinInternalID,
+                    BinLookupItems = rows, LocationID = data.LocationInternalID, BinInternalID = binID,
                     BinLookupLicensePlates = store.Company.LicensePlates.Where(p => p.CurrentBin?.InternalID == data.BinInternalID).ToList(),
                 });
             }));

@@ -54,9 +54,15 @@ namespace WarehouseServer
                 var original = Plate(store, message.OriginalLicensePlateInternalID, message.OriginalLicensePlateNumber);
                 store.Change(() =>
                 {
-                    var kept = (message.OriginalLicensePlateItems ?? Enumerable.Empty<LicensePlateItemData>()).ToDictionary(i => i.InternalID, i => i.Quantity);
+                    // The app sends the kept lines without their line IDs: a line is matched by item, inventory number and status, and a line not sent is gone.
+                    var kept = (message.OriginalLicensePlateItems ?? Enumerable.Empty<LicensePlateItemData>()).ToList();
                     var items = original.LicensePlateItems.ToList();
-                    items.ForEach(i => i.Quantity = kept.TryGetValue(i.InternalID, out var quantity) ? quantity : i.Quantity);
+                    foreach (var item in items)
+                    {
+                        var line = kept.FirstOrDefault(k => k.Item?.InternalID == item.Item?.InternalID && k.InventoryNumberInternalID == item.InventoryNumberInternalID && k.InventoryStatus?.InternalID == item.InventoryStatus?.InternalID);
+                        kept.Remove(line);
+                        item.Quantity = line?.Quantity ?? 0;
+                    }
                     original.LicensePlateItems = items.Where(i => i.Quantity > 0).ToList();
                     var destination = store.Company.LicensePlates.FirstOrDefault(p => p.LicensePlateNumber == message.DestinationLicensePlateNumber);
                     if (destination == null)

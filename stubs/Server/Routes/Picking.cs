@@ -23,6 +23,7 @@ namespace WarehouseServer
             app.MapGet(Route(picking, OMWHTTPRoutes.PickingWaveDefinitionWebRoute), (HttpRequest request) =>
                 WithSession(store, request, session => Json(new WaveDefinitionFilterResponseMessage { WaveDefinitions = new List<WaveDefinitionFilterData>() })));
 
+            // Picking always needs the stock of the order's items (LoadInventoryData only asks for receiving's extra lookups).
             app.MapGet(Route(picking, OMWHTTPRoutes.PickingOrderWebRoute), (HttpRequest request) => WithRequest<List<OrderLoadRequestData>>(store, request, (session, data) =>
             {
                 var orders = data.Select(d => store.Company.SalesOrders.FirstOrDefault(o => o.InternalId == d.InternalID || o.OrderNumber == d.OrderNumber)).Where(o => o != null).Select(OpenLines).ToList();
@@ -33,7 +34,7 @@ namespace WarehouseServer
                 return Json(new PickableOrderResponseMessage
                 {
                     Orders = orders,
-                    InventoryData = data.Any(d => d.LoadInventoryData) ? store.InventoryView(r => itemIDs.Contains(r.ItemID) && locationIDs.Contains(r.LocationID)) : null,
+                    InventoryData = store.InventoryView(r => itemIDs.Contains(r.ItemID) && locationIDs.Contains(r.LocationID)),
                 });
             }));
 

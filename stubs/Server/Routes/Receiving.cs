@@ -46,7 +46,7 @@ namespace WarehouseServer
                         {
                             var line = order.OrderItems.FirstOrDefault(l => l.LineNumber == item.LineNumber && l.InventoryItem.InternalID == item.InternalID)
                                 ?? throw new StoreException("Item " + item.ItemName + " is not on line " + item.LineNumber + " of order " + order.OrderNumber + ".");
-                            double quantity = item.ItemReceiptData.Sum(r => r.QuantityReceived);
+                            double quantity = item.ItemReceiptData.Sum(Received);
                             double left = line.QuantityOrdered - store.Progress(order.InternalId, line.LineNumber);
                             if (quantity > left && !store.Company.Settings.ReceivingConfiguration.AllowOverReceiving)
                                 throw new StoreException("Received " + quantity + " of " + item.ItemName + " on order " + order.OrderNumber + ", only " + left + " remain to receive.");
@@ -59,8 +59,8 @@ namespace WarehouseServer
                                         ?? throw new StoreException("Location " + store.FindLocation(locationID)?.LocationName + " has no staging bin.");
                                 if (binID != 0 && store.FindBin(binID) == null)
                                     throw new StoreException("Bin " + receipt.BinName + " does not exist.");
-                                store.Put(locationID, binID, item.InternalID, receipt.QuantityReceived, receipt.ReceivedInventoryStatus?.InternalID ?? 0, receipt.ReceivedInventoryNumber);
-                                store.RecordItem(record, locationID, binID, item.InternalID, receipt.QuantityReceived, receipt.ReceivedInventoryStatus?.InternalID ?? 0, receipt.ReceivedInventoryNumber);
+                                store.Put(locationID, binID, item.InternalID, Received(receipt), receipt.ReceivedInventoryStatus?.InternalID ?? 0, receipt.ReceivedInventoryNumber);
+                                store.RecordItem(record, locationID, binID, item.InternalID, Received(receipt), receipt.ReceivedInventoryStatus?.InternalID ?? 0, receipt.ReceivedInventoryNumber);
                             }
                             store.AddProgress(order.InternalId, line.LineNumber, quantity);
                         }
@@ -70,6 +70,11 @@ namespace WarehouseServer
                 return Json(response);
             }));
         }
+
+        /// <summary>
+        /// The quantity of a receipt: a lot or serial receipt carries it in InventoryNumberQuantityReceived.
+        /// </summary>
+        private static double Received(InventoryItemReceiptData receipt) => receipt.InventoryNumberQuantityReceived != 0 ? receipt.InventoryNumberQuantityReceived : receipt.QuantityReceived;
 
         /// <summary>
         /// A copy of the order whose lines show what is left to receive, without the lines received in full.

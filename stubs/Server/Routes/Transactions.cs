@@ -29,8 +29,9 @@ namespace WarehouseServer
                 response.Orders.AddRange(store.Company.PurchaseOrders.Where(o => Matches(message.TypeFilter, "PurchaseOrder", message.SearchText, o.OrderNumber))
                     .Select(o => new OrderInformation { InternalId = o.InternalId, OrderNumber = o.OrderNumber, OrderType = OrderInformationType.PurchaseOrder, Source = o.Vendor, Location = o.Location, LineItemCount = o.OrderItems.Count,
                         Status = o.OrderItems.All(i => store.Progress(o.InternalId, i.LineNumber) >= i.QuantityOrdered) ? "Fully Received" : "Pending Receipt" }));
+                // Of the transactions the submits left, the app looks up receipts and fulfillments (its filter's types).
                 response.ResultingTransactions.AddRange(store.Company.Transactions.Select(t => t.Information)
-                    .Where(t => (string.IsNullOrEmpty(message.TypeFilter) || message.TypeFilter == "All" || message.TypeFilter == t.ResultingTransactionType.ToString()) && (Matches(null, null, message.SearchText, t.ResultingTransactionNumber) || Matches(null, null, message.SearchText, t.RelatedTransactionNumber ?? ""))));
+                    .Where(t => t.ResultingTransactionType != ResultingTransactionInformationType.None && (string.IsNullOrEmpty(message.TypeFilter) || message.TypeFilter == "All" || message.TypeFilter == t.ResultingTransactionType.ToString()) && (Matches(null, null, message.SearchText, t.ResultingTransactionNumber) || Matches(null, null, message.SearchText, t.RelatedTransactionNumber ?? ""))));
                 return Json(response);
             }));
 

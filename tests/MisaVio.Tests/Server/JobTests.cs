@@ -143,9 +143,10 @@ namespace MisaVio.Tests.Server
             var response = await client.SubmitInventoryStatusChangeAsync(header);
 
             Assert.False(response.Error);
-            var rows = (await client.LoadBinLookupDataAsync(new Location { InternalID = 1 }, 12, false)).BinLookupItems.Where(i => i.InternalID == 104).ToList();
-            Assert.Equal(10, rows.Single(r => r.InventoryStatus.Name == "Damaged").QuantityOnHand);
-            Assert.Equal(90, rows.Single(r => r.InventoryStatus.Name == "Good").QuantityAvailable);
+            // One row per item (the app's bin lookup keys the bin's data by item): the damaged 10 are on hand, not available.
+            var row = (await client.LoadBinLookupDataAsync(new Location { InternalID = 1 }, 12, false)).BinLookupItems.Single(i => i.InternalID == 104);
+            Assert.Equal(100, row.QuantityOnHand);
+            Assert.Equal(90, row.QuantityAvailable);
         }
 
         [Fact]

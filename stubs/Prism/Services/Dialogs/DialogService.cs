@@ -66,6 +66,7 @@ namespace Prism.Services.Dialogs
                 dialogAware.OnDialogOpened(parameters);
 
                 var dialogPage = new DialogPage(view);
+                Page owner = ShownPage();
                 Action<IDialogParameters> requestClose = null;
                 requestClose = async closeParameters =>
                 {
@@ -78,6 +79,12 @@ namespace Prism.Services.Dialogs
                         dialogAware.RequestClose -= requestClose;
                         await RemoveModal(dialogPage);
                         dialogAware.OnDialogClosed();
+                        // As Prism.Forms 8.0 does, the page the dialog was shown over is told OnNavigatedTo
+                        // (the app's view models skip that call through the flag they set when showing a dialog).
+                        foreach (var aware in new object[] { owner, owner?.BindingContext }.OfType<Prism.Navigation.INavigatedAware>().Distinct())
+                        {
+                            aware.OnNavigatedTo(new Prism.Navigation.NavigationParameters());
+                        }
                         callback?.Invoke(new DialogResult { Parameters = closeParameters ?? new DialogParameters() });
                     }
                     catch (Exception ex)
@@ -92,6 +99,17 @@ namespace Prism.Services.Dialogs
             {
                 callback?.Invoke(new DialogResult { Exception = ex, Parameters = parameters });
             }
+        }
+
+        /// <summary>The page the user sees: the top modal page, else the main page, inside its navigation page.</summary>
+        private static Page ShownPage()
+        {
+            Page page = Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() ?? Application.Current.MainPage;
+            while (page is NavigationPage navigationPage && navigationPage.CurrentPage != null)
+            {
+                page = navigationPage.CurrentPage;
+            }
+            return page;
         }
 
         /// <summary>Takes the dialog's page out of the modal stack; modal pages above it are put back.</summary>

@@ -1,0 +1,38 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace MisaVio.Tests.Jobs
+{
+    /// <summary>
+    /// Issue 23: the server's custom page QualityCheck (Put-Away menu) filled by a lookup and by hand.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class CustomPageTests
+    {
+        [Fact]
+        public async Task SubmittedValuesAreKeptByTheServer()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap Put-Away", "answer Quality Check", "type entry1 WIDGET-100");
+            Assert.Contains("[entry entry2] \"Blue widget\"", run.Until("Blue widget"));
+            run.Do("type entry3 PASS", "tap Submit");
+            Assert.Contains("1 record(s) saved to customrecord_quality_check.", run.Until("Submit Success"));
+
+            // The server's lookup fills Result from the record it kept.
+            run.Do("answer OK", "tap Put-Away", "answer Quality Check", "type entry1 WIDGET-100");
+            Assert.Contains("[entry entry3] \"PASS\"", run.Until("PASS"));
+        }
+
+        [Fact]
+        public async Task RequiredFieldLeftEmptyIsNotSubmitted()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap Put-Away", "answer Quality Check", "type entry1 BOLT-400");
+            run.Until("Hex bolt M8");
+            string screen = run.Do("tap Submit");
+
+            Assert.Contains("Validation Error - A value must be provided.", screen);
+            Assert.Contains("(CustomPage)", run.Do("answer OK"));
+        }
+    }
+}

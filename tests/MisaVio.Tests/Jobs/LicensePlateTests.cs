@@ -1,0 +1,95 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace MisaVio.Tests.Jobs
+{
+    /// <summary>
+    /// Issue 20: license plates built, moved, split, combined, edited and broken to a bin from the main menu
+    /// (License Plate > Build, Build From Bin, Lookup), through the host and the server stand-in.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class LicensePlateTests
+    {
+        /// <summary>Searches all plates from the main menu and loads one; returns the search list.</summary>
+        private static string Load(HostRun run, string plate)
+        {
+            string found = run.Do("tap License Plate", "answer Lookup", "tap Search");
+            run.Do("toggle SelectSwitch-" + plate, "tap Load License Plate");
+            run.Until("(LicensePlateStatusPage)");
+            return found;
+        }
+
+        /// <summary>The app shows the text once it has the server's answer.</summary>
+        private static void Shows(HostRun run, string text) => Assert.Contains(text, run.Until(text));
+
+        [Fact]
+        public async Task PlateWithTwoItemsIsMovedSplitCombinedEditedAndBrokenToABin()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap License Plate", "answer Build", "type Scan LP-4001", "type entry3 STAGE-01");
+            run.Do("scan WIDGET-100", "type BinEntryControl A-01-01", "type QuantityToAddEntryControl 5", "tap Done", "type Enter two-items");
+            run.Do("scan BOLT-400", "type BinEntryControl A-01-02", "type QuantityToAddEntryControl 30", "tap Done");
+            run.Do("tap Submit");
+            Shows(run, "New license plate build submitted.");
+
+            run.Do("answer OK");
+            Load(run, "LP-4001");
+            run.Do("tap Perform Operation", "answer Move", "type Scan B-01-01");
+            run.Do("tap Submit Move");
+            Shows(run, "The license plate was successfully moved.");
+
+            run.Do("answer OK");
+            Assert.Contains("LP-4001 | B-01-01 | No | 35", Load(run, "LP-4001"));
+            run.Do("tap Perform Operation", "answer Split", "type Enter LP-4002", "type Scan B-01-02");
+            run.Do("pick 2", "type entry1 12", "tap Done");
+            run.Do("tap Submit");
+            Shows(run, "have been split to license plate LP-4002.");
+
+            run.Do("answer OK");
+            Assert.Contains("LP-4002 | B-01-02 | No | 12", Load(run, "LP-4001"));
+            run.Do("tap Perform Operation", "answer Combine", "type CombineLPNumberEntryControl LP-4002");
+            run.Do("tap Combine");
+            Shows(run, "have been combined onto license plate LP-4001.");
+
+            run.Do("answer OK");
+            Assert.DoesNotContain("LP-4002", Load(run, "LP-4001"));
+            run.Do("tap Edit License Plate", "type Enter edited-memo");
+            run.Do("tap Submit");
+            Shows(run, "The license plate data was updated successfully.");
+            string status = run.Do("answer OK");
+            Assert.Contains("edited-memo", status);
+            Assert.Contains("B-01-01", status);
+
+            run.Do("tap Perform Operation", "answer Break to Bin", "type Scan A-01-02");
+            run.Do("tap Submit Break");
+            Shows(run, "The license plate was successfully broken.");
+
+            run.Do("answer OK", "tap Lookup", "answer Bin Lookup", "scan A-01-02");
+            string bin = run.Until("WIDGET-100");
+            Assert.Contains("BOLT-400 | Hex bolt M8 | 100", bin);
+            Assert.Contains("WIDGET-100 | Blue widget | 5", bin);
+        }
+
+        [Fact]
+        public async Task BuildingWithAnExistingNumberShowsTheAppsMessage()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap License Plate", "answer Build");
+            run.Do("type Scan LP-3001");
+            Shows(run, "License Plate LP-3001 already exists.");
+        }
+
+        [Fact]
+        public async Task BuildFromBinPutsTheBinsStockOnThePlatesBin()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap License Plate", "answer Build From Bin", "type Scan LP-5001", "type entry3 B-01-02", "scan STAGE-01");
+            run.Do("tap Submit");
+            Shows(run, "New license plate build submitted.");
+            run.Do("answer OK", "tap Lookup", "answer Bin Lookup", "scan B-01-02");
+            string bin = run.Until("BOLT-400");
+            Assert.Contains("WIDGET-100 | Blue widget | 6", bin);
+            Assert.Contains("BOLT-400 | Hex bolt M8 | 20", bin);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace MisaVio.Tests.Jobs
+{
+    /// <summary>
+    /// Issue 18: item, bin and transaction lookup, an inventory status change and a bin type change (Lookup menu),
+    /// through the host and the server stand-in.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class LookupTests
+    {
+        [Fact]
+        public async Task StatusAndBinTypeChangesShowOnTheNextLookup()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl WIDGET-100");
+            run.Until("(ItemDetailPage)");
+            Assert.Contains("[image 69 bytes]", run.Do("select picker1 Details"));
+            run.Do("select picker1 Summary", "hold 3 Status", "select picker3 Damaged", "type Enter 4", "tap Submit");
+            Assert.Contains("Status change successfully submitted.", run.Until("Status Change Submitted"));
+            string item = run.Do("answer OK");
+            Assert.Contains("B-01-01 | Pickable | Good | On Hand: | 6 |", item);
+            Assert.Contains("B-01-01 | Pickable | Damaged | On Hand: | 4 | Available: | 0", item);
+
+            // The bin holds the item in two statuses: one row, its whole count.
+            run.Do("back", "back", "tap Lookup", "answer Bin Lookup", "type Scan B-01-01");
+            Assert.Contains("WIDGET-100 | Blue widget | 10", run.Until("WIDGET-100"));
+            run.Do("tap Bin Settings", "select picker1 Staging", "tap Save");
+            Assert.Contains("Bin settings successfully saved.", run.Until("Settings Saved"));
+            run.Do("answer OK", "back", "tap Lookup", "answer Bin Lookup", "type Scan B-01-01");
+            run.Until("WIDGET-100");
+            Assert.Contains("[picker picker1] \"Staging\"", run.Do("tap Bin Settings"));
+        }
+
+        [Fact]
+        public async Task ItemThatDoesNotExistIsNotFound()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl NOPE-999");
+
+            Assert.Contains("Item(s) Not Found - No items could be found when searching for NOPE-999.", run.Until("Not Found"));
+        }
+
+        [Fact]
+        public async Task ReceiptIsFoundByItsOrderAndOpened()
+        {
+            await using var run = await HostRun.LogIn();
+            run.Do("tap Receiving", "answer Receive to Bin", "type OrderEntryControl PO-2001", "wait 1", "toggle SelectSwitch-PO-2001", "tap Load Order(s)",
+                "pick 2", "type ReceiveBinEntryControl B-01-02", "type QuantityToReceiveEntryControl 5", "back", "tap Submit");
+            run.Until("Receipt Submitted");
+
+            run.Do("answer OK", "tap Lookup", "answer Transaction Lookup", "type Scan PO-2001");
+            string found = run.Until("Related Order");
+            Assert.Contains("Purchase Order | Order Number: | PO-2001", found);
+            Assert.Contains("Receipt | Receipt Number: | IR-", found);
+            run.Do("pick 2");
+            Assert.Contains("BOLT-400 | Quantity: | 5 | Location: | Main Warehouse | Bin: | B-01-02", run.Until("(TransactionDetailPage)"));
+        }
+    }
+}

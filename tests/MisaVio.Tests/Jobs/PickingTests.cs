@@ -1,0 +1,48 @@
+using System.Threading.Tasks;
+using Xunit;
+
+namespace MisaVio.Tests.Jobs
+{
+    /// <summary>
+    /// Issue 14: order picking of SO-1001 from the main menu, through the host and the server stand-in.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class PickingTests
+    {
+        private static void LoadOrder(HostRun run)
+        {
+            run.Do("tap Picking", "answer Order Picking", "tap Search");
+            run.Until("SelectSwitch-SO-1001");
+            run.Do("toggle SelectSwitch-SO-1001", "tap Load Order(s)");
+            run.Until("(OrderItemPickingPage)");
+        }
+
+        [Fact]
+        public async Task TwoLinesPickedFromTwoBinsLeaveTheOrderAndTheBins()
+        {
+            await using var run = await HostRun.LogIn();
+            LoadOrder(run);
+            run.Do("scan WIDGET-100", "pick 1", "type BinEntryControl A-01-01", "scan LP-3001", "type QuantityToPickEntryControl 5");
+            run.Do("type ItemEntryControl BOLT-400", "pick 1", "type BinEntryControl A-01-02", "type QuantityToPickEntryControl 3", "tap Submit");
+
+            Assert.Contains("Fulfillment was successfully submitted.", run.Until("Fulfillment Submitted"));
+            run.Do("answer OK");
+            run.Until("(MainPage)");
+            Assert.Contains("BOLT-400 | Hex bolt M8 | 97", run.Do("tap Lookup", "answer Bin Lookup", "type Scan A-01-02"));
+            Assert.Contains("WIDGET-100 | Blue widget | 35", run.Do("type Scan A-01-01"));
+            run.Do("back", "tap Picking", "answer Order Picking", "tap Search");
+            string orders = run.Until("SelectSwitch-SO-1002");
+            Assert.Contains("SelectSwitch-SO-1002", orders);
+            Assert.DoesNotContain("SO-1001", orders);
+        }
+
+        [Fact]
+        public async Task ScanOfAnItemNotOnTheOrderIsReported()
+        {
+            await using var run = await HostRun.LogIn();
+            LoadOrder(run);
+
+            Assert.Contains("Item Not Found - Item KIT-300 is not on any of the orders you are picking.", run.Do("scan KIT-300"));
+        }
+    }
+}
