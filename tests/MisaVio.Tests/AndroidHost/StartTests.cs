@@ -48,7 +48,7 @@ namespace MisaVio.Tests.AndroidHost
                 host.Show();
                 Assert.Contains("(LoginPage)", screen.ToString());
 
-                foreach (string command in new[] { "type CompanyControl ACME", "type ServerControl " + address, "type UserNameControl ben", "type PasswordControl ben-pass" })
+                foreach (string command in new[] { "type CompanyControl ACME", "type ServerControl " + address, "type UserNameControl ana", "type PasswordControl ana-pass" })
                 {
                     host.Run(command);
                 }
