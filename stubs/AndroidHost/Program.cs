@@ -67,6 +67,9 @@ namespace AndroidHost
             System.Environment.SetEnvironmentVariable("HOME", files);
             System.Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
 
+            // A new context for each start, as each Android start is a new process: async work left
+            // over from an earlier start in this process is not counted as this app's.
+            MainThreadContext.Instance = new MainThreadContext();
             SynchronizationContext.SetSynchronizationContext(MainThreadContext.Instance);
             Screen.Attach();
 
@@ -182,7 +185,7 @@ namespace AndroidHost
     /// </summary>
     public class MainThreadContext : SynchronizationContext
     {
-        public static MainThreadContext Instance { get; } = new MainThreadContext();
+        public static MainThreadContext Instance { get; internal set; } = new MainThreadContext();
 
         private int running;
 
