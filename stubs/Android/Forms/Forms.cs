@@ -118,11 +118,20 @@ namespace Xamarin.Forms.Platform.Android
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ => BeginInvokeOnMainThread(() =>
+            timer = new Timer(_ =>
             {
-                if (!callback())
+                // A timer of an earlier start in this process ends with it, as its process would.
+                if (Device.PlatformServices != this)
+                {
                     timer.Dispose();
-            }), null, interval, interval);
+                    return;
+                }
+                BeginInvokeOnMainThread(() =>
+                {
+                    if (!callback())
+                        timer.Dispose();
+                });
+            }, null, interval, interval);
         }
 
         public void QuitApplication()
@@ -138,7 +147,15 @@ namespace Xamarin.Forms.Platform.Android
 
         protected override void EnableTimer()
         {
-            timer = new Timer(_ => Device.BeginInvokeOnMainThread(() => SendSignals()), null, 0, 16);
+            IPlatformServices services = Device.PlatformServices;
+            timer = new Timer(_ =>
+            {
+                // The ticker of an earlier start in this process stops with it.
+                if (Device.PlatformServices != services)
+                    DisableTimer();
+                else
+                    services.BeginInvokeOnMainThread(() => SendSignals());
+            }, null, 0, 16);
         }
 
         protected override void DisableTimer()
