@@ -33,7 +33,11 @@ namespace MisaVio.Tests.AndroidHost
             address = new Uri(server.Urls.First()).Authority;
         }
 
-        public async Task DisposeAsync() => await server.DisposeAsync();
+        public async Task DisposeAsync()
+        {
+            await server.DisposeAsync();
+            global::MisaVio.Tests.Jobs.SessionRun.CollectLeftovers();
+        }
 
         [Fact]
         public void StartShowsLoginAndSeedUserReachesMainMenu()

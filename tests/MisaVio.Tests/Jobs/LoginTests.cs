@@ -70,9 +70,16 @@ namespace MisaVio.Tests.Jobs
             Application.Current = null;
             SynchronizationContext.SetSynchronizationContext(context);
             await Server.DisposeAsync();
-            // The app's connection work that failed as the server went is finalized now, while this
-            // run's activity still reports it, not while the next run's activity is being created.
-            await Task.Delay(200);
+            CollectLeftovers();
+        }
+
+        /// <summary>
+        /// The app's connection work that failed as the server went is finalized now, while this
+        /// run's activity still reports it, not while the next run's activity is being created.
+        /// </summary>
+        public static void CollectLeftovers()
+        {
+            Thread.Sleep(200);
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }

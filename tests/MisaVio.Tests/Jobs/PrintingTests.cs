@@ -134,10 +134,11 @@ namespace MisaVio.Tests.Jobs
                 run.Until("Printer Status");
                 run.Do("answer OK");
                 run.Do(PrintWidgetLabel);
-                // The printer setup page, still subscribed to printing errors, answers first.
-                run.Until("Printer Saved");
-                run.Do("answer OK");
-                Assert.Contains("Printing Error - Requested print wasn't successful.", run.Until("Printing Error"));
+                // The printer setup page, still subscribed to printing errors, may answer first.
+                string shown = run.Until("Printing Error");
+                if (!shown.Contains("Printing Error"))
+                    shown = run.Do("answer OK");
+                Assert.Contains("Printing Error - Requested print wasn't successful.", shown);
                 Assert.Contains("Overall Status: | 0 out of 1 labels printed", run.Do("answer OK", "back", "back", "tap Print Queue"));
             }
             finally

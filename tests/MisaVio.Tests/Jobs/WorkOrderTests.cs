@@ -65,6 +65,7 @@ namespace MisaVio.Tests.Jobs
             Application.Current = null;
             SynchronizationContext.SetSynchronizationContext(context);
             await server.DisposeAsync();
+            SessionRun.CollectLeftovers();
         }
     }
 
