@@ -2,6 +2,7 @@
 // (OnCreate, OnStart, OnResume on the main thread), runs the main thread's queue, shows the current
 // page as text and reads the user's commands from standard input (see Screen.cs for the commands).
 using System;
+using System.Threading.Tasks;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -86,7 +87,14 @@ namespace AndroidHost
             activity.PerformPause();
             activity.PerformStop();
             activity.PerformDestroy();
+            // Android ends the app's process here, and with it the crash hooks MainActivity set on it;
+            // in this process they are taken off, so a later start's failures don't reach this app.
+            AppDomain.CurrentDomain.UnhandledException -= Hook<UnhandledExceptionEventHandler>("OnUnhandledException");
+            TaskScheduler.UnobservedTaskException -= Hook<EventHandler<UnobservedTaskExceptionEventArgs>>("OnUnobservedTaskException");
+            Android.Runtime.AndroidEnvironment.UnhandledExceptionRaiser -= Hook<EventHandler<Android.Runtime.RaiseThrowableEventArgs>>("AndroidEnvironmentOnUnhandledException");
         }
+
+        private T Hook<T>(string method) where T : Delegate => (T)Delegate.CreateDelegate(typeof(T), activity, method);
 
         public void Show() => Screen.Print();
 

@@ -65,7 +65,6 @@ namespace MisaVio.Tests.AndroidHost
             finally
             {
                 host.Stop();
-                Device.PlatformServices = null;
                 Application.Current = null;
                 SynchronizationContext.SetSynchronizationContext(context);
             }

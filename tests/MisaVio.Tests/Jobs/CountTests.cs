@@ -18,7 +18,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task CountedBinTakesTheCountedQuantitiesAndTheCountStaysOpen()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(StartCount);
             run.Do("pick 2", "pick 1", "select InventoryStatus Good", "type CountQuantityEntryControl 95", "tap Done");
             run.Do("pick 2", "select InventoryStatus Good", "type LotNumberEntryControl LOT-2024-01", "type CountQuantityEntryControl 24", "tap Done");
@@ -37,7 +37,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task SubmitWithNothingCountedShowsTheAppsMessage()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(StartCount);
             Assert.Contains("Nothing has been counted - No bins have been counted, cannot submit.", run.Do("tap Submit"));
         }
@@ -46,7 +46,7 @@ namespace MisaVio.Tests.Jobs
         public async Task InventoryNumberCheckWithoutBinFindsTheNumbersBin()
         {
             // The item count page checks a serial number with bin 0 and compares the bin the server names with the counted bin.
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             var service = ((Prism.Unity.PrismApplication)Application.Current).Container.Resolve<IDataCommunicationService>();
             var check = service.ValidateInventoryNumberAsync(102, "InvtPart", 0, "LOT-2024-01", true);
             // Its awaits come back on the app's main thread, which the host runs.

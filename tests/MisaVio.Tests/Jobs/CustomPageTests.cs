@@ -12,7 +12,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task SubmittedValuesAreKeptByTheServer()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Put-Away", "answer Quality Check", "type entry1 WIDGET-100");
             Assert.Contains("[entry entry2] \"Blue widget\"", run.Until("Blue widget"));
             run.Do("type entry3 PASS", "tap Submit");
@@ -26,7 +26,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task RequiredFieldLeftEmptyIsNotSubmitted()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Put-Away", "answer Quality Check", "type entry1 BOLT-400");
             run.Until("Hex bolt M8");
             string screen = run.Do("tap Submit");

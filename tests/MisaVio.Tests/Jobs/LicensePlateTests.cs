@@ -11,7 +11,7 @@ namespace MisaVio.Tests.Jobs
     public class LicensePlateTests
     {
         /// <summary>Searches all plates from the main menu and loads one; returns the search list.</summary>
-        private static string Load(HostRun run, string plate)
+        private static string Load(SessionRun run, string plate)
         {
             string found = run.Do("tap License Plate", "answer Lookup", "tap Search");
             run.Do("toggle SelectSwitch-" + plate, "tap Load License Plate");
@@ -20,12 +20,12 @@ namespace MisaVio.Tests.Jobs
         }
 
         /// <summary>The app shows the text once it has the server's answer.</summary>
-        private static void Shows(HostRun run, string text) => Assert.Contains(text, run.Until(text));
+        private static void Shows(SessionRun run, string text) => Assert.Contains(text, run.Until(text));
 
         [Fact]
         public async Task PlateWithTwoItemsIsMovedSplitCombinedEditedAndBrokenToABin()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap License Plate", "answer Build", "type Scan LP-4001", "type entry3 STAGE-01");
             run.Do("scan WIDGET-100", "type BinEntryControl A-01-01", "type QuantityToAddEntryControl 5", "tap Done", "type Enter two-items");
             run.Do("scan BOLT-400", "type BinEntryControl A-01-02", "type QuantityToAddEntryControl 30", "tap Done");
@@ -73,7 +73,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task BuildingWithAnExistingNumberShowsTheAppsMessage()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap License Plate", "answer Build");
             run.Do("type Scan LP-3001");
             Shows(run, "License Plate LP-3001 already exists.");
@@ -82,7 +82,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task BuildFromBinPutsTheBinsStockOnThePlatesBin()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap License Plate", "answer Build From Bin", "type Scan LP-5001", "type entry3 B-01-02", "scan STAGE-01");
             run.Do("tap Submit");
             Shows(run, "New license plate build submitted.");

@@ -29,10 +29,10 @@ namespace MisaVio.Tests.Jobs
         public global::AndroidHost.Host Host { get; private set; }
         public Store Store => Server.Services.GetRequiredService<Store>();
 
-        public static async Task<SessionRun> Start(string user = null)
+        public static async Task<SessionRun> Start(string user = null, string seedFile = null)
         {
             var run = new SessionRun();
-            run.Server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" });
+            run.Server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" }, seedFile);
             await run.Server.StartAsync();
             run.Address = new Uri(run.Server.Urls.First()).Authority;
             Environment.SetEnvironmentVariable("MISAVIO_DATA_DIR", Path.Combine(Path.GetTempPath(), "misavio-test-" + Guid.NewGuid().ToString("N")));
@@ -41,6 +41,28 @@ namespace MisaVio.Tests.Jobs
             if (user != null)
                 run.Do("type CompanyControl ACME", "type ServerControl " + run.Address, "type UserNameControl " + user, "type PasswordControl " + user + "-pass");
             return run;
+        }
+
+        /// <summary>
+        /// ana logged in (against the given seed file, else the server's own) and the main page reached.
+        /// </summary>
+        public static async Task<SessionRun> LogIn(string seedFile = null)
+        {
+            var run = await Start("ana", seedFile);
+            // The log-in's status dialog is up while the app loads the user's configuration.
+            run.Until("(MainPage)");
+            return run;
+        }
+
+        /// <summary>Lets the app work (a status dialog is up while it waits for the server or a printer) until the screen shows the text, at most 10 s.</summary>
+        public string Until(string text)
+        {
+            string shown = Do();
+            for (int i = 0; i < 20 && !shown.Contains(text); i++)
+            {
+                shown = Do("wait 0.5");
+            }
+            return shown;
         }
 
         /// <summary>Runs the commands and returns the screen shown after the last one.</summary>
@@ -66,7 +88,6 @@ namespace MisaVio.Tests.Jobs
         public async ValueTask DisposeAsync()
         {
             Host.Stop();
-            Device.PlatformServices = null;
             Application.Current = null;
             SynchronizationContext.SetSynchronizationContext(context);
             await Server.DisposeAsync();

@@ -13,7 +13,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task StatusAndBinTypeChangesShowOnTheNextLookup()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl WIDGET-100");
             run.Until("(ItemDetailPage)");
             Assert.Contains("[image 69 bytes]", run.Do("select picker1 Details"));
@@ -36,7 +36,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task ItemThatDoesNotExistIsNotFound()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl NOPE-999");
 
             Assert.Contains("Item(s) Not Found - No items could be found when searching for NOPE-999.", run.Until("Not Found"));
@@ -45,7 +45,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task ReceiptIsFoundByItsOrderAndOpened()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Receiving", "answer Receive to Bin", "type OrderEntryControl PO-2001", "wait 1", "toggle SelectSwitch-PO-2001", "tap Load Order(s)",
                 "pick 2", "type ReceiveBinEntryControl B-01-02", "type QuantityToReceiveEntryControl 5", "back", "tap Submit");
             run.Until("Receipt Submitted");

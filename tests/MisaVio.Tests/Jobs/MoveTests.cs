@@ -15,7 +15,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task MovedStockAndPreferredBinShowOnTheNextLookup()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(LoadWidget);
             run.Do("tap Set Preferred Bin", "type Scan A-01-02", "tap Make Preferred");
             Assert.Contains("Preferred bin for WIDGET-100 successfully set to A-01-02.", run.Until("Preferred Bin Set"));
@@ -31,7 +31,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task TwoItemsAreMovedOneAfterTheOther()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("tap Move", "answer Move", "type ItemEntryControl WIDGET-100", "type ItemEntryControl BOLT-400", "toggle 1 IsSelected", "toggle 2 IsSelected", "tap Load Items");
             Assert.Contains("(MultiItemMovePage)", run.Until("(MultiItemMovePage)"));
             foreach (string from in new[] { "B-01-01", "A-01-02" })
@@ -51,7 +51,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task MovingMoreThanTheBinHoldsIsRefused()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(LoadWidget);
             // A-01-01 holds 40, 10 of them on license plate LP-3001: 30 can be moved.
             string screen = run.Do("type MoveFromBinEntryControl A-01-01", "type MoveToBinEntryControl A-01-02", "select ToInventoryMoveStatus Good", "type MoveQuantityEntryControl 31");

@@ -9,7 +9,7 @@ namespace MisaVio.Tests.Jobs
     [Collection("AndroidHost")]
     public class PickingTests
     {
-        private static void LoadOrder(HostRun run)
+        private static void LoadOrder(SessionRun run)
         {
             run.Do("tap Picking", "answer Order Picking", "tap Search");
             run.Until("SelectSwitch-SO-1001");
@@ -20,7 +20,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task TwoLinesPickedFromTwoBinsLeaveTheOrderAndTheBins()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             LoadOrder(run);
             run.Do("scan WIDGET-100", "pick 1", "type BinEntryControl A-01-01", "scan LP-3001", "type QuantityToPickEntryControl 5");
             run.Do("type ItemEntryControl BOLT-400", "pick 1", "type BinEntryControl A-01-02", "type QuantityToPickEntryControl 3", "tap Submit");
@@ -39,7 +39,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task ScanOfAnItemNotOnTheOrderIsReported()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             LoadOrder(run);
 
             Assert.Contains("Item Not Found - Item KIT-300 is not on any of the orders you are picking.", run.Do("scan KIT-300"));

@@ -84,7 +84,7 @@ namespace MisaVio.Tests.Jobs
             Environment.SetEnvironmentVariable("MISAVIO_NETWORK_PRINTERS", printer.Address);
             try
             {
-                await using var run = await HostRun.LogIn(seed);
+                await using var run = await SessionRun.LogIn(seed);
                 run.Do("tap Printer Setup", "tap Discover Printers", "answer Network");
                 run.Until("Discovery Complete");
                 run.Do("answer OK", "pick 1", "tap Save Printer");
@@ -125,7 +125,7 @@ namespace MisaVio.Tests.Jobs
             Environment.SetEnvironmentVariable("MISAVIO_NETWORK_PRINTERS", address);
             try
             {
-                await using var run = await HostRun.LogIn();
+                await using var run = await SessionRun.LogIn();
                 run.Do("tap Printer Setup", "tap Discover Printers", "answer Network");
                 run.Until("Discovery Complete");
                 run.Do("answer OK", "pick 1", "tap Save Printer");

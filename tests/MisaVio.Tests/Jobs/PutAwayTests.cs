@@ -15,7 +15,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task TwoItemsMoveFromTheReceivingBin()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(OpenWidget);
             run.Do("type Enter 4", "tap Done", "pick 2", "type Scan B-01-01", "type Enter 20");
 
@@ -29,7 +29,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task MoreThanTheReceivingBinHoldsIsRefused()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(OpenWidget);
 
             Assert.Contains("Remaining quantity of the item to put away in the selected status is 6.", run.Do("type Enter 10", "tap Put Away"));

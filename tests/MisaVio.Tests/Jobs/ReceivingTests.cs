@@ -15,7 +15,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task TwoLinesReceivedRaiseBinStockAndOrderProgress()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do("wait 2", "tap Receiving", "answer Receive to Bin", "type OrderEntryControl PO-2001", "wait 1", "toggle SelectSwitch-PO-2001", "tap Load Order(s)",
                 "pick 2", "type ReceiveBinEntryControl B-01-02", "type QuantityToReceiveEntryControl 5", "back",
                 "pick 1", "type ReceiveBinEntryControl A-01-02", "type LotNumberEntryControl LOT-T1", "type QuantityToReceiveEntryControl 4", "back");
@@ -30,7 +30,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task BinThatDoesNotExistIsRefused()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(LoadBoth);
 
             string screen = run.Do("pick 2", "type ReceiveBinEntryControl NOPE-99", "type QuantityToReceiveEntryControl 5");
@@ -42,7 +42,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task OverReceiptOnTwoOrdersIsAssignedInTheDialog()
         {
-            await using var run = await HostRun.LogIn();
+            await using var run = await SessionRun.LogIn();
             run.Do(LoadBoth);
 
             string dialog = run.Do("pick 2", "type ReceiveBinEntryControl B-01-02", "type QuantityToReceiveEntryControl 23");
