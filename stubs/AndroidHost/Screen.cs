@@ -158,7 +158,20 @@ namespace AndroidHost
                     if (!focusHandled.TryGetValue(element, out _))
                     {
                         focusHandled.Add(element, null);
-                        element.FocusChangeRequested += (sender, e) => Focus(shown, (VisualElement)sender, e);
+                        element.FocusChangeRequested += (sender, e) =>
+                        {
+                            // The renderer answers on the main thread; a request made from another
+                            // thread is handled there.
+                            if (global::Android.OS.Looper.MainLooper.IsCurrentThread)
+                            {
+                                Focus(shown, (VisualElement)sender, e);
+                            }
+                            else
+                            {
+                                e.Result = true;
+                                global::Android.OS.Looper.MainLooper.Post(() => Focus(shown, (VisualElement)sender, e));
+                            }
+                        };
                     }
                 }
             }
