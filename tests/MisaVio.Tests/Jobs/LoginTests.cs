@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
 using BrisaRex;
@@ -17,12 +19,37 @@ namespace MisaVio.Tests.Jobs
 {
     /// <summary>
     /// One job run: the server stand-in in-process on a loopback port and the app started by the host
-    /// from a new data folder.
+    /// from a new data folder, on a main thread of its own (as Android's), whatever thread the test's
+    /// awaits go on.
     /// </summary>
     internal sealed class SessionRun : IAsyncDisposable
     {
         private readonly StringWriter screen = new StringWriter();
-        private readonly SynchronizationContext context = SynchronizationContext.Current;
+        private readonly BlockingCollection<Action> mainQueue = new BlockingCollection<Action>();
+
+        private SessionRun()
+        {
+            new Thread(() =>
+            {
+                foreach (Action action in mainQueue.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Runs the host's work on the run's main thread and waits for it.</summary>
+        private void OnMain(Action action)
+        {
+            ExceptionDispatchInfo failure = null;
+            using var done = new ManualResetEventSlim();
+            mainQueue.Add(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ExceptionDispatchInfo.Capture(ex); }
+                finally { done.Set(); }
+            });
+            done.Wait();
+            failure?.Throw();
+        }
 
         public WebApplication Server { get; private set; }
         public string Address { get; private set; }
@@ -37,7 +64,7 @@ namespace MisaVio.Tests.Jobs
             run.Address = new Uri(run.Server.Urls.First()).Authority;
             Environment.SetEnvironmentVariable("MISAVIO_DATA_DIR", Path.Combine(Path.GetTempPath(), "misavio-test-" + Guid.NewGuid().ToString("N")));
             run.Host = new global::AndroidHost.Host(run.screen);
-            run.Host.Start();
+            run.OnMain(run.Host.Start);
             if (user != null)
                 run.Do("type CompanyControl ACME", "type ServerControl " + run.Address, "type UserNameControl " + user, "type PasswordControl " + user + "-pass");
             return run;
@@ -68,11 +95,16 @@ namespace MisaVio.Tests.Jobs
         /// <summary>Runs the commands and returns the screen shown after the last one.</summary>
         public string Do(params string[] commands)
         {
-            foreach (string command in commands)
-                Host.Run(command);
-            screen.GetStringBuilder().Clear();
-            Host.Show();
-            return screen.ToString();
+            string shown = null;
+            OnMain(() =>
+            {
+                foreach (string command in commands)
+                    Host.Run(command);
+                screen.GetStringBuilder().Clear();
+                Host.Show();
+                shown = screen.ToString();
+            });
+            return shown;
         }
 
         /// <summary>Stops the server, keeping its store, and serves the store again on the same port.</summary>
@@ -87,9 +119,12 @@ namespace MisaVio.Tests.Jobs
 
         public async ValueTask DisposeAsync()
         {
-            Host.Stop();
-            Application.Current = null;
-            SynchronizationContext.SetSynchronizationContext(context);
+            OnMain(() =>
+            {
+                Host.Stop();
+                Application.Current = null;
+            });
+            mainQueue.CompleteAdding();
             await Server.DisposeAsync();
             CollectLeftovers();
         }
