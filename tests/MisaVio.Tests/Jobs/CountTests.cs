@@ -49,7 +49,7 @@ namespace MisaVio.Tests.Jobs
             await using var run = await SessionRun.LogIn();
             var service = ((Prism.Unity.PrismApplication)Application.Current).Container.Resolve<IDataCommunicationService>();
             var check = service.ValidateInventoryNumberAsync(102, "InvtPart", 0, "LOT-2024-01", true);
-            // Its awaits come back on the app's main thread, which the host runs.
+            // The host runs the app's main thread meanwhile.
             for (int i = 0; i < 20 && !check.IsCompleted; i++)
             {
                 run.Do("wait 0.5");

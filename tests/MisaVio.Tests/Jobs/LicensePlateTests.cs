@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -90,6 +91,20 @@ namespace MisaVio.Tests.Jobs
             string bin = run.Until("BOLT-400");
             Assert.Contains("WIDGET-100 | Blue widget | 6", bin);
             Assert.Contains("BOLT-400 | Hex bolt M8 | 20", bin);
+        }
+
+        [Fact]
+        public async Task SerialItemTakesEachSerialNumberOnce()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap License Plate", "answer Build", "type Scan LP-7001", "type entry3 STAGE-01", "scan SCAN-500");
+            run.Do("type BinEntryControl C-01-01", "type SerialNumberEntryControl SN-0001");
+            Assert.Contains("Serial number SN-0001 has already been added.", run.Do("type BinEntryControl C-01-01", "type SerialNumberEntryControl SN-0001"));
+            run.Do("answer OK", "type BinEntryControl C-01-01", "type SerialNumberEntryControl SN-0002", "tap Done", "tap Submit");
+            Shows(run, "New license plate build submitted.");
+
+            var plate = run.Store.Company.LicensePlates.Single(p => p.LicensePlateNumber == "LP-7001");
+            Assert.Equal(new[] { "SN-0001", "SN-0002" }, plate.LicensePlateItems.Select(i => i.SerialNumber).OrderBy(n => n));
         }
     }
 }

@@ -44,5 +44,17 @@ namespace MisaVio.Tests.Jobs
 
             Assert.Contains("Item Not Found - Item KIT-300 is not on any of the orders you are picking.", run.Do("scan KIT-300"));
         }
+
+        [Fact]
+        public async Task ToteOrderIsPickedOnceItHasATote()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap Picking", "answer Tote Picking", "tap Search", "toggle IsSelected");
+            Assert.Contains("A tote number must be assigned to order SO-1001.", run.Do("tap Pick Order(s)"));
+            // The order without a tote is selected for it: the tote entered goes to that order.
+            Assert.Contains("SO-1001 | Corner Shop | 2 | Tote: | T-01", run.Do("answer OK", "type ToteEntryControl T-01"));
+            run.Do("tap Pick Order(s)");
+            Assert.Contains("WIDGET-100 | A-01-01 | Picked: | 0 | Remaining: | 5", run.Until("(OrderItemPickingPage)"));
+        }
     }
 }
