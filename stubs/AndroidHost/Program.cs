@@ -73,6 +73,10 @@ namespace AndroidHost
             MainThreadContext.Instance = new MainThreadContext();
             SynchronizationContext.SetSynchronizationContext(MainThreadContext.Instance);
             Screen.Attach();
+            // Tasks that failed unobserved before this start are finalized now, before the new
+            // activity's crash hooks are set, as they would have died with their own process.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
 
             activity = new MisaVio.Droid.MainActivity();
             activity.PerformCreate(null);
