@@ -29,6 +29,7 @@ namespace MisaVio.Views
 		                       IEventAggregator eventAggregator)
 		{
 			InitializeComponent();
+			InventoryDataListView.ItemTemplate = _inventoryLocationTemplate;
 
 			this.configurationService = configurationService;
 			this.eventAggregator = eventAggregator;
