@@ -2808,9 +2808,6 @@ namespace MisaVio.ViewModels
                 HasItems = true;
 
                 var locationForItems = itemLocations.FirstOrDefault(x => x.InternalID == locationID);
-                // This list is shared by every item and is never cleared, so each item's walk
-                // route call also receives bins gathered for earlier items.
-                var binsToWalkRouteWith = new List<Bin>();
 
                 itemCount = selectedItemData.Count;
 
@@ -2861,6 +2858,8 @@ namespace MisaVio.ViewModels
 
                     if (locationForItems != null)
                     {
+                        var binsToWalkRouteWith = new List<Bin>();
+
                         foreach (var bin in locationForItems.GetBinsForItem(pair.Key.InternalID))
                         {
                             if (bin.InternalID != putAwayBinInternalID && !bin.Virtual)
