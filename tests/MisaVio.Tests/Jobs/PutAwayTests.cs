@@ -34,5 +34,18 @@ namespace MisaVio.Tests.Jobs
 
             Assert.Contains("Remaining quantity of the item to put away in the selected status is 6.", run.Do("type Enter 10", "tap Put Away"));
         }
+
+        /// <summary>
+        /// Issue 32: the Existing Inventory rows show each bin and its quantity; once WIDGET-100 is in B-01-01,
+        /// BOLT-400 is suggested in a bin that holds it, not in WIDGET-100's A-01-01.
+        /// </summary>
+        [Fact]
+        public async Task ExistingInventoryAndTheSuggestedBinAreTheItemsOwn()
+        {
+            await using var run = await SessionRun.LogIn();
+
+            Assert.Contains("Bin: | A-01-01 | Status: | Good | Quantity: | 40", run.Do(OpenWidget[..^1]));
+            Assert.Contains("Put away item: BOLT-400 in bin: A-01-02", run.Do("type Scan B-01-01", "type Enter 6"));
+        }
     }
 }
