@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace Xamarin.CommunityToolkit.UI.Views
 {
     /// <summary>
-    /// Shows <see cref="Header"/> and, while <see cref="IsExpanded"/> is true, <see cref="Content"/> below it.
+    /// Shows <see cref="Header"/> and, while <see cref="IsExpanded"/> is true, <see cref="Content"/> below it (held from the start).
     /// Tapping the header (its TapGestureRecognizer) turns IsExpanded over.
     /// </summary>
     [ContentProperty(nameof(Content))]
@@ -74,24 +74,22 @@ namespace Xamarin.CommunityToolkit.UI.Views
             {
                 expander.Children.Remove(oldContent);
             }
+            if (newValue is View newContent)
+            {
+                expander.Children.Add(newContent);
+            }
             expander.UpdateContent();
         }
 
-        /// <summary>The content stands below the header while expanded and is taken out while collapsed.</summary>
+        /// <summary>
+        /// The content stands below the header from the start, so its bindings apply when the page is built,
+        /// and is visible only while expanded.
+        /// </summary>
         private void UpdateContent()
         {
-            View content = Content;
-            if (content == null)
+            if (Content != null)
             {
-                return;
-            }
-            if (IsExpanded && !Children.Contains(content))
-            {
-                Children.Add(content);
-            }
-            else if (!IsExpanded)
-            {
-                Children.Remove(content);
+                Content.IsVisible = IsExpanded;
             }
         }
     }
