@@ -56,5 +56,39 @@ namespace MisaVio.Tests.Jobs
             run.Do("tap Pick Order(s)");
             Assert.Contains("WIDGET-100 | A-01-01 | Picked: | 0 | Remaining: | 5", run.Until("(OrderItemPickingPage)"));
         }
+
+        /// <summary>Issue 29: the settings pages (toolkit Expander) open, save with the first Save, and the setting takes effect.</summary>
+        [Fact]
+        public async Task SettingsPagesSaveAndAFullyPickedItemIsHidden()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap Picking", "answer Order Picking", "tap Settings");
+            run.Until("(PickingSettingsPage)");
+            Assert.Contains("[switch switch1] off", run.Do("tap General"));
+            run.Do("toggle switch1", "tap Save");
+            Assert.Contains("(PickingOrderSearchPage)", run.Until("(PickingOrderSearchPage)"));
+            run.Do("tap Settings");
+            run.Until("(PickingSettingsPage)");
+            Assert.Contains("[switch switch1] on", run.Do("tap General"));
+            run.Do("tap Cancel");
+            run.Until("(PickingOrderSearchPage)");
+            run.Do("tap Search");
+            run.Until("SelectSwitch-SO-1002");
+            run.Do("toggle SelectSwitch-SO-1002", "tap Load Order(s)");
+            run.Until("(OrderItemPickingPage)");
+            run.Do("type ItemEntryControl WIDGET-100", "pick 1", "type BinEntryControl A-01-01", "scan LP-3001", "type QuantityToPickEntryControl 4");
+            string list = run.Until("(OrderItemPickingPage)");
+            Assert.Contains("GEAR-200 | A-01-02 | Picked: | 0 | Remaining: | 2", list);
+            Assert.DoesNotContain("WIDGET-100 | A-01-01 | Picked:", list);
+            run.Do("tap Cancel", "answer Yes");
+            run.Until("(MainPage)");
+            run.Do("tap Receiving", "answer Receive to Bin", "tap Settings");
+            run.Until("(ReceivingSettingsPage)");
+            run.Do("tap General", "select picker1 Fast Scan", "tap Save");
+            Assert.Contains("(ReceivingOrderSearchPage)", run.Until("(ReceivingOrderSearchPage)"));
+            run.Do("tap Settings");
+            run.Until("(ReceivingSettingsPage)");
+            Assert.Contains("[picker picker1] \"Fast Scan\"", run.Do("tap General"));
+        }
     }
 }
