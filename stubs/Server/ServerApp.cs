@@ -88,7 +88,7 @@ namespace WarehouseServer
                     return Bad("Invalid company, username or password.");
                 if (store.SessionsOf(user).Count > 0)
                 {
-                    var general = store.Company.Settings.GeneralConfiguration;
+                    var general = user.Company.Settings.GeneralConfiguration;
                     if (!general.AllowForceLogout)
                         return Bad("User " + user.Username + " is already logged in on another device.");
                     // No session yet: the app asks whether to force the other device out.
@@ -108,8 +108,8 @@ namespace WarehouseServer
                 var user = store.CheckUser(message.CompanyName, message.Username, message.Password);
                 if (user == null)
                     return Bad("Invalid company, username or password.");
-                if (!store.Company.Settings.GeneralConfiguration.AllowForceLogout)
-                    return Bad("Forced logout is not allowed for company " + store.Company.Name + ".");
+                if (!user.Company.Settings.GeneralConfiguration.AllowForceLogout)
+                    return Bad("Forced logout is not allowed for company " + user.Company.Name + ".");
                 foreach (var old in store.SessionsOf(user))
                 {
                     store.EndSession(old.SessionID);
@@ -165,11 +165,11 @@ namespace WarehouseServer
 
             // Company configuration: the session's company, or by company name with its version check.
             app.MapGet(Route(configuration, OMWHTTPRoutes.ConfigurationCompanyConfigurationWebRoute), (HttpRequest request) =>
-                WithSession(store, request, session => Json(store.Company.Settings)));
+                WithSession(store, request, session => Json(session.User.Company.Settings)));
             app.MapGet(Route(configuration, OMWHTTPRoutes.ConfigurationCompanyConfigurationWithIDWebRoute), (HttpRequest request, string company) =>
-                WithSession(store, request, session => store.IsCompany(company) ? Json(store.Company.Settings) : UnknownCompany(company)));
+                WithSession(store, request, session => store.IsCompany(company) ? Json(store.FindCompany(company).Settings) : UnknownCompany(company)));
             app.MapGet(Route(configuration, OMWHTTPRoutes.ConfigurationCompanyConfigurationCurrentVersionWebRoute), (HttpRequest request, string company) =>
-                WithSession(store, request, session => store.IsCompany(company) ? Json(store.Company.Settings.CurrentVersion) : UnknownCompany(company)));
+                WithSession(store, request, session => store.IsCompany(company) ? Json(store.FindCompany(company).Settings.CurrentVersion) : UnknownCompany(company)));
 
             // User configuration: the session's user, or by name (only the session's own) with its version check.
             app.MapGet(Route(configuration, OMWHTTPRoutes.ConfigurationMobileUserConfigurationWebRoute), (HttpRequest request) =>

@@ -1,5 +1,6 @@
 // Stands in for the warehouse server's data: the seed company (configuration, users, stock, orders,
-// license plates, work orders, counts, assigned jobs, custom pages) held in memory, and the mobile sessions.
+// license plates, work orders, counts, assigned jobs, custom pages) and the seed's further companies
+// (configuration and users on the same data) held in memory, and the mobile sessions.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,10 +21,13 @@ namespace WarehouseServer
         public string Username { get; set; }
         public string Password { get; set; }
         public AccountSettings Settings { get; set; } = new AccountSettings();
+        /// <summary>The company the user belongs to, set when the seed is read.</summary>
+        [JsonIgnore]
+        public SeedCompany Company { get; set; }
     }
 
     /// <summary>
-    /// The one company the server knows, as read from seed.json.
+    /// The company the server knows, as read from seed.json, with the further companies the seed names.
     /// </summary>
     public class SeedCompany
     {
@@ -36,6 +40,8 @@ namespace WarehouseServer
         public MobileDebugSettingsResponseMessage DebugSettings { get; set; } = new MobileDebugSettingsResponseMessage();
         public CompanySettings Settings { get; set; } = new CompanySettings();
         public List<SeedUser> Users { get; set; } = new List<SeedUser>();
+        /// <summary>Further companies: their own name, settings and users, working on this company's data (items, stock, orders, assigned jobs by user).</summary>
+        public List<SeedCompany> OtherCompanies { get; set; } = new List<SeedCompany>();
         public List<Location> Locations { get; set; } = new List<Location>();
         public List<InventoryItem> Items { get; set; } = new List<InventoryItem>();
         public List<InventoryStatus> InventoryStatuses { get; set; } = new List<InventoryStatus>();
@@ -129,20 +135,27 @@ namespace WarehouseServer
         {
             Company = JsonConvert.DeserializeObject<SeedCompany>(File.ReadAllText(seedFile), new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
             // Passwords are written plainly in the seed file; the app sends them hashed.
-            foreach (var user in Company.Users)
-                user.Password = SecurityCommon.GenerateHash(user.Password);
+            foreach (var company in Companies)
+                foreach (var user in company.Users)
+                {
+                    user.Password = SecurityCommon.GenerateHash(user.Password);
+                    user.Company = company;
+                }
         }
 
-        public bool IsCompany(string name) => string.Equals(name, Company.Name, StringComparison.OrdinalIgnoreCase);
+        /// <summary>The seed company and its further companies.</summary>
+        public IEnumerable<SeedCompany> Companies => new[] { Company }.Concat(Company.OtherCompanies);
+
+        public SeedCompany FindCompany(string name) => Companies.FirstOrDefault(c => string.Equals(name, c.Name, StringComparison.OrdinalIgnoreCase));
+
+        public bool IsCompany(string name) => FindCompany(name) != null;
 
         /// <summary>
         /// The seed user with this name and hashed password, or null.
         /// </summary>
         public SeedUser CheckUser(string company, string username, string passwordHash)
         {
-            if (!IsCompany(company))
-                return null;
-            return Company.Users.FirstOrDefault(u => string.Equals(u.Username, username, StringComparison.OrdinalIgnoreCase) && u.Password == passwordHash);
+            return FindCompany(company)?.Users.FirstOrDefault(u => string.Equals(u.Username, username, StringComparison.OrdinalIgnoreCase) && u.Password == passwordHash);
         }
 
         public Session FindSession(Guid sessionID, string username)

@@ -1160,6 +1160,12 @@ namespace MisaVio.ViewModels
 
         public override async void OnNavigatedTo(INavigationParameters parameters)
         {
+            if (ignoreNavigatedTo)
+            {
+                ignoreNavigatedTo = false;
+                return;
+            }
+
             base.OnNavigatedTo(parameters);
 
             //Event subscriptions
