@@ -1,11 +1,14 @@
 // Stands in for the Android screen and the Xamarin.Forms renderers: shows the current page as text
 // and turns the user's commands into what a touch, the keyboard, the back key or the scanner do.
 //
-// Commands (one a line; names match an AutomationId, a button's or toolbar item's text, or the
-// name shown in brackets):
-//   tap <name>               tap a button, image button, toolbar item or tappable text (e.g. an expander header)
+// Commands (one a line; names match an AutomationId, a button's or toolbar item's text, an icon-only
+// toolbar item's icon file name without its extension, or the name shown in brackets; a quoted name,
+// "Scan or Enter Lot Number", stands for the whole text):
+//   tap [n] <name>           tap a button, image button, toolbar item or tappable text (e.g. an expander header)
+//                            (with n: the button in list row n by its text, or the only one in the row)
 //   type <entry> <text>      type text into an entry, editor or search bar and press Enter (Completed)
-//   toggle [n] <name>        flip a switch or check box (with n: the one in list row n)
+//   toggle [n] [name]        flip a switch or check box (with n: the one in list row n, by its AutomationId,
+//                            or the only one in the row)
 //   select <picker> <item>   choose a picker item by its text or its number
 //   pick <n>                 tap list row n (numbers as shown)
 //   hold <n> <action>        long-press list row n and choose one of its context actions (shown as {hold: …})
@@ -134,23 +137,8 @@ namespace AndroidHost
             }
             Page top = Top();
             Page shown = top == null ? null : Inner(top);
-            if (shown != shownPage)
-            {
-                shownPage?.SendDisappearing();
-                shownPage = shown;
-                if (shown != null)
-                {
-                    shown.SendAppearing();
-                    try
-                    {
-                        shown.Layout(new Rectangle(0, 0, 360, 640));
-                    }
-                    catch (Exception ex)
-                    {
-                        output.WriteLine("! layout: " + ex.Message);
-                    }
-                }
-            }
+            // The fields take focus before the page appears, as its renderers are there before
+            // OnAppearing: the field a page focuses in OnAppearing gets it.
             if (shown != null)
             {
                 foreach (VisualElement element in Descendants(shown).OfType<VisualElement>().Where(e => e is InputView || e is Picker))
@@ -172,6 +160,23 @@ namespace AndroidHost
                                 global::Android.OS.Looper.MainLooper.Post(() => Focus(shown, (VisualElement)sender, e));
                             }
                         };
+                    }
+                }
+            }
+            if (shown != shownPage)
+            {
+                shownPage?.SendDisappearing();
+                shownPage = shown;
+                if (shown != null)
+                {
+                    shown.SendAppearing();
+                    try
+                    {
+                        shown.Layout(new Rectangle(0, 0, 360, 640));
+                    }
+                    catch (Exception ex)
+                    {
+                        output.WriteLine("! layout: " + ex.Message);
                     }
                 }
             }
@@ -244,8 +249,8 @@ namespace AndroidHost
             var toolbar = page.ToolbarItems.ToList();
             if (toolbar.Count > 0)
             {
-                lines.Add("menu: " + string.Join("  ", toolbar.Select(t => "[" + t.Text + "]" + (t.IsEnabled ? "" : "(disabled)"))));
-                targets.AddRange(toolbar.Select(t => new Target { Name = t.Text, Element = t }));
+                lines.Add("menu: " + string.Join("  ", toolbar.Select(t => "[" + ToolbarName(t) + "]" + (t.IsEnabled ? "" : "(disabled)"))));
+                targets.AddRange(toolbar.Select(t => new Target { Name = ToolbarName(t), Element = t }));
             }
             if (page is ContentPage contentPage && contentPage.Content != null)
             {
@@ -260,6 +265,12 @@ namespace AndroidHost
                 lines.Add(AlertText(openAlerts[0]));
             }
             return lines;
+        }
+
+        /// <summary>A toolbar item's text; an item with an icon alone goes by its icon's file name (arrow_back_white).</summary>
+        private static string ToolbarName(ToolbarItem item)
+        {
+            return string.IsNullOrEmpty(item.Text) && item.IconImageSource is FileImageSource icon ? Path.GetFileNameWithoutExtension(icon.File) : item.Text;
         }
 
         private static string AlertText(object alert)
@@ -557,18 +568,18 @@ namespace AndroidHost
                 case "show":
                     return;
                 case "tap":
-                    Tap(rest);
+                    Tap(rest.Replace("\"", ""));
                     return;
                 case "type":
-                    string[] parts = rest.Split(' ', 2);
-                    Type(parts[0], parts.Length > 1 ? parts[1] : "");
+                    string[] parts = NameAndText(rest);
+                    Type(parts[0], parts[1]);
                     return;
                 case "toggle":
-                    Toggle(rest);
+                    Toggle(rest.Replace("\"", ""));
                     return;
                 case "select":
-                    string[] choice = rest.Split(' ', 2);
-                    Select(choice[0], choice.Length > 1 ? choice[1] : "");
+                    string[] choice = NameAndText(rest);
+                    Select(choice[0], choice[1]);
                     return;
                 case "pick":
                     Pick(rest);
@@ -592,6 +603,14 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>The name (one word, or a quoted name whole: "Scan or Enter Lot Number") and the text after it.</summary>
+        private static string[] NameAndText(string rest)
+        {
+            int end = rest.StartsWith("\"") ? rest.IndexOf('"', 1) : -1;
+            string[] parts = end > 0 ? new[] { rest.Substring(1, end - 1), rest.Substring(end + 1).TrimStart() } : rest.Split(' ', 2);
+            return parts.Length > 1 ? parts : new[] { parts[0], "" };
+        }
+
         private Target Find(string name)
         {
             if (openAlerts.Count > 0)
@@ -610,7 +629,9 @@ namespace AndroidHost
 
         private void Tap(string name)
         {
-            object element = Find(name).Element;
+            Render(out List<Target> targets);
+            // "tap <n> <text>": a button in list row n.
+            object element = (openAlerts.Count == 0 && int.TryParse(name.Split(' ')[0], out _) ? RowControl(targets, name, e => e is Button) : null) ?? Find(name).Element;
             if (element is VisualElement visual && !visual.IsEnabled)
             {
                 throw new InvalidOperationException("'" + name + "' is disabled");
@@ -668,7 +689,8 @@ namespace AndroidHost
         private void Toggle(string name)
         {
             Render(out List<Target> targets);
-            object element = targets.Any(t => t.Row == null && t.Name != null && t.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase)) ? Find(name).Element : RowToggle(targets, name);
+            object element = targets.Any(t => t.Row == null && t.Name != null && t.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase)) ? Find(name).Element
+                : RowControl(targets, name, e => e is Switch || e is CheckBox) ?? Find(name).Element;
             switch (element)
             {
                 case Switch toggle when toggle.IsEnabled:
@@ -682,25 +704,29 @@ namespace AndroidHost
             }
         }
 
-        /// <summary>A switch or check box inside a list row (the user taps it in the row), by its AutomationId.</summary>
-        private object RowToggle(List<Target> targets, string name)
+        /// <summary>
+        /// A control of a kind inside a list row (the user touches it in the row): by its AutomationId (or a button by
+        /// its text) in any row; "n name" in list row n; "n" the only one in row n. Null if there is none.
+        /// </summary>
+        private object RowControl(List<Target> targets, string name, Func<Element, bool> kind)
         {
-            // "toggle <n> <name>": the one in list row n.
             string[] words = name.Split(' ', 2);
-            string number = words.Length == 2 && int.TryParse(words[0], out _) ? words[0] : null;
-            name = number == null ? name : words[1];
+            string number = int.TryParse(words[0], out _) ? words[0] : null;
+            name = number == null ? name : words.Length > 1 ? words[1] : null;
             foreach (Target row in targets.Where(t => t.Row != null && (number == null || t.Name == number)))
             {
                 Element view = row.Element is ListView listView
                     ? (Element)(row.Group >= 0 ? ((ITemplatedItemsView<Cell>)listView).TemplatedItems.GetGroup(row.Group)[row.Index] : ((ITemplatedItemsView<Cell>)listView).TemplatedItems[row.Index])
                     : RowView((CollectionView)row.Element, row.Row);
-                var found = view == null ? null : Descendants(view).FirstOrDefault(e => (e is Switch || e is CheckBox) && string.Equals(e.AutomationId, name, StringComparison.OrdinalIgnoreCase));
+                var controls = view == null ? new List<Element>() : Descendants(view).Where(e => kind(e) && ((VisualElement)e).IsVisible).ToList();
+                var found = name == null ? (controls.Count == 1 ? controls[0] : null)
+                    : controls.FirstOrDefault(e => string.Equals(e.AutomationId, name, StringComparison.OrdinalIgnoreCase) || e is Button button && string.Equals(button.Text, name, StringComparison.OrdinalIgnoreCase));
                 if (found != null)
                 {
                     return found;
                 }
             }
-            return Find(name).Element;
+            return null;
         }
 
         private void Select(string name, string item)
