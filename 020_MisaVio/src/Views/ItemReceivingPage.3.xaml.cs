@@ -6,6 +6,9 @@ namespace MisaVio.Views
     {
         private sealed partial class ReceiveOperationTemplate
         {
+            /// <summary>The page whose view model holds the menu commands.</summary>
+            internal ItemReceivingPage page;
+
             /// <summary>
             /// Builds the cell for one receive operation. Value and visibility bindings resolve
             /// against the cell's own item, while the menu commands resolve against the page.
@@ -15,8 +18,8 @@ namespace MisaVio.Views
                 var cell = new ViewCell();
 
                 var editItem = new MenuItem { Text = "Edit" };
-                // The command path starts at the page found by the ancestor search, so it reaches
-                // the page's view model rather than the row item.
+                // The command path starts at the page (a context action has no parent to search up
+                // from), so it reaches the page's view model rather than the row item.
                 editItem.SetBinding(MenuItem.CommandProperty, CreatePageBinding("BindingContext.EditReceiveOperationCommand"));
                 cell.ContextActions.Add(editItem);
 
@@ -53,9 +56,9 @@ namespace MisaVio.Views
                 return cell;
             }
 
-            private static Binding CreatePageBinding(string path)
+            private Binding CreatePageBinding(string path)
             {
-                return new Binding(path, source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(ItemReceivingPage)));
+                return new Binding(path, source: page);
             }
 
             private static void AddRow(Grid grid, int row, string caption, string valuePath, string visibilityPath)

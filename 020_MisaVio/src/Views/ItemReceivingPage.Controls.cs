@@ -23,7 +23,7 @@ namespace MisaVio.Views
         /// </summary>
         private object LoadOperationTemplate()
         {
-            return new ReceiveOperationTemplate().LoadDataTemplate();
+            return new ReceiveOperationTemplate { page = ItemReceiving }.LoadDataTemplate();
         }
     }
 }
