@@ -122,11 +122,12 @@ namespace WarehouseServer
                 task.InProgress = status.InProgress ?? task.InProgress;
                 task.IsLoaded = status.IsLoaded ?? task.IsLoaded;
             }
+            Finish(session, job);
             return new ResponseMessage();
         });
 
         /// <summary>
-        /// Marks the tasks completed; a job whose tasks are all completed leaves the user's list.
+        /// Marks the tasks completed.
         /// </summary>
         public ResponseMessage SubmitCompletedTasks(TaskCompletionSubmitMessage message) => Answer(message, session =>
         {
@@ -136,10 +137,19 @@ namespace WarehouseServer
                 task.Completed = true;
                 task.InProgress = false;
             }
-            if (job.Tasks.All(t => t.Completed))
-                Store.Company.AssignedJobs[session.User.Username].Remove(job);
+            Finish(session, job);
             return new ResponseMessage();
         });
+
+        /// <summary>
+        /// A job whose tasks are all completed leaves the user's list once the app no longer has it loaded: at the status
+        /// update the app sends after submitting (a count sends it before its completed tasks).
+        /// </summary>
+        private void Finish(Session session, AssignedJob job)
+        {
+            if (!job.IsLoaded && job.Tasks.All(t => t.Completed))
+                Store.Company.AssignedJobs[session.User.Username].Remove(job);
+        }
 
         private AssignedJob Job(Session session, int jobID) =>
             (Store.Company.AssignedJobs.TryGetValue(session.User.Username, out var jobs) ? jobs.FirstOrDefault(j => j.InternalID == jobID) : null)

@@ -64,9 +64,10 @@ namespace WarehouseServer
                     var copy = ServerApp.Clone(c);
                     copy.Bins.ForEach(b => b.Items = b.Items.Select(i =>
                     {
-                        // A count line is the item's own data with its line number.
+                        // A count line is the item's own data with its line number; HasImage where the item has an image.
                         var line = JsonConvert.DeserializeObject<InventoryCountItem>(JsonConvert.SerializeObject(Store.Item(i.InternalID)));
                         line.CountLine = i.CountLine;
+                        line.HasImage = line.StoreDisplayImageID > 0;
                         line.InventoryStatusList = Store.Company.InventoryStatuses;
                         return line;
                     }).ToList());

@@ -18,8 +18,8 @@ namespace WarehouseServer
         {
             string customPage = OMWHTTPRoutes.CustomPageWebRoute;
 
-            // The "item" lookup script: the item the control's value names fills the page's controls whose column is an
-            // item field; the page's last record for that value fills the others.
+            // The "item" lookup script: the page's last record for the control's value fills the controls it holds; the
+            // item the value names fills the others whose column is an item field.
             app.MapGet(Route(customPage, OMWHTTPRoutes.CustomPageLookupWebRoute), (HttpRequest request) => WithRequest<DataLookupRequestMessage>(store, request, (session, data) =>
             {
                 var page = store.Company.CustomPages.FirstOrDefault(p => p.Name == data.ScreenName);
@@ -35,9 +35,9 @@ namespace WarehouseServer
                 var updates = new List<DataLookupControlResponse>();
                 foreach (var row in page.RowLayouts.Where(r => r.Name != data.ControlName))
                 {
-                    string value = typeof(InventoryItem).GetProperty(row.SalesSystemColumnName ?? "")?.GetValue(item)?.ToString();
-                    if (value == null && last != null)
-                        last.TryGetValue(row.Name, out value);
+                    string value = null;
+                    if (last == null || !last.TryGetValue(row.Name, out value))
+                        value = typeof(InventoryItem).GetProperty(row.SalesSystemColumnName ?? "")?.GetValue(item)?.ToString();
                     if (value != null)
                         updates.Add(new DataLookupControlResponse { DestinationControl = row.Name, ControlData = value });
                 }

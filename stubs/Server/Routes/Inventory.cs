@@ -113,7 +113,7 @@ namespace WarehouseServer
                     return new BinLookupItem
                     {
                         InternalID = item.InternalID, Name = item.Name, Description = item.Description, UPC = item.UPC, IsLotItem = item.IsLotItem, IsSerialItem = item.IsSerialItem,
-                        StockUnitOfMeasure = item.StockUnitOfMeasure, AvailableUnitOfMeasures = item.AvailableUnitOfMeasures, AlternateLookups = item.AlternateLookups, DisplayImageID = item.InternalID,
+                        StockUnitOfMeasure = item.StockUnitOfMeasure, AvailableUnitOfMeasures = item.AvailableUnitOfMeasures, AlternateLookups = item.AlternateLookups, DisplayImageID = item.StoreDisplayImageID,
                         ItemCount = g.Sum(r => r.Quantity), QuantityOnHand = g.Sum(r => r.Quantity), QuantityAvailable = g.Where(r => store.Status(r.StatusID)?.MakeInventoryAvailable != false).Sum(r => r.Quantity),
                         InventoryStatus = g.Select(r => r.StatusID).Distinct().Count() == 1 ? store.Status(g.First().StatusID) : null,
                         InventoryNumbers = data.IncludeLotSerialData ? g.Where(r => r.InventoryNumber != null).Select(r => new InventoryNumber { InternalID = r.InventoryNumberID, Name = r.InventoryNumber, QuantityOnHand = r.Quantity, QuantityAvailable = r.Quantity }).ToList() : null,

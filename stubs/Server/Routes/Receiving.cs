@@ -77,12 +77,14 @@ namespace WarehouseServer
         private static double Received(InventoryItemReceiptData receipt) => receipt.InventoryNumberQuantityReceived != 0 ? receipt.InventoryNumberQuantityReceived : receipt.QuantityReceived;
 
         /// <summary>
-        /// A copy of the order whose lines show what is left to receive, without the lines received in full.
+        /// A copy of the order whose lines show what is left to receive and carry the item's data as the server's items
+        /// have it (the app matches a scan on the item's name or UPC), without the lines received in full.
         /// </summary>
         private static ReceivableOrder LeftToReceive(Store store, ReceivableOrder order)
         {
             var copy = Clone(order);
             copy.OrderItems.ForEach(i => i.QuantityOrdered -= store.Progress(order.InternalId, i.LineNumber));
+            copy.OrderItems.ForEach(i => i.InventoryItem = store.Item(i.InventoryItem.InternalID));
             copy.OrderItems.RemoveAll(i => i.QuantityOrdered <= 0);
             return copy;
         }
@@ -101,7 +103,7 @@ namespace WarehouseServer
                 .Select(o => new OrderInformation
                 {
                     InternalId = o.order.InternalId, OrderNumber = o.order.OrderNumber, Source = o.order.Vendor, Location = o.order.Location, Status = "Pending Receipt",
-                    OrderType = System.Enum.TryParse<OrderInformation.OrderInformationType>(o.order.OrderType.ToString(), out var type) ? type : OrderInformation.OrderInformationType.PurchaseOrder, LineItemCount = o.order.OrderItems.Count, ItemCount = (int)o.left,
+                    OrderType = System.Enum.TryParse<OrderInformation.OrderInformationType>(o.order.OrderType.ToString(), out var type) ? type : OrderInformation.OrderInformationType.PurchaseOrder, LineItemCount = o.order.OrderItems.Count(i => i.QuantityOrdered > Store.Progress(o.order.InternalId, i.LineNumber)), ItemCount = (int)o.left,
                 }).ToList(),
         });
     }

@@ -23,8 +23,8 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Receipt was successfully submitted.", run.Do("tap Submit"));
             Assert.Contains("BOLT-400 | Hex bolt M8 | 5", run.Do("answer OK", "tap Lookup", "answer Bin Lookup", "type Scan B-01-02"));
             string order = run.Do("back", "tap Receiving", "answer Receive to Bin", "type OrderEntryControl PO-2001", "wait 1", "toggle SelectSwitch-PO-2001", "tap Load Order(s)");
-            Assert.Contains("GEAR-200 | Received: | 0 | Remaining: | 6", order);
-            Assert.Contains("BOLT-400 | Received: | 0 | Remaining: | 7", order);
+            Assert.Contains("GEAR-200 | Steel gear, lot tracked | Received: | 0 | Remaining: | 6", order);
+            Assert.Contains("BOLT-400 | Hex bolt M8 | Received: | 0 | Remaining: | 7", order);
         }
 
         [Fact]

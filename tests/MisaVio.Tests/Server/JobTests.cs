@@ -204,7 +204,8 @@ namespace MisaVio.Tests.Server
             var job = (await client.GetAssignedJobs()).Jobs.Single(j => j.AssignedJobType == AssignedJob.JobType.Receive);
             await client.UpdateAssignedJobStatus(job.InternalID, true, true, null);
 
-            var response = await client.SubmitCompletedTasksAsync(job.InternalID, job.Tasks.Select(t => t.InternalID));
+            Assert.False((await client.SubmitCompletedTasksAsync(job.InternalID, job.Tasks.Select(t => t.InternalID))).Error);
+            var response = await client.UpdateAssignedJobStatus(job.InternalID, false, null, null);
 
             Assert.False(response.Error);
             Assert.Equal(2, (await client.GetAssignedJobCountAsync()).JobCount);
