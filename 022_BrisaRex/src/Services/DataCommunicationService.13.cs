@@ -239,6 +239,8 @@ namespace BrisaRex.Services
 
                 switch (httpResponseMessage.StatusCode)
                 {
+                    case HttpStatusCode.OK:
+                        return;
                     case HttpStatusCode.BadRequest:
                         if (IsJSONString(serverResponse))
                         {
