@@ -1297,6 +1297,7 @@ namespace MisaVio.ViewModels
                                     BrisaRex.DataObjects.InventoryCount countData2 = countResponse.InventoryCounts.First();
 
                                     navigationParameters.Add("CountJob", countData2);
+                                    CountWorkflowCommon.QueuedInventoryNumberValidations = new Queue<BrisaRex.RequestMessageObjects.ValidateInventoryNumberRequestMessage>();
                                     navigationParameters.Add("SelectedJobAndTasks", 
                                         new ValueTuple<int, List<AssignedTask>>(this.SelectedJob.Job.InternalID, selectedTasks));
                                     await this.NavigateToNewPage("InventoryCountBinPage", navigationParameters);

@@ -61,5 +61,16 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Next Job To Execute: 6001", run.Do("tap Assigned Jobs (3)", "wait 1"));
             Assert.Contains("[button Start Job] (disabled)", run.Do("pick 2"));
         }
+
+        [Fact]
+        public async Task CountJobStartedFirstThingIsCountedAndSubmitted()
+        {
+            await using var run = await SessionRun.Start("ana");
+            run.Do("wait 2", "tap Assigned Jobs", "pick 3", "tap Start Job", "wait 1", "pick 2", "pick 1");
+            run.Do("select InventoryStatus Good", "type CountQuantityEntryControl 95", "tap Done", "tap Done", "answer Yes");
+
+            Assert.Contains("Inventory count successfully submitted.", run.Do("tap Submit", "wait 2"));
+            Assert.Equal(95, run.Store.OnHand(1, 12, 104));
+        }
     }
 }
