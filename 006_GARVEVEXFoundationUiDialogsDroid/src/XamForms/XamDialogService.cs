@@ -33,7 +33,7 @@ namespace GARVEVEX.Foundation.Ui.Dialogs.XamForms
             if (dialog is PopupListDialog list)
             {
                 var entries = list.EntriesForDisplay;
-                var picked = await page.DisplayActionSheet(dialog.Title, Text(list.CancelText), null, entries.Select(e => e.LocalizedText ?? e.Text).ToArray());
+                var picked = await page.DisplayActionSheet(Text(dialog.Title), Text(list.CancelText), null, entries.Select(e => e.LocalizedText ?? e.Text).ToArray());
                 var entry = entries.FirstOrDefault(e => (e.LocalizedText ?? e.Text) == picked);
                 if (entry != null)
                     entry.Action?.Invoke();
@@ -43,7 +43,7 @@ namespace GARVEVEX.Foundation.Ui.Dialogs.XamForms
             else if (dialog is InputDialog input)
             {
                 var option = input.Options?.FirstOrDefault();
-                var response = await page.DisplayPromptAsync(dialog.Title, message, ok, Text(input.CancelText), option?.PlaceHolder, option?.MaxLength > 0 ? option.MaxLength : -1, null, option?.DefaultText ?? "");
+                var response = await page.DisplayPromptAsync(Text(dialog.Title), message, ok, Text(input.CancelText), option?.PlaceHolder, option?.MaxLength > 0 ? option.MaxLength : -1, null, option?.DefaultText ?? "");
                 if (response != null)
                     input.InvokeOkAction(new List<string> { response });
                 else
@@ -51,14 +51,14 @@ namespace GARVEVEX.Foundation.Ui.Dialogs.XamForms
             }
             else if (dialog is DialogWithCancelBase withCancel)
             {
-                if (await page.DisplayAlert(dialog.Title, message, ok, Text(withCancel.CancelText)))
+                if (await page.DisplayAlert(Text(dialog.Title), message, ok, Text(withCancel.CancelText)))
                     withCancel.OnOk?.Invoke();
                 else
                     withCancel.OnCancel?.Invoke();
             }
             else
             {
-                await page.DisplayAlert(dialog.Title, message, ok);
+                await page.DisplayAlert(Text(dialog.Title), message, ok);
                 if (dialog is AlertDialog alert)
                     alert.InvokeOkAction();
                 else
