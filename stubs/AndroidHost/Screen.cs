@@ -629,9 +629,14 @@ namespace AndroidHost
 
         private void Tap(string name)
         {
-            Render(out List<Target> targets);
+            object element = null;
             // "tap <n> <text>": a button in list row n.
-            object element = (openAlerts.Count == 0 && int.TryParse(name.Split(' ')[0], out _) ? RowControl(targets, name, e => e is Button) : null) ?? Find(name).Element;
+            if (openAlerts.Count == 0 && int.TryParse(name.Split(' ')[0], out _))
+            {
+                Render(out List<Target> targets);
+                element = RowControl(targets, name, e => e is Button);
+            }
+            element ??= Find(name).Element;
             if (element is VisualElement visual && !visual.IsEnabled)
             {
                 throw new InvalidOperationException("'" + name + "' is disabled");

@@ -29,8 +29,10 @@ namespace Xamarin.Forms
             Device.PlatformServices = new Xamarin.Forms.Platform.Android.HostPlatformServices();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, Xamarin.Forms.Platform.Android.HostSystemResourcesProvider>();
-            // The real Init asks for the app's assemblies too (to register their renderers): every one is loaded from here on.
-            Device.GetAssemblies();
+            // Every assembly the app ships (those beside it) is loaded from here on, as on the device from the app's start:
+            // XAML loaded at run time looks in the loaded assemblies, so it finds the XmlnsDefinitions of each (the toolkit's too).
+            foreach (string file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+                Assembly.Load(AssemblyName.GetAssemblyName(file));
             IsInitialized = true;
         }
     }
@@ -73,16 +75,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public Ticker CreateTicker() => new HostTicker();
 
-        /// <summary>
-        /// Every assembly the app ships (those beside it), loaded if not yet, as on the device from the app's start;
-        /// XAML loaded at run time looks in the loaded assemblies, so it finds the XmlnsDefinitions of each (the toolkit's too).
-        /// </summary>
-        public Assembly[] GetAssemblies()
-        {
-            foreach (string file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
-                Assembly.Load(AssemblyName.GetAssemblyName(file));
-            return AppDomain.CurrentDomain.GetAssemblies();
-        }
+        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
 
         public string GetHash(string input) => GetMD5Hash(input);
 
