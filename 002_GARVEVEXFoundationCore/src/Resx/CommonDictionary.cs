@@ -22,7 +22,6 @@ namespace GARVEVEX.Foundation.Core.Resx
             { "Common_DateFormat", "M/d/yy" },
             { "Common_DateFormatNoYear", "M/d" },
             { "Common_DatePlusTimeFormat", "{0} {1}" },
-            { "Common_Minutes", "{0} minutes" },
             { "Common_Minutes1", "{0} minute" },
             { "Common_Minutes2", "{0} minutes" },
             { "Common_FileNotFound", "File not found" },

@@ -399,7 +399,7 @@ namespace GARVEVEX.Foundation.Core.Services
 			// A resource format is used if one is found; otherwise the key itself is treated as a
 			// format string, and a single int argument goes through plural lookup.
 			var formatValue = GetString(format, null);
-			if (formatValue != null)
+			if (formatValue != format || IsResourceId(format))
 			{
 				if (args == null || args.Length == 0)
 				{
@@ -469,7 +469,7 @@ namespace GARVEVEX.Foundation.Core.Services
 			// example, "Common_Minutes" with 5 uses "Common_Minutes2", then falls back to the
 			// plain id.
 			var stringValue = GetString(formatRscId + (count == 1 ? "1" : "2"), false);
-			if (string.IsNullOrEmpty(stringValue))
+			if (string.IsNullOrEmpty(stringValue) || stringValue == formatRscId + (count == 1 ? "1" : "2"))
 			{
 				stringValue = GetString(formatRscId, false);
 			}

@@ -17,6 +17,8 @@ namespace MisaVio.Tests.FoundationCore
             Assert.Equal("Hello Ann", loc.Format("App_Hello", "Ann"));
             Assert.Equal("Name:", loc.PromptString("Name", isRaw: true));
             Assert.Equal("Ice, Ice machine", loc.FormatList(new List<string> { "Ice", "Ice machine" }));
+            Assert.Equal("1 minute", loc.FormatMinutes(1));
+            Assert.Equal("5 minutes", loc.FormatMinutes(5));
         }
 
         [Fact]
