@@ -495,7 +495,15 @@ namespace GARVEVEX.Foundation.Core.Services
             // The lock stays held after this method returns, until Commit or Rollback is called on
             // this same thread. Skipping both leaves every other caller blocked.
             Monitor.Enter(Locker);
-            PrimaryConnection.BeginTransaction();
+            try
+            {
+                PrimaryConnection.BeginTransaction();
+            }
+            catch
+            {
+                Monitor.Exit(Locker);
+                throw;
+            }
         }
 
         /// <summary>
