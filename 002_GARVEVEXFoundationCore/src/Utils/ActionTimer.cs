@@ -78,7 +78,7 @@ namespace GARVEVEX.Foundation.Core.Utils
 
         public void OneShotAsync(Func<Task> action)
         {
-            Run(async () => 
+            RunAsync(async () => 
             { 
                 await action?.Invoke();
                 // A one-shot cancels the shared token source after its first run, which also stops
