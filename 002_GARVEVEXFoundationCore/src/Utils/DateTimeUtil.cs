@@ -72,9 +72,9 @@ namespace GARVEVEX.Foundation.Core.Utils
             if (!string.IsNullOrEmpty(str))
             {
                 DateTime retVal = defaultVal;
-                // The string is parsed with the current culture and local rules, then the kind is
-                // relabeled as UTC without converting the value.
-                if (DateTime.TryParse(str, out retVal))
+                // The string is parsed with the current culture; a zone designator is adjusted to UTC,
+                // otherwise the kind is relabeled as UTC without converting the value.
+                if (DateTime.TryParse(str, CultureInfo.CurrentCulture, DateTimeStyles.AdjustToUniversal, out retVal))
                     return DateTime.SpecifyKind(retVal, DateTimeKind.Utc);
             }
             return defaultVal;
