@@ -33,7 +33,7 @@ namespace GARVEVEX.Foundation.Core.Utils
                 return;
             }
 
-            foreach (var observer in Subscribers)
+            foreach (var observer in Subscribers.ToArray())
             {
                 observer.OnNext(info);
             }
