@@ -31,8 +31,8 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
 
         public Color BorderColor
         {
-            get { return BackgroundColor; }
-            set { BackgroundColor = value; }
+            get { return base.BackgroundColor; }
+            set { base.BackgroundColor = value; }
         }
 
         Color lastBackgroundColor;
