@@ -113,7 +113,8 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
 		public override void AddHeaderDataPair(string headerRscId, string data)
     {
       AddHeaderRow(headerRscId);
-      AddDataRow(data);
+      AddChild(CreateLabel(data), 0, RowCount, true);
+      RowCount++;
     }
 
     public IndexedLabel GetLabelAt(int colIndx, int rowIndx)
