@@ -6,7 +6,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls {
     /// Mirrors Date into NullableDate, which can also be null. Date itself never is.
     /// </summary>
     public class NullableDatePicker : DatePicker {
-        public static readonly BindableProperty NullableDateProperty = BindableProperty.Create("NullableDate", typeof(DateTime?), typeof(NullableDatePicker), null, BindingMode.TwoWay);
+        public static readonly BindableProperty NullableDateProperty = BindableProperty.Create("NullableDate", typeof(DateTime?), typeof(NullableDatePicker), null, BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) => ((NullableDatePicker)bindable).UpdateDate());
         public static readonly BindableProperty NullAllowedProperty = BindableProperty.Create("NullAllowed", typeof(bool), typeof(NullableDatePicker), false, BindingMode.OneWay);
         public static readonly BindableProperty NullStateTextProperty = BindableProperty.Create("NullStateText", typeof(string), typeof(NullableDatePicker), string.Empty, BindingMode.OneWay);
 
