@@ -33,9 +33,9 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
         }
         ColumnCount = colIndx+1;
       }
-      if (rowIndx >= RowCount)
+      if (rowIndx >= this.RowDefinitions.Count)
       {
-        for (var i = RowCount; i <= rowIndx; i++)
+        for (var i = this.RowDefinitions.Count; i <= rowIndx; i++)
         {
           this.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto});
         }
