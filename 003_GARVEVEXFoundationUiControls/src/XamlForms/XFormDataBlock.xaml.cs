@@ -11,8 +11,8 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
     public partial class XFormDataBlock : ContentView
     {
         /// <summary>
-        /// The colour reaches only those children that are already direct children and implement
-        /// XFormLabelOwner. A child added after this value is set does not receive it.
+        /// The colour reaches only those children that are direct children and implement
+        /// XFormLabelOwner. A child added after this value is set receives it when it is added.
         /// </summary>
         public static readonly BindableProperty LabelColorProperty = BindablePropertyUtil.Create<Color>("LabelColor", typeof(XFormEntryField), BindingMode.TwoWay, null
         , new BindableProperty.BindingPropertyChangedDelegate(LabelColorPropChanged), null, null, null, default(Color));
@@ -72,6 +72,8 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
                     if (this.mainLayout != null)
                     {
                         this.mainLayout.Children.Add(value);
+                        InitializeLabelColor(LabelColor);
+                        InitializeFieldColor(FieldColor);
                     }
                 }
             }
