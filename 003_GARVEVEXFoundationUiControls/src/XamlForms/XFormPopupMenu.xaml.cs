@@ -13,7 +13,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
     #region BindableProperties
     /// <summary>
     /// These properties default to one-time bindings, so a bound value is read once when the
-    /// binding is applied.
+    /// binding is applied; SelectedItem defaults to two-way so the chosen item reaches its source.
     /// </summary>
     public static readonly BindableProperty LabelTextProperty = BindablePropertyUtil.Create<string>(nameof(LabelText),
       typeof(XFormEntryField),
@@ -29,7 +29,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
           BindingMode.OneTime);
     public static readonly BindableProperty SelectedItemProperty = BindablePropertyUtil.Create<object>(nameof(SelectedItem),
           typeof(XFormEntryField),
-          BindingMode.OneTime);
+          BindingMode.TwoWay);
     #endregion BindableProperties
 
     #region Public Properties
