@@ -26,6 +26,10 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Helpers
                     doubleClick.Invoke();
                 }
             }
+            else
+            {
+                lastClickTicks = DateTime.Now.Ticks;
+            }
             // Every call starts a new single-click timer, including one that just fired a double
             // click.
             if (singleClick != null)
@@ -69,8 +73,10 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Helpers
         {
             try
             {
-                // A new timer is created on every click; the earlier one is not disposed.
+                // A new timer is created on every click; the earlier one is disposed first.
+                if (singleClickTimer != null) singleClickTimer.Dispose();
                 singleClickTimer = new System.Timers.Timer();
+                singleClickTimer.AutoReset = false;
                 singleClickTimer.Interval = DoubleClickSpeed;
                 singleClickTimer.Elapsed += singleClickTimer_Elapsed;
                 singleClickTimer.Start();
