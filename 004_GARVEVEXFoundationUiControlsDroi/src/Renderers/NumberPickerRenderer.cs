@@ -179,7 +179,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Renderers
 
             builder.SetNegativeButton(model.CancelText, new EventHandler<DialogClickEventArgs>((s, a) =>
             {
-                ElementController.SetValueFromRenderer(IsFocusedPropertyKey, false);
+                ElementController?.SetValueFromRenderer(IsFocusedPropertyKey, false);
                 var r = Control;
                 if (r != null)
                 {
@@ -190,7 +190,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Renderers
             builder.SetPositiveButton(model.OkText, new EventHandler<DialogClickEventArgs>((s, a) =>
             {
                 // The wheel value is an item index, so it goes straight into SelectedIndex.
-                ElementController.SetValueFromRenderer(Picker.SelectedIndexProperty, picker.Value);
+                ElementController?.SetValueFromRenderer(Picker.SelectedIndexProperty, picker.Value);
                 // The element may have been detached while the dialog was open.
                 if (Element != null)
                 {
