@@ -20,7 +20,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Renderers
             // built.
             if (e.OldElement != null)
             {
-                Element.Toggled -= ElementToggled;
+                e.OldElement.Toggled -= ElementToggled;
                 return;
             }
 
