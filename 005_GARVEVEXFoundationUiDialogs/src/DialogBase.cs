@@ -111,7 +111,7 @@ namespace GARVEVEX.Foundation.Ui.Dialogs
                 {
                     if (MessageData.GetType().IsArray)
                     {
-                        message = Localization.Format(Message, (Object[])MessageData);
+                        message = Localization.Format(Message, MessageData as Object[] ?? ((IEnumerable)MessageData).Cast<object>().ToArray());
                     }
                     else if (MessageData is IEnumerable && !(MessageData is String))
                     {
