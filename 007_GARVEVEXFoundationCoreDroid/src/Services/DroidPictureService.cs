@@ -59,15 +59,15 @@ namespace GARVEVEX.Foundation.Core.Droid.Services
 
 		/// <summary>
 		/// Scales to a height of 200 before rotating, so with rotate the output is 200 wide. For
-		/// example, a 400x300 source with rotate gives ccr 0.75, scales to 150x200, and after the
-		/// 90° turn ends up 200x150.
+		/// example, a 400x300 source with rotate gives ccr 1.33, scales to 266x200, and after the
+		/// 90° turn ends up 200x266.
 		/// </summary>
 		public byte[] GetThumbFromImage(byte[] image, bool rotate)
 		{
 			var sourceBitmap = BitmapFactory.DecodeByteArray(image, 0, image.Length);
 			 
 			// Get aspect ratio
-			float ccr = rotate ? ((float)sourceBitmap.Height / sourceBitmap.Width) : ((float)sourceBitmap.Width / sourceBitmap.Height);
+			float ccr = (float)sourceBitmap.Width / sourceBitmap.Height;
 			var thumbBmp = Bitmap.CreateScaledBitmap(sourceBitmap, (int) (ThumbHeight * ccr), ThumbHeight, false);
 
 			var matrix = new Matrix();
