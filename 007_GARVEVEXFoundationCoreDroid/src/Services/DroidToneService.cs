@@ -38,7 +38,10 @@ namespace GARVEVEX.Foundation.Core.Droid.Services
         public void LoadSounds(ICollection<int> soundRscIds)
         {
             soundPool?.Release();
-            rscIdToSoundId.Clear();
+            lock (rscIdToSoundId)
+            {
+                rscIdToSoundId.Clear();
+            }
             if (soundRscIds != null)
             {
                 if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
@@ -64,7 +67,10 @@ namespace GARVEVEX.Foundation.Core.Droid.Services
                     foreach (var soundId in soundRscIds)
                     {
                         var droidSoundId = soundPool.Load(ctx, soundId, 1);
-                        rscIdToSoundId.Add(soundId, droidSoundId);
+                        lock (rscIdToSoundId)
+                        {
+                            rscIdToSoundId.Add(soundId, droidSoundId);
+                        }
                     }
                 });
             }
@@ -100,7 +106,13 @@ namespace GARVEVEX.Foundation.Core.Droid.Services
 
         public void PlaySound(int soundRscId)
         {
-            if (rscIdToSoundId.TryGetValue(soundRscId, out int soundId))
+            int soundId;
+            bool found;
+            lock (rscIdToSoundId)
+            {
+                found = rscIdToSoundId.TryGetValue(soundRscId, out soundId);
+            }
+            if (found)
             {
                 soundPool.Play(soundId, 1, 1, 1, 0, 0);
             }
