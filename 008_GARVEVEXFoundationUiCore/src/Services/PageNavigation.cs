@@ -69,9 +69,8 @@ namespace GARVEVEX.Foundation.Ui.Core.Services
         /// </summary>
         public Task<Page> PopModalAsync()
         {
-            // This takes the top of the navigation stack, not the modal stack, so the page cleared
-            // may not be the modal being popped.
-            var page = NavigationStack.Last();
+            // This takes the top of the modal stack, which is the modal being popped.
+            var page = ModalStack.LastOrDefault();
             ClearPage(page);    // give parent views chance to dismiss child views
             return Navigation.PopModalAsync();
         }
@@ -82,7 +81,7 @@ namespace GARVEVEX.Foundation.Ui.Core.Services
         /// <param name="animated">If set to <c>true</c> animated.</param>
         public Task<Page> PopModalAsync(bool animated)
         {
-            var page = NavigationStack.Last();
+            var page = ModalStack.LastOrDefault();
             ClearPage(page);    // give parent views chance to dismiss child views
             return Navigation.PopModalAsync(animated);
         }
