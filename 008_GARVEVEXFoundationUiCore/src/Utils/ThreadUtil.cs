@@ -68,7 +68,7 @@ namespace GARVEVEX.Foundation.Ui.Core.Utils
                 {
                     Monitor.Enter(monitor);
                     waiting = false;
-                    Monitor.Pulse(monitor);
+                    Monitor.PulseAll(monitor);
                     Monitor.Exit(monitor);
                 }
             });
