@@ -57,9 +57,9 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Helpers
         /// <inheritdoc/>
         public Task GetNumOfSatellitesInUse()
         {
-            // Replaces any earlier pending task; a previous waiter that was not yet completed is
-            // left pending.
-            tcs = new TaskCompletionSource<object>();
+            // Reuses any earlier pending task, so every waiter is completed by the next status
+            // callback.
+            tcs ??= new TaskCompletionSource<object>();
             return tcs.Task;
         }
 
