@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -24,6 +25,12 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Services
         /// StopLocationService does nothing while it is false.
         /// </summary>
         private bool isServiceStarted;
+        /// <summary>
+        /// Serialises starting and stopping; a queued start only runs if no later start or stop
+        /// request has been made.
+        /// </summary>
+        private readonly object serviceLock = new object();
+        private int startRequestId;
 
         /// <summary>
         /// Kept for the linker so the parameterless constructor survives trimming when the type is
@@ -116,9 +123,10 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Services
         {
             // Runs on a worker thread, so the caller returns before the service is started or
             // bound and IsListening may still read false.
-            Task.Run(() => {
+            var requestId = Interlocked.Increment(ref startRequestId);
+            Task.Run(() => { lock (serviceLock) {
                 // Repeated start calls are ignored while the service is marked started.
-                if (isServiceStarted) return;
+                if (isServiceStarted || requestId != Volatile.Read(ref startRequestId)) return;
 
                 Logger.Information("Starting service...");
 
@@ -170,7 +178,7 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Services
                 } catch (Exception ex) {
                     Logger.Error(ex, "Starting service...[ERROR]");
                 }
-            });
+            } });
         }
 
         /// <summary>
@@ -180,7 +188,8 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Services
         {
             // Unlike start, this runs on the calling thread; any failure is logged and the started
             // flag remains true.
-            try {
+            Interlocked.Increment(ref startRequestId);
+            lock (serviceLock) try {
                 if (!isServiceStarted) return;
 
                 Logger.Information("Stopping service...");
