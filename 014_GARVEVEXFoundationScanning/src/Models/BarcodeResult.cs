@@ -32,12 +32,13 @@ namespace GARVEVEX.Foundation.Scanning.Models
 		public BarcodeResult() { }
 
 		/// <summary>
-		/// Copies everything except Status, which stays at its default of OK.
+		/// Copies everything, including Status.
 		/// </summary>
 		public BarcodeResult(BarcodeResult br)
 		{
 			Barcode = br.Barcode;
 			Success = br.Success;
+			Status = br.Status;
 			Symbology = br.Symbology;
 			LibCode = br.LibCode;
 			Groups = br.Groups;
