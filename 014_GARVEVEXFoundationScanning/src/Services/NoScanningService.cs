@@ -23,10 +23,10 @@ namespace GARVEVEX.Foundation.Scanning.Services
 		/// </summary>
 		public override void Read(Action<BarcodeResult> onRead) { }
 		/// <summary>
-		/// Returns a null task rather than a completed one, so awaiting it throws; callers must
-		/// check for null.
+		/// Returns a completed task with a null result; callers must
+		/// check the result for null.
 		/// </summary>
-		public override Task<BarcodeResult> ReadAsync() => null;
+		public override Task<BarcodeResult> ReadAsync() => Task.FromResult<BarcodeResult>(null);
 
 		/// <summary>
 		/// Reports that the scanner cannot be enabled.
