@@ -43,10 +43,10 @@ namespace GARVEVEX.Foundation.Scanning.Services
 		public override void Read(Action<BarcodeResult> onRead)
 		{
 			// The callback runs on a continuation thread, not the caller's. If the scan faults,
-			// reading Result throws inside the continuation.
+			// a ScanError result is passed to the callback instead.
 			ReadAsync().ContinueWith(x =>
 			{
-				onRead(x.Result);
+				onRead(x.Status == TaskStatus.RanToCompletion ? x.Result : new BarcodeResult(BarcodeStatus.ScanError));
 			});
 		}
 
