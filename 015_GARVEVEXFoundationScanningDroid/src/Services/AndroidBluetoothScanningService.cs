@@ -94,9 +94,11 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                     // reconnect.
                     forcedDisconnect = false;
 
-                    // The paired devices are searched only from Unknown. After a failure the state
-                    // is NotPaired, and enabling keeps returning false.
-                    if (currentState == ScannerState.Unknown)
+                    // The paired devices are searched again from Unknown, NotPaired or Disconnected,
+                    // so a later pairing or a newly selected name is picked up.
+                    if (currentState == ScannerState.Unknown
+                        || currentState == ScannerState.NotPaired
+                        || currentState == ScannerState.Disconnected)
                     {
                         this.FindBluetoothScanner();
                     }
@@ -218,13 +220,16 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                     var rdr = new Java.IO.BufferedReader(new Java.IO.InputStreamReader(socket.InputStream));
 
                     // Scans arrive one per text line. A read error, including the one caused by
-                    // Close in Disconnect, ends this inner loop. An end-of-stream null keeps it
-                    // looping.
+                    // Close in Disconnect, or the end of the stream ends this inner loop.
                     while (true)
                     {
                         try
                         {
                             string inputLine = rdr.ReadLine();
+                            if (inputLine == null)
+                            {
+                                break;
+                            }
                             // Lines read while the scanner is disabled are thrown away, not
                             // queued.
                             if (scannerEnabled && inputLine != null && inputLine.Length > 0)
@@ -282,6 +287,11 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
         {
             // The selected name always sorts first. For example, with "B" selected, ["A", "B",
             // "C"] becomes ["B", "A", "C"].
+            if (x == y)
+            {
+                return 0;
+            }
+
             if (x == SelectedDeviceName)
             {
                 return -1;
@@ -292,7 +302,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                 return 1;
             }
 
-            return x.CompareTo(y);
+            return string.Compare(x, y);
         }
 
         /// <summary>
