@@ -146,21 +146,38 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                     if (!listening)
                     {
                         // AddReadListener runs on the main thread while this thread waits up to 5
-                        // seconds. The scanner lock is held the whole time, so if the main thread
-                        // is itself blocked on the lock, the wait simply times out.
-                        var signal = new ManualResetEventSlim();
+                        // seconds. The scanner lock is released during the wait so the callback
+                        // can take it; if the main thread is busy, the wait simply times out. On
+                        // the main thread the callback runs at once, and nothing is waited for.
+                        var callbackRan = false;
                         ThreadUtil.BeginInvokeOnMainThread(() =>
                         {
-                            Logger.Debug("AddReadListener (main thread)");
-                            manager.AddReadListener(listener);
-                            // Set inside the callback, so after a timeout listening may still be
-                            // false and the callback may run later.
-                            listening = true;
-                            signal.Set();
+                            lock (scannerLock)
+                            {
+                                try
+                                {
+                                    // The callback may run after a timeout, so the flags are
+                                    // checked again here.
+                                    if (resumed && enabled && !listening)
+                                    {
+                                        Logger.Debug("AddReadListener (main thread)");
+                                        manager.AddReadListener(listener);
+                                        listening = true;
+                                    }
+                                }
+                                catch (Exception e)
+                                {
+                                    Logger.Error(e, "Error trying to bind a listener to BarcodeManager");
+                                }
+                                callbackRan = true;
+                                Monitor.PulseAll(scannerLock);
+                            }
                         });
 
-                        signal.Wait(5000);
-                        signal.Dispose();
+                        if (!callbackRan)
+                        {
+                            Monitor.Wait(scannerLock, 5000);
+                        }
                     }
                 }
                 catch (DecodeException e)
