@@ -55,8 +55,8 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 
         /// <summary>
         /// Retries initialization on each call until OpenScanner succeeds. Returns false when the
-        /// scanner is not open or the trigger call throws. The Enabled property is never changed
-        /// here.
+        /// scanner is not open or the trigger call throws. The Enabled property is updated only
+        /// when the trigger call succeeds.
         /// </summary>
         public override bool EnableScanner(bool enable)
         {
@@ -72,6 +72,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                 {
                     int enableCmd = enable ? 1 : 0;
                     scannerLib.SetTriggerKeyEnable(enableCmd);
+                    Enabled = enable;
                     return true;
                 }
                 catch (Exception e)
