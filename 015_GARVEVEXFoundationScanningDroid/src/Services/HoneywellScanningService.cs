@@ -52,15 +52,15 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
         {
             try
             {
+                // OpenBarcodeReader and CloseBarcodeReader are async void, so this flag and the
+                // true result are set before opening or closing has finished. OpenBarcodeReader
+                // handles its own failures and clears this flag when opening fails.
+                Enabled = enable;
                 if (enable)
                     OpenBarcodeReader();
                 else
                     CloseBarcodeReader();
 
-                // OpenBarcodeReader and CloseBarcodeReader are async void, so this flag and the
-                // true result are set before opening or closing has finished, and their later
-                // failures never reach this catch.
-                Enabled = enable;
                 return true;
             }
             catch (Exception e)
@@ -73,7 +73,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 
         public override bool HasPhysicalScanner()
         {
-            // Initialized is only ever set to false in the shown code, so this returns false.
+            // Initialized is set once connected readers have been found.
             return Initialized;
         }
 
@@ -224,6 +224,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                 readerNames = new List<string>();
                 if (result.Count > 0)
                 {
+                    Initialized = true;
                     foreach (var readerInfo in result)
                         readerNames.Add(readerInfo.ScannerName);
                 }
@@ -268,9 +269,8 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 
                 if (result != null)
                 {
-                    // The handler is attached only when the reader is first created. Cached
-                    // readers are reused without attaching it again, so after a close and reopen
-                    // no handler is attached to them.
+                    // The handler is attached here when the reader is first created.
+                    // OpenBarcodeReader attaches it again to cached readers after a close.
                     result.BarcodeDataReady += MBarcodeReader_BarcodeDataReady;
 
                     if (readerName == null)
@@ -319,25 +319,39 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 
         private async void OpenBarcodeReader()
         {
-            mSelectedReader = GetBarcodeReader(null);
-            if (mSelectedReader != null && !mSelectedReader.IsReaderOpened)
+            try
             {
-                BarcodeReader.Result result = await mSelectedReader.OpenAsync();
+                mSelectedReader = GetBarcodeReader(null);
+                if (mSelectedReader != null)
+                {
+                    mSelectedReader.BarcodeDataReady -= MBarcodeReader_BarcodeDataReady;
+                    mSelectedReader.BarcodeDataReady += MBarcodeReader_BarcodeDataReady;
+                }
+                if (mSelectedReader != null && !mSelectedReader.IsReaderOpened)
+                {
+                    BarcodeReader.Result result = await mSelectedReader.OpenAsync();
 
-                // READER_ALREADY_OPENED counts as success, so the symbology map and settings are
-                // applied either way.
-                if (result.Code == BarcodeReader.Result.Codes.SUCCESS ||
-                    result.Code == BarcodeReader.Result.Codes.READER_ALREADY_OPENED)
-                {
-                    // The map is tied to this reader instance, so it is rebuilt each time a reader
-                    // opens.
-                    SymMap = new HoneywellSymbologyMap(mSelectedReader);
-                    UpdateSymbolgySettings();
+                    // READER_ALREADY_OPENED counts as success, so the symbology map and settings are
+                    // applied either way.
+                    if (result.Code == BarcodeReader.Result.Codes.SUCCESS ||
+                        result.Code == BarcodeReader.Result.Codes.READER_ALREADY_OPENED)
+                    {
+                        // The map is tied to this reader instance, so it is rebuilt each time a reader
+                        // opens.
+                        SymMap = new HoneywellSymbologyMap(mSelectedReader);
+                        UpdateSymbolgySettings();
+                    }
+                    else
+                    {
+                        Logger.Error("Error opening barcode reader. Code: " + result.Code + " Message: " + result.Message);
+                        Enabled = false;
+                    }
                 }
-                else
-                {
-                    Logger.Error("Error opening barcode reader. Code: " + result.Code + " Message: " + result.Message);
-                }
+            }
+            catch (Exception e)
+            {
+                Logger.Error(e, "HoneywellScanningService::OpenBarcodeReader exception");
+                Enabled = false;
             }
         }
         
