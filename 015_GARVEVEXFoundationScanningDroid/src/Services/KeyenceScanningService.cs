@@ -55,9 +55,16 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
 
         public override bool EnableScanner(bool enable)
         {
-            // The enable argument is ignored: the scanner is always unlocked, and the SDK's
+            // The scanner is unlocked or locked as requested, and the SDK's
             // enabled state is returned.
-            scanManager.UnlockScanner();
+            if (enable)
+            {
+                scanManager.UnlockScanner();
+            }
+            else
+            {
+                scanManager.LockScanner();
+            }
             return scanManager.IsEnabled;
         }
 
