@@ -297,7 +297,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                     bool? nullable = isScannerEnabled;
                     bool valueOrDefault = nullable.GetValueOrDefault();
                     if (!(enabled == valueOrDefault & nullable.HasValue))
-                        EnableScanner(Enabled);
+                        SendIntent(IntentWithEnableScannerExtra(enablingScanner: Enabled));
                 }
 
                 if (isUpdated.HasValue)
@@ -950,6 +950,8 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Services
                             return;
                         }
 
+                        if (string.IsNullOrEmpty(profileName))
+                            profileName = scanningService.LastProfileNameToTryAssociateApp;
                         scanningService.UpdateDictWithProfile(profileName, new bool?(false));
                         return;
                     }
