@@ -62,7 +62,7 @@ namespace GARVEVEX.Foundation.Sso.Models
             var entry = GetAppEntry(xelem);
             if (entry.Key == "geotabsession")
             {
-                SsoLogger.Info("GeotabDrive geotabsession: " + entry.Value);
+                SsoLogger.Info("GeotabDrive geotabsession received");
                 ParseGlnGeotabSession(entry.Value);
             }
         }
