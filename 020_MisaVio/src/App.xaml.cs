@@ -109,6 +109,8 @@ namespace MisaVio
             // Handle when your app resumes
             base.OnResume();
 
+            ApplicationCommon.ApplicationRunning = true;
+
             // A force logout that arrived while the app was asleep was only recorded. It is
             // replayed here instead of reconnecting, so the user sees the alert and lands on the
             // login page before any new connection is made.
