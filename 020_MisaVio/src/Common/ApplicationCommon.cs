@@ -479,11 +479,11 @@ namespace MisaVio.Common
                     foreach (var currentAlternateLookup in item.AlternateLookups)
                     {
                         // An alternate lookup counts only when its name matches the scan and its
-                        // LocationID equals the given locationID exactly.
+                        // LocationID equals the given locationID or is -1 (all locations).
                         if (currentAlternateLookup.LookupName.Equals(barcodeData))
                         {
                             //alternate lookups are scanned for either a specific location or for all locations (-1)
-                            if (currentAlternateLookup.LocationID == locationID)
+                            if (currentAlternateLookup.LocationID == locationID || currentAlternateLookup.LocationID == -1)
                             {
                                 //store the AlternateLookup that was found
                                 alternateLookup = currentAlternateLookup;
@@ -498,7 +498,7 @@ namespace MisaVio.Common
                 //if the passed AlternateLookup case and the current loop reaches here then the specified AlternateLookup does not match the passed barcode 
                 if (alternateLookup != null)
                 {
-                    if (alternateLookup.LookupName == barcodeData && alternateLookup.LocationID == locationID)
+                    if (alternateLookup.LookupName == barcodeData && (alternateLookup.LocationID == locationID || alternateLookup.LocationID == -1))
                     {
                         return true;
                     }
@@ -551,7 +551,7 @@ namespace MisaVio.Common
                         if (currentAlternateLookup.LookupName.Equals(barcodeData))
                         {
                             //alternate lookups are scanned for either a specific location or for all locations (-1)
-                            if (currentAlternateLookup.LocationID == locationID)
+                            if (currentAlternateLookup.LocationID == locationID || currentAlternateLookup.LocationID == -1)
                             {
                                 //store the AlternateLookup that was found
                                 alternateLookup = currentAlternateLookup;
@@ -572,7 +572,7 @@ namespace MisaVio.Common
                         if (currentAlternateLookup.LookupName.Equals(barcodeData))
                         {
                             //alternate lookups are scanned for either a specific location or for all locations (-1)
-                            if (currentAlternateLookup.LocationID == locationID)
+                            if (currentAlternateLookup.LocationID == locationID || currentAlternateLookup.LocationID == -1)
                             {
                                 //store the AlternateLookup that was found
                                 alternateLookup = currentAlternateLookup;
@@ -1449,8 +1449,8 @@ namespace MisaVio.Common
                     }
                     else
                     {
-                        //compare the value in the bin to the current lowest value.  If the value in the bin is less then set the new lowest value and the kit components required values
-                        if (pair.Value < lowestQuantity)
+                        //compare the kits this quantity can make to the current lowest.  If it makes fewer kits then set the new lowest value and the kit components required values
+                        if (pair.Value / kit.Components.FirstOrDefault(x => x.Item.InternalID == pair.Key).NumberOfItemsRequired < lowestQuantity / componentsRequired)
                         {
                             lowestQuantity = pair.Value;
                             componentsRequired = kit.Components.FirstOrDefault(x => x.Item.InternalID == pair.Key).NumberOfItemsRequired;
@@ -1459,7 +1459,7 @@ namespace MisaVio.Common
                 }
 
                 //once we iterate through all of the values, caluclate the actual kits that could be made from the lowest quantity found / the kit components required for that quantity
-                returnValue = Math.Round((lowestQuantity / componentsRequired), 0);
+                returnValue = Math.Floor(lowestQuantity / componentsRequired);
             }
 
             return returnValue;
