@@ -603,9 +603,9 @@ namespace MisaVio.Common
                     else
                     {
                         // Each side is rounded before subtracting, and the operation's quantity
-                        // goes through CalculateUOMQty with the stock unit and unitOfMeasure.
+                        // goes through CalculateUOMQty with the stock unit and the operation's picked unit.
                         // Example at precision 2: 5.004 and 1.333 give 5.00 - 1.33 = 3.67.
-                        remainingQuantity = Math.Round(remainingQuantity, precision) - Math.Round(ApplicationCommon.CalculateUOMQty(pickOperation.Quantity, inventoryItem.StockUnitOfMeasure, unitOfMeasure), precision);
+                        remainingQuantity = Math.Round(remainingQuantity, precision) - Math.Round(ApplicationCommon.CalculateUOMQty(pickOperation.Quantity, inventoryItem.StockUnitOfMeasure, pickOperation.PickedUnitOfMeasure ?? unitOfMeasure), precision);
                     }
                 }
             }
@@ -1145,6 +1145,11 @@ namespace MisaVio.Common
                             QuantitiesCompleted.Sort();
                             kitPickingModel.Picked = QuantitiesCompleted.First();
                             kitPickingModel.Remaining = kitPickingModel.QuantityOrdered - QuantitiesCompleted.First();
+                        }
+                        else
+                        {
+                            kitPickingModel.Picked = 0;
+                            kitPickingModel.Remaining = kitPickingModel.QuantityOrdered;
                         }
                     }
                 }
