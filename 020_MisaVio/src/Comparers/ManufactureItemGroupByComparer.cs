@@ -57,9 +57,9 @@ namespace MisaVio.Comparers
                     else
                     {
                         // A line with neither SortKey nor Bin goes to the end of its group; if
-                        // both lack a Bin, x is still placed after y.
+                        // both lack a Bin, they are equal.
                         if (string.IsNullOrWhiteSpace(x.Bin))
-                            return 1;
+                            return string.IsNullOrWhiteSpace(y.Bin) ? 0 : 1;
                         else if (string.IsNullOrWhiteSpace(y.Bin))
                             return -1;
                         else
@@ -89,7 +89,7 @@ namespace MisaVio.Comparers
                     else
                     {
                         if (string.IsNullOrWhiteSpace(x.Bin))
-                            return 1;
+                            return string.IsNullOrWhiteSpace(y.Bin) ? 0 : 1;
                         else if (string.IsNullOrWhiteSpace(y.Bin))
                             return -1;
                         else
