@@ -20,18 +20,17 @@ namespace MisaVio.Comparers
             {
                 if (y == null)
                     return 1; // y is null and x is not.
-                // If both lines are finished, this returns 1 either way, so their mutual order is
-                // not symmetric.
+                // If both lines are finished, they compare as equal.
                 if (x.Remaining == 0)
                 {
-                    return 1;
+                    return y.Remaining == 0 ? 0 : 1;
                 }
                 if (y.Remaining == 0)
                 {
                     return -1;
                 }
                 if (string.IsNullOrWhiteSpace(x.Bin))
-                    return 1;
+                    return string.IsNullOrWhiteSpace(y.Bin) ? 0 : 1;
                 if (string.IsNullOrWhiteSpace(y.Bin))
                     return -1;
                 // Multiplying by -1 flips the order; a CompareTo that returned int.MinValue would
