@@ -24,14 +24,14 @@ namespace MisaVio.Comparers
                 // counts as finished.
                 if (x.Remaining == 0)
                 {
-                    return 1; 
+                    return y.Remaining == 0 ? 0 : 1; 
                 }
                 if (y.Remaining == 0)
                 {
                     return -1; 
                 }
                 if (string.IsNullOrWhiteSpace(x.LocationToPickFrom))
-                    return 1;
+                    return string.IsNullOrWhiteSpace(y.LocationToPickFrom) ? 0 : 1;
                 if (string.IsNullOrWhiteSpace(y.LocationToPickFrom))
                     return -1;
                 var comparer = new ItemGroupByComparer();
