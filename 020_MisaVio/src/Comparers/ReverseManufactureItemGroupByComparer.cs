@@ -22,7 +22,7 @@ namespace MisaVio.Comparers
                     return 1; 
                 if (x.Remaining == 0)
                 {
-                    return 1;
+                    return y.Remaining == 0 ? 0 : 1;
                 }
                 if (y.Remaining == 0)
                 {
@@ -31,7 +31,7 @@ namespace MisaVio.Comparers
                 // A line with a SortKey but no Bin lands here too, so its SortKey is never used in
                 // this ordering.
                 if (string.IsNullOrWhiteSpace(x.Bin))
-                    return 1;
+                    return string.IsNullOrWhiteSpace(y.Bin) ? 0 : 1;
                 if (string.IsNullOrWhiteSpace(y.Bin))
                     return -1;
                 var comparer = new ManufactureItemGroupByComparer();
