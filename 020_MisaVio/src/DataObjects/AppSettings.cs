@@ -3,6 +3,7 @@ using BrisaRex.ConfigurationObjects;
 using MidaDor.Symbology;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace MisaVio.DataObjects
@@ -109,14 +110,14 @@ namespace MisaVio.DataObjects
                 //The workflow type has order event printing settings
                 if (item.Value.OrderEventPrintOptions.Count > 0)
                 {
-                    // Event group keys are used as element names unchanged, so a key with a space
-                    // such as Status Change cannot be written as an element.
+                    // Event group keys are encoded into valid element names, so a key with a space
+                    // such as Status Change is written and decoded again by FromXML.
                     xmlWorkflowTypePrinting.Add(new XElement("OrderEventSettings"));
                     //Outer dictionary is order event gorup like "Creation" or "Status Change"
                     foreach (KeyValuePair<string, Dictionary<string, OrderPrintOption>> orderEventGroup in item.Value.OrderEventPrintOptions)
                     {
                         //Xml order event group
-                        XElement xmlOrderEventPrintOption = new XElement(orderEventGroup.Key);
+                        XElement xmlOrderEventPrintOption = new XElement(XmlConvert.EncodeName(orderEventGroup.Key));
                         //Inner dictionary is event name in the group like "New Open" or "RM In Process"
                         foreach (var orderEvent in orderEventGroup.Value)
                         {
@@ -297,7 +298,7 @@ namespace MisaVio.DataObjects
                                 if (orderEventXmlGroup.HasElements)
                                 {
                                     //Order event values created with print option
-                                    workflowPrintingSettings.OrderEventPrintOptions.Add(orderEventXmlGroup.Name.LocalName, new Dictionary<string, OrderPrintOption>());
+                                    workflowPrintingSettings.OrderEventPrintOptions.Add(XmlConvert.DecodeName(orderEventXmlGroup.Name.LocalName), new Dictionary<string, OrderPrintOption>());
                                     foreach (var orderEventXmlOption in orderEventXmlGroup.Elements())
                                     {
                                         OrderPrintOption orderPrintOption = new OrderPrintOption();
@@ -308,7 +309,7 @@ namespace MisaVio.DataObjects
                                         string optionNameData = Regex.Replace(orderEventXmlOption.Name.LocalName, @"((?<=\p{Ll})\p{Lu})|((?!\A)\p{Lu}(?>\p{Ll}))", " $0");
 
                                         //Add to the print settings outer group key name like "Creation" or "Status Change"
-                                        workflowPrintingSettings.OrderEventPrintOptions[orderEventXmlGroup.Name.LocalName].Add(optionNameData, orderPrintOption);
+                                        workflowPrintingSettings.OrderEventPrintOptions[XmlConvert.DecodeName(orderEventXmlGroup.Name.LocalName)].Add(optionNameData, orderPrintOption);
                                     }
                                 }
 
