@@ -169,7 +169,7 @@ namespace MisaVio.Models
 
         /// <summary>
         /// Rows still to put away come before finished ones. Finished rows are ordered by bin name
-        /// with blank bins last, and two blank-bin rows are not reported as equal. Unfinished rows
+        /// with blank bins last, and two blank-bin rows compare equal. Unfinished rows
         /// all compare equal, and so do negative remainders.
         /// </summary>
         public int CompareTo(ItemPutAwayListViewModel other)
@@ -181,7 +181,7 @@ namespace MisaVio.Models
             {
                 if(string.IsNullOrWhiteSpace(BinName))
                 {
-                    return 1;
+                    return string.IsNullOrWhiteSpace(other.BinName) ? 0 : 1;
                 }
                 else if (string.IsNullOrWhiteSpace(other.BinName))
                 {
