@@ -43,7 +43,7 @@ namespace MisaVio.Models
 
             // Serial items are counted in the base unit. A line ordered in another unit is
             // converted when the item has a base unit; otherwise the ordered figure is kept as is.
-            if (inventoryItem.IsSerialItem)
+            if (inventoryItem != null && inventoryItem.IsSerialItem)
             {
                 if (receivableOrderItem.UnitOfMeasure != null)
                 {
