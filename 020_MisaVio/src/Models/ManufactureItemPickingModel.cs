@@ -82,9 +82,8 @@ namespace MisaVio.Models
                 {
                     if (orderItem.UnitOfMeasure.IsBaseUnit)//no conversion required
                     {
-                        // The base-unit and no-unit cases use orderItem.Quantity, but the
-                        // converted case uses the passed-in quantity.
-                        Remaining = orderItem.Quantity;
+                        // Every case uses the passed-in quantity.
+                        Remaining = quantity;
                     }
                     else
                     {
@@ -93,12 +92,12 @@ namespace MisaVio.Models
                 }
                 else
                 {
-                    Remaining = orderItem.Quantity;
+                    Remaining = quantity;
                 }
             }
             else
             {
-                Remaining = orderItem.Quantity;
+                Remaining = quantity;
             }
 			
 			
