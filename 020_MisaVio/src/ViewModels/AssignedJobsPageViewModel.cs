@@ -579,6 +579,22 @@ namespace MisaVio.ViewModels
             this.RaisePropertyChanged(nameof(this.ShowAvailableJobs));
         }
 
+        private void SortJobGroup(AssignedJobGroupModel group)
+        {
+            if (this.jobSorting.Equals(AssignedJobsPageViewModel.JobType))
+            {
+                group.Sort((a, b) => { return a.AssignedJobTypeText.CompareTo(b.AssignedJobTypeText); });
+            }
+            else if (this.jobSorting.Equals(AssignedJobsPageViewModel.Status))
+            {
+                group.Sort((a, b) => { return a.JobStatus.CompareTo(b.JobStatus); });
+            }
+            else if (this.jobSorting.Equals(AssignedJobsPageViewModel.DueDate))
+            {
+                group.Sort((a, b) => { return a.Job.DueDate.CompareTo(b.Job.DueDate); });
+            }
+        }
+
         private void UpdateShownJobs()
         {
             // With no loaded jobs, the current list is left as it is rather than cleared. The
@@ -592,6 +608,8 @@ namespace MisaVio.ViewModels
             // Tasks belong to the previous selection, which no longer matches the rebuilt job
             // list.
             this.AvailableTasks.Clear();
+            this.SelectedJob = null;
+            this.RaisePropertyChanged(nameof(this.SelectedJob));
 
             AssignedJobGroupModel noGrouping = null;
             AssignedJobGroupModel pickGrouping = null;
@@ -793,6 +811,22 @@ namespace MisaVio.ViewModels
                         countGrouping.Sort((a, b) => { return a.Job.DueDate.CompareTo(b.Job.DueDate); });
                     }
                 }
+
+                if (statusGrouping != null)
+                {
+                    foreach (AssignedJobGroupModel iterModel in statusGrouping)
+                    {
+                        this.SortJobGroup(iterModel);
+                    }
+                }
+
+                if (dateGrouping != null)
+                {
+                    foreach (AssignedJobGroupModel iterModel in dateGrouping)
+                    {
+                        this.SortJobGroup(iterModel);
+                    }
+                }
             }
 
             // The single "All Jobs" group is shown even when the filter leaves it empty. Type,
@@ -878,6 +912,14 @@ namespace MisaVio.ViewModels
                         {
                             // The status dialog is closed on every path before any alert is shown,
                             // so the two dialogs never stack.
+                            this.availableJobs = response.Jobs;
+                            this.nextJob = null;
+                            this.AvailableJobs.Clear();
+                            this.AvailableTasks.Clear();
+                            this.SelectedJob = null;
+                            this.ShowJobExecutionMessage = false;
+                            this.RaisePropertyChanged(nameof(this.SelectedJob));
+                            this.RaisePropertyChanged(nameof(this.ShowJobExecutionMessage));
                             this.eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
                             await this.ShowAlertDialog("No Assigned Jobs", "You currently have no assigned jobs.",
                                 "OK");
