@@ -49,8 +49,7 @@ namespace MisaVio.ViewModels
         public string SelectedPrinter { get; private set; }
         public System.Collections.ObjectModel.ObservableCollection<string> AvailableLabels { get; private set; }
         /// <summary>
-        /// Backed by the selectedPrinter field, so print is allowed once a label is chosen, even
-        /// with no printer set.
+        /// Backed by the selectedPrinter field; print also needs a printer to be set.
         /// </summary>
         public string SelectedLabel
         {
@@ -97,7 +96,7 @@ namespace MisaVio.ViewModels
 
         private bool CanExecutePrintCommand()
         {
-            if (string.IsNullOrWhiteSpace(this.selectedPrinter) || string.IsNullOrWhiteSpace(NumberOfCopies))
+            if (string.IsNullOrWhiteSpace(this.SelectedPrinter) || string.IsNullOrWhiteSpace(this.SelectedLabel) || string.IsNullOrWhiteSpace(NumberOfCopies))
             {
                 return false;
             }
@@ -168,6 +167,7 @@ namespace MisaVio.ViewModels
                     }
 
                     this.RaisePropertyChanged(nameof(this.SelectedPrinter));
+                    this.PrintCommand.RaiseCanExecuteChanged();
                 }
             }
             else
