@@ -308,9 +308,19 @@ namespace MisaVio.ViewModels
 
                                     var alternateLookupTask = dataCommunicationService.LoadAlternateLookupData(alternateLookupItemIds);
                                     IEnumerable<AlternateLookup> alternateLookups;
-                                    // This await has no try/catch, so an exception here escapes
-                                    // the async void method with the status dialog still open.
-                                    LoadAlternateLookupDataResponseMessage alternateLookupResponse = await alternateLookupTask;
+                                    // An exception here is logged and the status dialog is closed
+                                    // before returning.
+                                    LoadAlternateLookupDataResponseMessage alternateLookupResponse;
+                                    try
+                                    {
+                                        alternateLookupResponse = await alternateLookupTask;
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        loggingService.LogEvent("InventoryCountSearchPageViewModel.LoadCount", "Exception occured during task execution of loading alternate lookup data. caught exception: " + ex.Message + " task exception: " + alternateLookupTask.Exception?.Message);
+                                        eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
+                                        return;
+                                    }
                                     if (alternateLookupResponse != null)
                                     {
                                         if (!alternateLookupResponse.Error)
