@@ -434,10 +434,8 @@ namespace MisaVio.ViewModels
 
             if (HasUnitOfMeasure)
             {
-                // This sets the backing field and skips the property setter, so the quantities are
-                // not recalculated on this path and the shown quantities stay as they were before
-                // the edit.
-                selectedUnitOfMeasure = SelectedStatusChangeOperation.SelectedUnitOfMeasure;
+                // The property setter recalculates the shown quantities in the operation's unit.
+                SelectedUnitOfMeasure = SelectedStatusChangeOperation.SelectedUnitOfMeasure;
             }
             else
             {
