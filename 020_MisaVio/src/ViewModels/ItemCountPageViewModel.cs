@@ -892,13 +892,14 @@ namespace MisaVio.ViewModels
 				}
 
 				// Update current count
-				if ((activeBinCount.ItemCounts[inventoryItem.InternalID] - quantity) < 0)
+				double totalQuantity = (HasUnitOfMeasure == false) ? quantity : Math.Round(MisaVio.Common.ApplicationCommon.CalculateUOMQty(quantity, inventoryItem.CountUnitOfMeasure, selectedUnitOfMeasure), 8);
+				if ((activeBinCount.ItemCounts[inventoryItem.InternalID] - totalQuantity) < 0)
 				{
 					activeBinCount.ItemCounts[inventoryItem.InternalID] = 0;
 				}
 				else
 				{
-					activeBinCount.ItemCounts[inventoryItem.InternalID] -= quantity;
+					activeBinCount.ItemCounts[inventoryItem.InternalID] -= totalQuantity;
 				}
 
 				// Update count operation
@@ -910,7 +911,10 @@ namespace MisaVio.ViewModels
 						foundCountOperation.Quantity -= quantity;
 				}
 
-				CurrentCount = activeBinCount.ItemCounts[inventoryItem.InternalID].ToString();
+				if (HasUnitOfMeasure == false)
+					CurrentCount = activeBinCount.ItemCounts[inventoryItem.InternalID].ToString();
+				else
+					UpdateUICountForUnitOfMeasure();
 				RaisePropertyChanged(nameof(this.CurrentCount));
 
 				CountQuantity = string.Empty;
