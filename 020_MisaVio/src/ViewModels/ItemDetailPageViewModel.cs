@@ -286,7 +286,7 @@ namespace MisaVio.ViewModels
                                     {
                                         // Item labels are de-duplicated by status name. Two bins
                                         // with the same status give one label.
-                                        if (inventoryItemPrintData.FirstOrDefault(x => x.InventoryStatus.Equals(bin.InventoryStatus.Name)) == null)
+                                        if (inventoryItemPrintData.FirstOrDefault(x => object.Equals(x.InventoryStatus, bin.InventoryStatus.Name)) == null)
                                         {
                                             inventoryItemPrintData.Add(new InventoryItemPrintData
                                             {
@@ -408,7 +408,7 @@ namespace MisaVio.ViewModels
                         {
                             if (!inventoryItem.IsLotItem || !inventoryItem.IsSerialItem)
                             {
-                                if (inventoryItemPrintData.FirstOrDefault(x => x.InventoryStatus.Equals(bin.InventoryStatus.Name)) == null)
+                                if (inventoryItemPrintData.FirstOrDefault(x => object.Equals(x.InventoryStatus, bin.InventoryStatus.Name)) == null)
                                 {
                                     inventoryItemPrintData.Add(new InventoryItemPrintData
                                     {
@@ -1214,11 +1214,10 @@ namespace MisaVio.ViewModels
                 DisplayConnectionStatus("Unable to retrieve inventory data for item " + inventoryItem.Name);
             }
 
-            // Writes the backing field so the picker shows the working location without rebuilding
-            // rows again.
+            // Sets the property so the picker shows the working location and its rows are built.
             if (ApplicationCommon.WorkingLocation != null)
             {
-                selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(ApplicationCommon.WorkingLocation.LocationName));
+                SelectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(ApplicationCommon.WorkingLocation.LocationName));
                 
                 RaisePropertyChanged(nameof(SelectedLocation));
             }
@@ -1228,7 +1227,7 @@ namespace MisaVio.ViewModels
                 // For a location group, the fixed locationID picks which of the group's locations
                 // is preselected.
                 var location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault(x => x.InternalID == locationID);
-                selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location.LocationName));
+                selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location?.LocationName));
 
                 RaisePropertyChanged(nameof(SelectedLocation));
             }
@@ -1324,7 +1323,7 @@ namespace MisaVio.ViewModels
                                             if (ApplicationCommon.WorkingLocationGroup != null)
                                             {
                                                 Location location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault(x => x.InternalID == locationID);
-                                                selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location.LocationName));
+                                                selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location?.LocationName));
                                                 RaisePropertyChanged(nameof(SelectedLocation));
                                             }
 
@@ -1630,7 +1629,7 @@ namespace MisaVio.ViewModels
 
                 if (ApplicationCommon.WorkingLocation != null)
                 {
-                    selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(ApplicationCommon.WorkingLocation.LocationName));
+                    SelectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(ApplicationCommon.WorkingLocation.LocationName));
 
                     RaisePropertyChanged(nameof(SelectedLocation));
                 }
@@ -1638,7 +1637,7 @@ namespace MisaVio.ViewModels
                 if (ApplicationCommon.WorkingLocationGroup != null)
                 {
                     var location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault(x => x.InternalID == locationID);
-                    selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location.LocationName));
+                    selectedLocation = AvailableLocations.FirstOrDefault(x => x.Equals(location?.LocationName));
 
                     RaisePropertyChanged(nameof(SelectedLocation));
                 }
