@@ -355,6 +355,7 @@ namespace MisaVio.ViewModels
                 // value.
                 SelectedInventoryItem = null;
                 RaisePropertyChanged(nameof(SelectedInventoryItem));
+                eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
             }
             else
             {
@@ -366,9 +367,19 @@ namespace MisaVio.ViewModels
                 
                 (IEnumerable<Location> inventoryData, IEnumerable<LicensePlate> licensePlates) = await GetItemInventoryData(response);
 
-                // This call is made without the CanSendNetworkRequest check and without a
-                // try/catch, unlike the other requests.
-                LoadAlternateLookupDataResponseMessage alternateLookupDataResponse = await dataCommunicationService.LoadAlternateLookupData(new List<int>() { selectedInvItem.InternalID });
+                // This call is made without the CanSendNetworkRequest check, unlike the other
+                // requests. An exception is logged and treated as no response.
+                LoadAlternateLookupDataResponseMessage alternateLookupDataResponse;
+                try
+                {
+                    alternateLookupDataResponse = await dataCommunicationService.LoadAlternateLookupData(new List<int>() { selectedInvItem.InternalID });
+                }
+                catch (Exception ex)
+                {
+                    loggingService.LogEvent("ItemLookupPageViewModel.NavigateToItemDetailPage", "Exception occured during task execution of sending load alternate lookup data request. " +
+                        "caught exception: " + ex.Message, 1);
+                    alternateLookupDataResponse = null;
+                }
                 if(alternateLookupDataResponse != null)
                 {
                     if (!alternateLookupDataResponse.Error)
