@@ -652,7 +652,20 @@ namespace MisaVio.ViewModels
                             }
                         }
 
-                        var alternateLookupResponseMessage = await dataCommunicationService.LoadAlternateLookupData(itemIDs);
+                        var alternateLookupTask = dataCommunicationService.LoadAlternateLookupData(itemIDs);
+                        try
+                        {
+                            await alternateLookupTask;
+                        }
+                        catch (Exception e)
+                        {
+                            loggingService.LogEvent("ItemMoveLookupPageViewModel.NavigateToNextPage", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + e.Message +
+                                                    " task exception: " + alternateLookupTask.Exception?.Message);
+                            eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
+                            return;
+                        }
+
+                        var alternateLookupResponseMessage = await alternateLookupTask;
 
                         IEnumerable<AlternateLookup> alternateLookups = null;
                         // Unlike the license plate request, a failure here stops the move
