@@ -292,7 +292,7 @@ namespace MisaVio.ViewModels
                 if (inventoryNumber != null)
                 {
                     // Without a plate, the available quantity comes from the bin's lot record. It
-                    // is converted to the selected unit of measure from the line's unit and
+                    // is converted to the selected unit of measure from the stock unit and
                     // rounded to the configured precision.
                     if (licensePlate == null)
                     {
@@ -300,7 +300,7 @@ namespace MisaVio.ViewModels
                             remainingLotNumberQty = inventoryNumber.QuantityAvailable;
                         else
                             remainingLotNumberQty = Math.Round(ApplicationCommon.CalculateUOMQty(inventoryNumber.QuantityAvailable, SelectedUnitOfMeasure,
-                                itemsToPick.First().LineItemUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision);
+                                itemsToPick.First().InventoryItem.StockUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision);
                     }
                     else
                     {
