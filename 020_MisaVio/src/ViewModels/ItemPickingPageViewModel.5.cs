@@ -581,6 +581,9 @@ namespace MisaVio.ViewModels
                         continue;
                     }
 
+                    found = false;
+                    preAssignedInventoryNumber = null;
+
                     //Check if the location the item in question is in has the corresponding lot number we are looking for.
                     if (order.InventoryItem.IsBinnedItem)
                     {
