@@ -87,6 +87,9 @@ namespace MisaVio.ViewModels
 
             foreach (ItemPickingModel itemPickingModel in filteredRows)
             {
+                updateLocations = false;
+                pickingModelInventoryNumber = null;
+
                 // handle updates for non serial items
                 if (IsNonSerial)
                 {
@@ -267,13 +270,15 @@ namespace MisaVio.ViewModels
                                 itemPickingModel.Remaining = 0;
                             }
 
-                            UpdatePickingOperations(itemPickingModel, lotNumberRemaining, pickedFromLP);
+                            UpdatePickingOperations(itemPickingModel,
+                                Math.Round(ApplicationCommon.CalculateUOMQty(lotNumberRemaining, SelectedUnitOfMeasure, itemPickingModel.LineItemUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision),
+                                pickedFromLP);
 
                             // Only the converted lot amount is removed from the scan. For example,
                             // scanning 7 against a lot with 4 open leaves 3 to place on the
                             // following rows.
                             localQuantityToPick = Math.Round(localQuantityToPick, configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision) -
-                                Math.Round(ApplicationCommon.CalculateUOMQty(lotNumberRemaining, SelectedUnitOfMeasure, itemsToPick.First().LineItemUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision);    
+                                Math.Round(ApplicationCommon.CalculateUOMQty(lotNumberRemaining, SelectedUnitOfMeasure, itemPickingModel.LineItemUnitOfMeasure), configurationService.CompanyConfiguration.PickingConfiguration.UnitOfMeasurePrecision);    
                             // Move on to the next row with whatever remains of the scan.
                             continue;
 
@@ -480,7 +485,11 @@ namespace MisaVio.ViewModels
             // expected number for whichever row receives the excess.
             string inventoryNumber = walkRouteGenerator.GetInventoryNumberForItem(itemsToPick.First().InventoryItem.Name, itemsToPick.First().LocationID);
 
-            if (!string.IsNullOrWhiteSpace(LotNumber))
+            if (ShowInventoryNumberPicker && IsLotItem)
+            {
+                pickedInventoryNumber = SelectedInventoryNumber;
+            }
+            else if (!string.IsNullOrWhiteSpace(LotNumber))
             {
                 pickedInventoryNumber = LotNumber;
             }
