@@ -66,6 +66,10 @@ namespace MisaVio.ViewModels
             }
             set
             {
+                if (selectedLocation != value)
+                {
+                    destinationBinInternalId = 0;
+                }
                 selectedLocation = value;
                 // After a location is picked, focus moves to the bin field, but only if no bin has
                 // been entered yet.
@@ -242,6 +246,7 @@ namespace MisaVio.ViewModels
                 }
                 else
                 {
+                    destinationBinInternalId = 0;
                     await ShowAlertDialog("Validation Error", result.error, "OK");
                     BreakToBin = "";
                     RaisePropertyChanged(nameof(BreakToBin));
