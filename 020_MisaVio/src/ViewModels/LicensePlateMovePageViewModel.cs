@@ -103,8 +103,29 @@ namespace MisaVio.ViewModels
 
         public IEnumerable<string> AvailableLocations { get; private set; }
 
-        public string SelectedLocation { get; set; }
-        public string MoveToBin { get; set; }
+        private string selectedLocation;
+        public string SelectedLocation
+        {
+            get => selectedLocation;
+            set
+            {
+                if (selectedLocation != value)
+                    destinationBinInternalId = 0;
+                selectedLocation = value;
+            }
+        }
+
+        private string moveToBin;
+        public string MoveToBin
+        {
+            get => moveToBin;
+            set
+            {
+                if (moveToBin != value)
+                    destinationBinInternalId = 0;
+                moveToBin = value;
+            }
+        }
 
         public DelegateCommand SubmitMoveCommand { get; private set; }
 
