@@ -1414,7 +1414,7 @@ namespace MisaVio.ViewModels
                             // Without inventory status, every item row of a non-lot, non-serial
                             // item adds to the first entry, so the whole plate counts as one group
                             // whatever its unit.
-                            splitData = availableResults.First();
+                            splitData = availableResults.FirstOrDefault();
                         }                        
                     }
                     else
@@ -1427,7 +1427,7 @@ namespace MisaVio.ViewModels
                         {
                             // Same rule as above: without status and unit, all item rows add to
                             // the first entry in the list.
-                            splitData = availableResults.First();
+                            splitData = availableResults.FirstOrDefault();
                         }                        
                     }
 
