@@ -437,10 +437,9 @@ namespace MisaVio.ViewModels
                 {
                     // Lines sharing a lot number print as one entry with their quantities summed.
                     // For example, two lines of lot L1 with quantities 4 and 6 give one entry of
-                    // 10. The match is by number only, so the same lot number on different items
-                    // is merged under the first item's name and unit. The comparison also sees
-                    // earlier serial entries.
-                    existingLotData = inventoryNumberPrintDataList.FirstOrDefault(x => x.Number.Equals(itemData.LotNumber));
+                    // 10. The match is by number and item name, so the same lot number on different
+                    // items gives separate entries. The comparison also sees earlier serial entries.
+                    existingLotData = inventoryNumberPrintDataList.FirstOrDefault(x => x.Number.Equals(itemData.LotNumber) && x.ItemName == itemData.Item.Name);
 
                     if (existingLotData == null)
                     {
@@ -514,8 +513,7 @@ namespace MisaVio.ViewModels
                     binnedItems.Add(itemData.Item);
                 }
 
-                // Distinct item names on the plate. Every item, binned or not, is counted here,
-                // and the loaded inventory count must match this.
+                // Distinct item names on the plate. Every item, binned or not, is counted here.
                 if (!itemsOnLP.Contains(itemData.Item.Name))
                 {
                     itemsOnLP.Add(itemData.Item.Name);
@@ -537,9 +535,8 @@ namespace MisaVio.ViewModels
                     eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
 
                     // Any load failure, or an item count that differs from the plate's distinct
-                    // item names, stops the break before anything is changed. Unbinned items on a
-                    // mixed plate also make the counts differ.
-                    if (inventoryItems.Count != itemsOnLP.Count)
+                    // binned items, stops the break before anything is changed.
+                    if (inventoryItems.Count != binnedItems.Count)
                     {
                         // Item didn't load correctly; the license plate will not be broken.
                         await ShowAlertDialog("Cannot Break License Plate", "Loading inventory data for one or more of the items on the license plate failed. The license plate cannot be broken and put away.", "OK");
