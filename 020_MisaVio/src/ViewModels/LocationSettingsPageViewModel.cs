@@ -295,6 +295,7 @@ namespace MisaVio.ViewModels
                     // through the setter.
                     SelectedLocationGroup = ApplicationCommon.WorkingLocationGroup.Name;
 
+                    SelectedLocationGroupLocations.Clear();
                     foreach (var location in ApplicationCommon.WorkingLocationGroup.Locations)
                     {
                         SelectedLocationGroupLocations.Add(location.LocationName);
