@@ -361,7 +361,16 @@ namespace MisaVio.ViewModels
                         }
 
                         // Get alternate lookup data for the items on the manufacture order and navigate to manufacture workflow
-                        LoadAlternateLookupDataResponseMessage responseMessage2 = await dataCommunicationService.LoadAlternateLookupData(items);
+                        LoadAlternateLookupDataResponseMessage responseMessage2 = null;
+                        try
+                        {
+                            responseMessage2 = await dataCommunicationService.LoadAlternateLookupData(items);
+                        }
+                        catch (Exception ex)
+                        {
+                            loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".LoadWorkOrder", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, 1);
+                            responseMessage2 = null;
+                        }
                         if(responseMessage2 != null)
                         {
                             if(!responseMessage2.Error)
