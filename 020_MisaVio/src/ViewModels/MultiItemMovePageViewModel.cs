@@ -438,6 +438,7 @@ namespace MisaVio.ViewModels
             {
                 ItemsToMove.Remove(movedItem.Name);
                 itemMoveOperations.Remove(movedItem.InternalID);
+                itemList.RemoveAll(x => x.InternalID == movedItem.InternalID);
 
                 if (ItemsToMove.Count == 0)
                 {
