@@ -17,8 +17,8 @@ namespace MisaVio.ViewModels
         private void UpdatePickingInstructions()
         {
             // Both flags live outside the loops, but only the first line with a remaining quantity
-            // ever fills them, because every path through that line ends at the break further
-            // down.
+            // whose bins were not all skipped ever fills them, because every path through that
+            // line ends at the break further down.
             bool isLicensePlatePicking = false;
             string lpLocation = "";
             // With an empty list, NextItemToPick keeps its previous text and is still raised
@@ -35,12 +35,13 @@ namespace MisaVio.ViewModels
                             // prefill suggestions
                             if (itemPickingModel.HasLocationToPickFrom)
                             {
-                                // This break only leaves the inner loop. NextItemToPick is still
-                                // empty, so the outer loop goes on to the next group; if every
-                                // group ends this way, the text becomes "Picking Complete".
+                                // This moves on to the next line in the group. NextItemToPick is
+                                // still empty, so when no line in the group is found the outer
+                                // loop goes on to the next group; if every group ends this way,
+                                // the text becomes "Picking Complete".
                                 if (itemPickingModel.LocationToPickFrom.Equals("All Bins Skipped"))
                                 {
-                                   break;
+                                   continue;
                                 }
 
                                 suggestedLocation = itemPickingModel.LocationName;
@@ -187,7 +188,7 @@ namespace MisaVio.ViewModels
                     }
 
                     // This relies on every branch above leaving non-blank text. The skipped-bins
-                    // break leaves it blank, so the search goes on.
+                    // continue leaves it blank, so the search goes on.
                     if (!string.IsNullOrWhiteSpace(NextItemToPick))
                     {
                         // found next item
@@ -340,6 +341,13 @@ namespace MisaVio.ViewModels
                             itemDisplay += " Unit Of Measure: " + item.UnitOfMeasureName;
                         }
 
+
+                        string baseDisplay = itemDisplay;
+                        int displayIndex = 2;
+                        while (buttonToItemMap.ContainsKey(itemDisplay))
+                        {
+                            itemDisplay = baseDisplay + " (" + displayIndex++ + ")";
+                        }
 
                         buttonArray.Add(itemDisplay);
                         // Dictionary.Add throws on a duplicate key, so the display text built
