@@ -703,10 +703,9 @@ namespace MisaVio.ViewModels
             var walkRoute = this.walkRouteGenerator.GenerateItemGatherWalkRoute();
             foreach (var orderModel in this.orderPickingModels)
             {
-                // The lookup uses Contains on the title, which is "Order # " plus the number. An
-                // order number that is a substring of another, such as 12 inside 123, can match
-                // the wrong group and merge two orders.
-                orderGroup = itemPickingModelGroupList.FirstOrDefault(x => x.Title.Contains(orderModel.OrderNumber));
+                // The lookup matches the whole title, which is "Order # " plus the number, so
+                // only a group for the same order number is reused.
+                orderGroup = itemPickingModelGroupList.FirstOrDefault(x => x.Title == "Order # " + orderModel.OrderNumber);
                 if (orderGroup == null)
                 {
                     orderGroup = new ItemPickingModelGroup("Order # " + orderModel.OrderNumber, orderModel.OrderNumber);
