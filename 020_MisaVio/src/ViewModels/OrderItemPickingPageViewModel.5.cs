@@ -439,15 +439,18 @@ namespace MisaVio.ViewModels
                                 await ShowAlertDialog("Cannot Print", "Cannot print because no bin data could be found for " + itemModel.InventoryItem.Name + ".", "OK");
                                 return;
                             }
+                            // itemBin is also read by the lot and serial lookups below, so it
+                            // has to be assigned on every path that reaches them.
+                            itemBin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(pickedFromBin));
+                            if (itemBin == null)
+                            {
+                                await ShowAlertDialog("Cannot Print", "Cannot print because no bin data could be found for " + itemModel.InventoryItem.Name + ".", "OK");
+                                return;
+                            }
                             // Bin records are de-duplicated by bin name only, so the first item
                             // seen in a bin decides ItemName and CustomFields for that bin.
                             if (!availableBinPrintData.Any(x => x.Name.Equals(pickedFromBin)))
                             {
-                                // itemBin is also read by the lot and serial lookups below, so it
-                                // has to be assigned on every path that reaches them. When the bin
-                                // record already exists this lookup is skipped and itemBin keeps
-                                // its value from an earlier operation.
-                                itemBin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(pickedFromBin));
                                 availableBinPrintData.Add(new BinPrintData
                                 {
                                     Name = pickedFromBin,
