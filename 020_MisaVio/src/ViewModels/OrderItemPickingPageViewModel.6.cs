@@ -742,6 +742,12 @@ namespace MisaVio.ViewModels
                                 "No response received from server for the fulfillment submit.",
                                 "OK");
                         }
+                        else
+                        {
+                            await ShowAlertDialog("Submit Error",
+                                "An error occurred while sending the fulfillment submit. The pick was not submitted.",
+                                "OK");
+                        }
                     }
                     else
                     {
@@ -875,6 +881,7 @@ namespace MisaVio.ViewModels
                                     {
                                         await ShowAlertDialog("Orders Submitted",
                                             "Fulfillment Submit was successfully and will be picked up soon to be fulfilled.");
+                                        alertDialogResult = AlertDialogResult.NoPrint;
                                     }
                                 }
                                 else
