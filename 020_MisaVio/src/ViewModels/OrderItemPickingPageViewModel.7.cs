@@ -55,7 +55,7 @@ namespace MisaVio.ViewModels
                                     // holds stock.
                                     if (lpItem.Item.InternalID == item.InventoryItem.InternalID && lpItem.Quantity > 0)
                                     {
-                                        if (pickOperation.Status is null || lpItem.InventoryStatus.InternalID == lpItem.InventoryStatus.InternalID)
+                                        if (pickOperation.Status is null || pickOperation.Status.InternalID == lpItem.InventoryStatus.InternalID)
                                         {
                                             if (pickOperation.IsLotItem)
                                             {
@@ -577,7 +577,7 @@ namespace MisaVio.ViewModels
                 }
 
                 // The division uses the kit definition from the first order that contains the kit;
-                // for example, 10 available with 3 required per kit gives Math.Round(3.33, 0),
+                // for example, 10 available with 3 required per kit gives Math.Floor(3.33),
                 // which is 3 kits.
                 foreach (var orderModel in orderPickingModels)
                 {
@@ -589,7 +589,7 @@ namespace MisaVio.ViewModels
 
                         if (componentItem != null && !maximumKitPickQuantities.ContainsKey(componentItem.InventoryItem.InternalID))
                         {
-                            maximumKitPickQuantities.Add(kitItem.KitInternalID, Math.Round(lowestQuantity / kitItem.RequiredComponentQuantities[componentItem], 0));
+                            maximumKitPickQuantities.Add(kitItem.KitInternalID, Math.Floor(lowestQuantity / kitItem.RequiredComponentQuantities[componentItem]));
                         }
 
                         // Only the first order holding the kit is used, since all orders share the
