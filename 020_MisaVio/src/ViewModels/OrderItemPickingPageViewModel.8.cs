@@ -94,12 +94,12 @@ namespace MisaVio.ViewModels
                                                 validationResponse.Bins?.FirstOrDefault();
                                             if (bin2Validated != null)
                                             {
-                                                // With inventory status enabled, the bin is matched
-                                                // on its bin ID alone. With it disabled, the bin's
+                                                // With inventory status disabled, the bin is matched
+                                                // on its bin ID alone. With it enabled, the bin's
                                                 // InventoryStatus must also match StatusId, which
                                                 // means the bin must carry a non-null
                                                 // InventoryStatus.
-                                                if (configurationService.CompanyConfiguration
+                                                if (!configurationService.CompanyConfiguration
                                                     .SalesSystemConfiguration.InventoryStatusEnabled)
                                                 {
                                                     bin = location.GetBinsForItem(itemPickingModel.InventoryItem.InternalID).FirstOrDefault(x =>
