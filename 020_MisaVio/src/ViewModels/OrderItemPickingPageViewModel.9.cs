@@ -152,7 +152,7 @@ public partial class OrderItemPickingPageViewModel : ViewModelBase, Prism.Naviga
 
                 foreach (Models.ItemPickingModel item in pickedItems)
                 {
-                    if (item.InventoryItem.InternalID == putAwayInfo.Item.InternalID)
+                    if (item.InventoryItem.InternalID == putAwayInfo.Item.InternalID && qtyToRemove > 0)
                     {
                         double qtyToPick;
                         Models.PickOperationModel pickOp;
@@ -181,7 +181,7 @@ public partial class OrderItemPickingPageViewModel : ViewModelBase, Prism.Naviga
                             {
                                 // With no lot, serial or unit of measure to match on, the first
                                 // pick operation is reduced.
-                                pickOp = item.PickingOperations.First();
+                                pickOp = item.PickingOperations.FirstOrDefault();
                             }
 
                             // A missing match stops the reduction and leaves whatever quantity is
