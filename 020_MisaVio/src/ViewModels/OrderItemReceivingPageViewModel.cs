@@ -483,12 +483,14 @@ namespace MisaVio.ViewModels {
 
                 foreach (var itemModel in orderModel.ItemReceivingModels) {
                     // itemLocationWorkingLocation is only reassigned when itemLocations is
-                    // non-empty, and the bin variables carry over between operations and lines. A
+                    // non-empty, and the bin variables are reset for every operation. A
                     // non-binned item uses the location's bin for non-binned items.
                     if (this.itemLocations != null && this.itemLocations.Count > 0) {
                         itemLocationWorkingLocation = this.itemLocations.FirstOrDefault(x => x.InternalID == itemModel.LocationID);
                     }
                     foreach (var operationModel in itemModel.ReceiveOperations) {
+                        itemLocationWorkingBin = null;
+                        itemLocationWorkingInventoryNumber = null;
                         var itemPrintData = new InventoryItemPrintData {
                             OrderNumber = itemModel.OrderNumber,
                             Name = itemModel.InventoryItem.Name,
@@ -510,9 +512,11 @@ namespace MisaVio.ViewModels {
                         if (itemModel.InventoryItem.IsBinnedItem) {
                             // Bin labels are de-duplicated by bin name across all items. A bin
                             // shared by two items gets one label naming the first item seen.
+                            if (itemLocationWorkingLocation != null) {
+                                itemLocationWorkingBin = itemLocationWorkingLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(operationModel.Bin));
+                            }
                             if (!binPrintDataList.Any(x => x.Name.Equals(operationModel.Bin))) {
                                 if (itemLocationWorkingLocation != null) {
-                                    itemLocationWorkingBin = itemLocationWorkingLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(operationModel.Bin));
                                     binPrintDataList.Add(new BinPrintData {
                                         Name = operationModel.Bin,
                                         Location = itemLocationWorkingLocation.LocationName,
@@ -536,7 +540,7 @@ namespace MisaVio.ViewModels {
                         if (itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem) {
                             InventoryNumberPrintData inventoryNumberPrintData = null;
                             if (itemModel.InventoryItem.IsLotItem) {
-                                inventoryNumberPrintData = inventoryNumberPrintDataList.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber));
+                                inventoryNumberPrintData = inventoryNumberPrintDataList.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(itemModel.InventoryItem.Name));
                                 if (itemLocationWorkingBin != null) {
                                     itemLocationWorkingInventoryNumber = itemLocationWorkingBin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.LotNumber));
                                 }
@@ -756,9 +760,9 @@ namespace MisaVio.ViewModels {
                                                         inventoryNumberPrintDataList.Add(inventoryNumberPrintData);
                                                     } else {
                                                         // A repeated lot or serial for the same item
-                                                        // overwrites the quantity with this operation's
-                                                        // quantity rather than adding to it.
-                                                        inventoryNumberPrintData.Quantity = operationModel.Quantity;
+                                                        // adds this operation's quantity to the
+                                                        // existing quantity.
+                                                        inventoryNumberPrintData.Quantity += operationModel.Quantity;
                                                     }
                                                 }
                                             }
