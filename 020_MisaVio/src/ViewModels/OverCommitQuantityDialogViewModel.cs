@@ -47,10 +47,10 @@ namespace MisaVio.ViewModels
                 if (enteredQuantity > 0 && enteredQuantity <= this.quantityRemaining)
                 {
                     // deduct the quantity assigned from the quantity remaining and added the value to the dictionary
-                    this.quantityRemaining -= enteredQuantity;
+                    this.quantityRemaining = (double)((decimal)this.quantityRemaining - (decimal)enteredQuantity);
                     // Every order passed in was seeded with 0 when the dialog opened, so += works.
                     // An order name not in that list would throw KeyNotFoundException.
-                    this.assignedQuantities[this.SelectedOrder] += enteredQuantity;
+                    this.assignedQuantities[this.SelectedOrder] = (double)((decimal)this.assignedQuantities[this.SelectedOrder] + (decimal)enteredQuantity);
 
                     // clear the quantity to assign field
                     this.QuantityToAssign = string.Empty;
@@ -59,8 +59,8 @@ namespace MisaVio.ViewModels
                     if (this.quantityRemaining == 0)
                     {
                         // The dialog closes on its own once the full quantity is assigned. The
-                        // check uses exact equality on doubles, so fractional inputs such as 0.1 +
-                        // 0.2 may leave a tiny remainder and keep the dialog open.
+                        // remainder is computed in decimal, so fractional inputs such as 0.1 +
+                        // 0.2 reach exactly zero.
                         this.DoneAssigning();
                     }
                 }
