@@ -208,7 +208,7 @@ namespace MisaVio.ViewModels
         }
 
         /// <summary>
-        /// Unlike the other two handlers, this subscription is not removed in OnNavigatedFrom.
+        /// Like the other two handlers, this subscription is removed in OnNavigatedFrom.
         /// </summary>
         private void PrinterError((string Message, int ErrorCode, int ErrorSource) data)
         {
@@ -348,13 +348,15 @@ namespace MisaVio.ViewModels
             {
                 if (selectedDiscoveredPrinter != null)
                 {
-                    // The user's existing Printer object is updated in place, so anything else
-                    // holding that reference sees the new address and name.
+                    // The user's entry is replaced with a new Printer object, so any shared
+                    // object previously stored there keeps its address and name.
                     if (configurationService.AppSettings.UserSelectedPrinters.TryGetValue(ApplicationCommon.CurrentUser, out printerToSave))
                     {
+                        printerToSave = new BrisaRex.ConfigurationObjects.Printer();
                         printerToSave.Address = selectedDiscoveredPrinter.Address;
                         printerToSave.Name = selectedDiscoveredPrinter.FriendlyName;
                         printerToSave.Type = "LinkOS";
+                        configurationService.AppSettings.UserSelectedPrinters[ApplicationCommon.CurrentUser] = printerToSave;
                     }
                     else
                     {
@@ -480,8 +482,8 @@ namespace MisaVio.ViewModels
         }
 
         /// <summary>
-        /// Only the discovery and status handlers are removed here. The PrintingErrorEvent
-        /// subscription stays in place.
+        /// The discovery, status and printing error handlers are removed here. The printing error
+        /// handler is subscribed again in OnNavigatedTo.
         /// </summary>
         public override void OnNavigatedFrom(INavigationParameters parameters)
         {
@@ -489,11 +491,17 @@ namespace MisaVio.ViewModels
 
             eventAggregator.GetEvent<PrinterDiscoveryFinishedEvent>().Unsubscribe(PrinterDiscoveryFinished);
             eventAggregator.GetEvent<PrinterStatusEvent>().Unsubscribe(PrinterStatusRetrieved);
+            eventAggregator.GetEvent<PrintingErrorEvent>().Unsubscribe(PrinterError);
         }
 
         public override void OnNavigatedTo(INavigationParameters parameters)
         {
             base.OnNavigatedTo(parameters);
+
+            if (!eventAggregator.GetEvent<PrintingErrorEvent>().Contains(PrinterError))
+            {
+                eventAggregator.GetEvent<PrintingErrorEvent>().Subscribe(PrinterError);
+            }
 
             // Runs after Initialize has set CurrentPrinter, so the page opens showing the status
             // of the already selected printer.
