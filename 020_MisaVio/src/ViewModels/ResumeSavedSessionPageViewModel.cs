@@ -313,10 +313,10 @@ namespace MisaVio.ViewModels
         public ObservableCollection<SavedSessionInfoModelGroup> SavedSessions { get; private set; }
 
         /// <summary>
-        /// Filled only by InitializeAsync. The setters above enumerate it and would throw if a
-        /// selection arrived before a successful load.
+        /// Filled only by InitializeAsync. Until a successful load it is empty, so the setters
+        /// above show no sessions.
         /// </summary>
-        private List<SaveSessionInfo> savedSessions;
+        private List<SaveSessionInfo> savedSessions = new List<SaveSessionInfo>();
         private SaveSessionInfo selectedSave;
         public SaveSessionInfo SelectedSession
         {
@@ -517,7 +517,7 @@ namespace MisaVio.ViewModels
                 }
 
                 // A non-empty LastHTTPErrorMessage makes the result be ignored even when sessions
-                // were returned, and savedSessions then stays null.
+                // were returned, and savedSessions then stays empty.
                 if (string.IsNullOrWhiteSpace(dataCommunicationService.LastHTTPErrorMessage))
                 {
                     if (returnedSaveSessions != null)
