@@ -158,6 +158,11 @@ namespace MisaVio.ViewModels
                         await ShowAlertDialog("Request Error", "No response received from server for set preferred bin request.", "OK");
                         return;
                     }
+                    else
+                    {
+                        await ShowAlertDialog("Request Error", "Error occurred while sending set preferred bin request.", "OK");
+                        return;
+                    }
                 }
                 else
                 {
