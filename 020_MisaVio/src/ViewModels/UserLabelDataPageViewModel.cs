@@ -155,7 +155,7 @@ namespace MisaVio.ViewModels
                         // one print record only.
                         break;
                     }
-                    else if (dataModel.HasItem && printData.InventoryItemData != null)
+                    else if (!dataModel.HasNumber && dataModel.HasItem && printData.InventoryItemData != null)
                     {
                         InventoryItemPrintData data = printData.InventoryItemData.FirstOrDefault(x => x.Name == dataModel.Item);
                         if (data == null)
