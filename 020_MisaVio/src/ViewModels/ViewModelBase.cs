@@ -622,6 +622,7 @@ namespace MisaVio.ViewModels
                 {
                     await ShowAlertDialog("Printing Error", "Requested print wasn't successful. Remaining labels to be printed will not be printed." + Environment.NewLine + data.Errors, "OK");
                     processingWorkflowDrivenPrintData = false;
+                    workflowDrivenPrintData.Clear();
 
                     if (navigateToRootPage)
                     {
