@@ -1281,6 +1281,7 @@ namespace MisaVio.ViewModels
                 RaisePropertyChanged("SelectedStatus");
                 RaisePropertyChanged("RemainingQuantityText");
                 RaisePropertyChanged("BuiltQuantityText");
+                SubmitCommand.RaiseCanExecuteChanged();
 
                 // Returns from the operation list to the data entry controls.
                 ToggleOperationList();              
@@ -1298,6 +1299,7 @@ namespace MisaVio.ViewModels
 
                 RaisePropertyChanged("RemainingQuantityText");
                 RaisePropertyChanged("BuiltQuantityText");
+                SubmitCommand.RaiseCanExecuteChanged();
 
 				ToggleOperationList();
 			}
