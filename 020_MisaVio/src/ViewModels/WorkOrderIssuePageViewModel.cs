@@ -2548,6 +2548,10 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private void DoneAtBin()
 		{
+			if (this.OrderItemGroups.Count == 0)
+			{
+				return;
+			}
 			bool flag = true;
 			Dictionary<string, bool> itemsComplete = new Dictionary<string, bool>();
 			this.suggestedBin = "";
@@ -2565,7 +2569,7 @@ namespace MisaVio.ViewModels
 					{
 						// An item stays complete only if all of its rows are complete. One open
 						// row sets it back to false.
-						bool flag4 = manufactureItemPickingListViewModel.OverpickItem && itemsComplete[manufactureItemPickingListViewModel.ItemName];
+						bool flag4 = (manufactureItemPickingListViewModel.Remaining > 0.0 || manufactureItemPickingListViewModel.OverpickItem) && itemsComplete[manufactureItemPickingListViewModel.ItemName];
 						if (flag4)
 						{
 							itemsComplete[manufactureItemPickingListViewModel.ItemName] = false;
@@ -3458,8 +3462,8 @@ namespace MisaVio.ViewModels
 											{
 												Bin bin;
 												// The status id is compared only when statuses are
-												// disabled, and not when they are enabled.
-												bool flag5 = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
+												// enabled, and not when they are disabled.
+												bool flag5 = !this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
 												if (flag5)
 												{
 													bin = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.InternalID == response.Bins.First<InventoryNumberValidationBinData>().BinInternalId);
