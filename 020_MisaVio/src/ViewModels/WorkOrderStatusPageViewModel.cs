@@ -153,7 +153,7 @@ namespace MisaVio.ViewModels
 
             // Quantity checks run only when a quantity is set. With 10 ordered and 4 built, up to
             // 6 is accepted and 6.5 is rejected.
-            if (quantityToUse == 0)
+            if (quantityToUse <= 0)
             {
                 returnValue = false;
                 if (!string.IsNullOrWhiteSpace(fieldNames))
