@@ -14,6 +14,8 @@ namespace MisaVio.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ItemMovePage : ContentPage, IInitialize
     {
+        private ItemMoveViewModel _boundItemMoveViewModel;
+
         #region ContentPage Methods
         protected override void OnDisappearing()
         {
@@ -21,7 +23,7 @@ namespace MisaVio.Views
             _eventAggregator.GetEvent<ItemMoveSubmittedEvent>().Unsubscribe(ItemMoveSubmittedEvent);
             _eventAggregator.GetEvent<ItemMoveErrorEvent>().Unsubscribe(ItemMoveErrorEvent);
 
-            ItemMoveViewModel vm = BindingContext as ItemMoveViewModel;
+            ItemMoveViewModel vm = _boundItemMoveViewModel;
             vm.BackingValues.IsActive = false;
 
             base.OnDisappearing();
@@ -35,7 +37,7 @@ namespace MisaVio.Views
             _eventAggregator.GetEvent<ItemMoveSubmittedEvent>().Subscribe(ItemMoveSubmittedEvent, ThreadOption.PublisherThread, true);
             _eventAggregator.GetEvent<ItemMoveErrorEvent>().Subscribe(ItemMoveErrorEvent, ThreadOption.PublisherThread, true);
 
-            ItemMoveViewModel vm = BindingContext as ItemMoveViewModel;
+            ItemMoveViewModel vm = _boundItemMoveViewModel;
             vm.BackingValues.IsActive = true;
 
             base.OnAppearing();
@@ -44,9 +46,14 @@ namespace MisaVio.Views
         protected override void OnBindingContextChanged()
         {
             ItemMoveViewModel vm = BindingContext as ItemMoveViewModel;
-            // XAML bindings such as MoveFromBin.Value resolve against this proxy over
-            // BackingValues, not against the view model itself.
-            BindingContext = new FormBindingProxy(vm.BackingValues);
+            if (vm != null)
+            {
+                _boundItemMoveViewModel = vm;
+                // XAML bindings such as MoveFromBin.Value resolve against this proxy over
+                // BackingValues, not against the view model itself.
+                BindingContext = new FormBindingProxy(vm.BackingValues);
+                return;
+            }
             base.OnBindingContextChanged();
         }
         #endregion
