@@ -10,11 +10,18 @@ namespace MisaVio.Views
         // Repeats of the constructor (built in ItemMovePage.2.xaml.cs) and of Initialize (built in
         // ItemMovePage.xaml.cs); these copies belong to another design of the page, over an ItemMoveViewModel.
 #if ITEM_MOVE_PAGE_REPEATED_MEMBERS
+        private ItemMoveViewModel viewModel;
+
         public ItemMovePage()
         {
             InitializeComponent();
 
-            ((ItemMoveViewModel)this.BindingContext).OnError += ItemMovePage_OnError;
+            // OnBindingContextChanged may already have swapped the view model for its proxy.
+            this.viewModel = this.BindingContext as ItemMoveViewModel ?? _boundItemMoveViewModel;
+            if (this.viewModel != null)
+            {
+                this.viewModel.OnError += ItemMovePage_OnError;
+            }
         }
 
         /// <summary>
@@ -22,7 +29,7 @@ namespace MisaVio.Views
         /// </summary>
         public void Initialize(INavigationParameters parameters)
         {
-            ((ItemMoveViewModel)this.BindingContext).Initialize(parameters);
+            (this.viewModel ?? _boundItemMoveViewModel)?.Initialize(parameters);
         }
 
 
