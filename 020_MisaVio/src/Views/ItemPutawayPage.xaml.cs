@@ -271,7 +271,7 @@ namespace MisaVio.Views
                 // put-away configuration allows changing the preferred bin.
                 if (itemPutAway.InventoryItem.IsBinnedItem && configurationService!.CompanyConfiguration.PutAwayConfiguration.AllowPreferredBinChange)
                 {
-                    var preferedBinSetterButton = new ToolbarItem("Set Preferred Bin", default, default, ToolbarItemOrder.Secondary);
+                    var preferedBinSetterButton = new ToolbarItem("Set Preferred Bin", default, () => { }, ToolbarItemOrder.Secondary);
                     preferedBinSetterButton.Clicked += (source, e) => { this.InvokeSetPreferredBin(); };
 
                     this.ToolbarItems.Add(preferedBinSetterButton);
