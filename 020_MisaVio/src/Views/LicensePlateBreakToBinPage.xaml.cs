@@ -11,7 +11,7 @@ namespace MisaVio.Views
     public partial class LicensePlateBreakToBinPage : ContentPage
     {
         /// <summary>
-        /// Held so the focus subscription made in the constructor can be removed in OnDisappearing.
+        /// Held so the focus subscription made in OnAppearing can be removed in OnDisappearing.
         /// </summary>
         private readonly IEventAggregator eventAggregator;
 
@@ -20,15 +20,21 @@ namespace MisaVio.Views
             InitializeComponent();
 
             this.eventAggregator = eventAggregator;
-            // Subscription is undone in OnDisappearing, so focus requests only reach this page
-            // while it is showing.
-            this.eventAggregator.GetEvent<RequestControlFocusEvent>().Subscribe(SetControlFocus);
 
             // Wire up entry behaviors/events.
             BreakToBinEntryControl.DataId = 1;
             BreakToBinEntryControl.EntryElement.Focused += BreakToBinEntryControl_Focus;
             BreakToBinEntryControl.EntryElement.Unfocused += BreakToBinEntryControl_Focus;
             BreakToBinEntryControl.EntryElement.Completed += BreakToBinEntryControl_EntryComplete;
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // Subscription is undone in OnDisappearing, so focus requests only reach this page
+            // while it is showing.
+            eventAggregator.GetEvent<RequestControlFocusEvent>().Subscribe(SetControlFocus);
         }
 
         protected override void OnDisappearing()
