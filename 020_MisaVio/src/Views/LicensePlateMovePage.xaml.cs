@@ -20,8 +20,6 @@ namespace MisaVio.Views
 
             this.eventAggregator = eventAggregator;
 
-            eventAggregator.GetEvent<RequestControlFocusEvent>().Subscribe(SetControlFocus);
-
             // The DataId ties this entry to the MoveToBin id used in the focus and entry-complete
             // events below.
             MoveToBinEntryControl.DataId = (int)PageCommon.LicensePlateMovePageControls.MoveToBinEntryControl;
@@ -34,11 +32,17 @@ namespace MisaVio.Views
             MoveToBinEntryControl.EntryElement.Completed += MoveToBinEntryControl_EntryComplete;
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            eventAggregator.GetEvent<RequestControlFocusEvent>().Subscribe(SetControlFocus);
+        }
+
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
-            // Subscribed in the constructor but released here, so a page instance shown again
-            // after disappearing no longer reacts to focus requests; without this the aggregator
+            // Subscribed in OnAppearing and released here, so a page instance shown again
+            // subscribes anew; without this the aggregator
             // would keep calling into a discarded page.
             eventAggregator.GetEvent<RequestControlFocusEvent>().Unsubscribe(SetControlFocus);
         }
