@@ -238,15 +238,15 @@ namespace MisaVio.Views {
             if (parameters.TryGetValue("AvailableCustomPagePrintData", out List<CustomPagePrintData> printData)) {
                 customPagePrint = true;
                 customPagePrintData = printData;
-                if (configurationService.CompanyConfiguration.PrintingConfiguration.LabelTemplates.TryGetValue(
-                        SelectedLabelPicker.SelectedItem.ToString(), out var template)) {
+                if (SelectedLabelPicker.SelectedItem == null | configurationService.CompanyConfiguration.PrintingConfiguration.LabelTemplates.TryGetValue(
+                        SelectedLabelPicker.SelectedItem?.ToString() ?? string.Empty, out var template)) {
                     int row = 0;
 
                     // The map is keyed by the picker's Element Id. That Id is how pickers are
                     // found again among the grid children, with the control name as the value.
                     customControlPickers = new Dictionary<Guid, string>();
                     foreach (var control in customPagePrintData) {
-                        if (template.DataObjectMetaData.Any(x => x.ObjectName.Equals(control.ControlName))) {
+                        if (template != null && template.DataObjectMetaData.Any(x => x.ObjectName.Equals(control.ControlName))) {
                             // A repeated ControlName adds another option to its existing picker
                             // instead of creating a new row.
                             if (customControlPickers.ContainsValue(control.ControlName)) {
