@@ -31,6 +31,15 @@ namespace MisaVio.Views
             WorkflowPrintingEnabledSwitch.Toggled += WorkflowPrintingEnabledSwitch_Toggled;
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            var focusEvent = eventAggregator.GetEvent<RequestControlFocusEvent>();
+            if (!focusEvent.Contains(SetControlFocus))
+                focusEvent.Subscribe(SetControlFocus);
+        }
+
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
