@@ -122,7 +122,7 @@ namespace MisaVio.Droid
                     // The socket targets the first UUID the device advertises; the fixed UUID
                     // below is used only when it reports none.
                     var deviceUuids = currentDevice.GetUuids();
-                    if (deviceUuids.Length > 0)
+                    if (deviceUuids != null && deviceUuids.Length > 0)
                     {
                         socket = currentDevice.CreateRfcommSocketToServiceRecord(deviceUuids.First().Uuid);
                     }
@@ -146,7 +146,7 @@ namespace MisaVio.Droid
                         if (retryCounter > 5)
                         {
                             connected = false;
-                            if (stopConnection)
+                            if (!stopConnection)
                             {
                                 ScannerErrorEvent?.Invoke(this, new ScannerErrorEventArgs(connectionError));
                             }
@@ -180,7 +180,7 @@ namespace MisaVio.Droid
                         catch (Exception exception)
                         {
                             connected = false;
-                            if (stopConnection)
+                            if (!stopConnection)
                             {
                                 connectionError = exception.Message;
                                 ScannerErrorEvent?.Invoke(this, new ScannerErrorEventArgs(connectionError));
@@ -199,7 +199,7 @@ namespace MisaVio.Droid
             catch(Exception exception)
             {
                 connected = false;
-                if (stopConnection)
+                if (!stopConnection)
                 {
                     connectionError = exception.Message;
                     ScannerErrorEvent?.Invoke(this, new ScannerErrorEventArgs(connectionError));
