@@ -231,7 +231,7 @@ namespace MisaVio.Droid
                     {
                         // Reads only the first result, because each request here asks for a single
                         // permission.
-                        if (grantResults[0] == Package.Granted)
+                        if (grantResults.Length > 0 && grantResults[0] == Package.Granted)
                         {
                             printerDiscoveryService = new ZebraPrinterDiscoveryService(this);
                             printerDiscoveryService.DiscoverFinished += PrinterDiscoveryService_DiscoverFinished;
@@ -243,7 +243,7 @@ namespace MisaVio.Droid
 
                 case 1:
                     {
-                        if (grantResults[0] == Package.Granted)
+                        if (grantResults.Length > 0 && grantResults[0] == Package.Granted)
                         {
                             eventAggregator.GetEvent<PermissionRequestResultEvent>().Publish(true);
                         }
@@ -344,7 +344,7 @@ namespace MisaVio.Droid
             WifiManager wifiManager = GetSystemService(Context.WifiService) as WifiManager;
             TelephonyManager telephonyManager = GetSystemService(Context.TelephonyService) as TelephonyManager;
 
-            if (wifiManager != null && wifiManager.ConnectionInfo != null)
+            if (wifiManager != null && wifiManager.IsWifiEnabled && wifiManager.ConnectionInfo != null && wifiManager.ConnectionInfo.SupplicantState == SupplicantState.Completed)
             {
                 detailedConnectionStatus.ActiveWiFiConnection = true;
 
@@ -823,6 +823,8 @@ namespace MisaVio.Droid
 
                 scanner = null;
             }
+
+            ApplicationCommon.IsCameraScanner = false;
 
             switch (scannerName)
             {

@@ -1,11 +1,19 @@
 // Stand-in for Android.Net.Wifi: the host reports a Wi-Fi link only when MISAVIO_WIFI_RSSI is
-// set (its signal in dBm; MISAVIO_WIFI_LINK_SPEED in Mbps, default 72).
+// set (its signal in dBm; MISAVIO_WIFI_LINK_SPEED in Mbps, default 72): Wi-Fi is then on and connected.
 using Android.OS;
 
 namespace Android.Net.Wifi
 {
+    public enum SupplicantState
+    {
+        Disconnected,
+        Completed
+    }
+
     public class WifiInfo : Java.Lang.Object
     {
+        public SupplicantState SupplicantState { get; internal set; }
+
         public int Rssi { get; internal set; }
 
         public int LinkSpeed { get; internal set; }
@@ -16,6 +24,8 @@ namespace Android.Net.Wifi
         private const int MinRssi = -100;
         private const int MaxRssi = -55;
 
+        public bool IsWifiEnabled => HostSettings.Get("MISAVIO_WIFI_RSSI", null) != null;
+
         public WifiInfo ConnectionInfo
         {
             get
@@ -23,7 +33,7 @@ namespace Android.Net.Wifi
                 string rssi = HostSettings.Get("MISAVIO_WIFI_RSSI", null);
                 if (rssi == null)
                     return null;
-                return new WifiInfo { Rssi = int.Parse(rssi), LinkSpeed = int.Parse(HostSettings.Get("MISAVIO_WIFI_LINK_SPEED", "72")) };
+                return new WifiInfo { SupplicantState = SupplicantState.Completed, Rssi = int.Parse(rssi), LinkSpeed = int.Parse(HostSettings.Get("MISAVIO_WIFI_LINK_SPEED", "72")) };
             }
         }
 
