@@ -65,8 +65,14 @@ namespace MisaVio.Droid
             }
             else
             {
-                // On a database older than version 3 this table may not exist yet, and this query
-                // has no try/catch around it.
+                // On a database older than version 3 this table may not exist yet, so it is
+                // created first; an existing table is left as it is.
+                try
+                {
+                    db.ExecSQL(AppliedDBUpdate.TableCreationSQL());
+                }
+                catch (SQLException exception) { }
+
                 cursor = db.Query("AppliedDBUpdate", columns, null, null, null, null, null);
 
                 while (cursor.MoveToNext())
@@ -81,8 +87,7 @@ namespace MisaVio.Droid
                 if (!dbVersions.Contains(2))
                     RunDBVersion2Updates(db);
 
-                // Version 3 runs after version 2 and before version 4, and it is the step that
-                // creates AppliedDBUpdate when that table is missing.
+                // Version 3 runs after version 2 and before version 4.
                 if (!dbVersions.Contains(3))
                     RunDBVersion3Updates(db);
 
