@@ -36,10 +36,12 @@ namespace MisaVio.Droid.Services
             {
                 purgeLogEventDays = value;
                 timer?.Dispose();
-                // A zero due time runs a purge at once, then repeats every purgeLogEventDays days.
+                // A zero due time runs a purge at once, then repeats every purgeLogEventDays days,
+                // or at the Timer's longest allowed period if that is shorter.
                 // For example, a value of 7 purges now and then weekly. A negative value makes the
                 // Timer constructor throw from this setter.
-                timer = new Timer(PurgeLogEventsTimer, null, new TimeSpan(), new TimeSpan(purgeLogEventDays, 0, 0, 0));
+                var period = new TimeSpan(purgeLogEventDays, 0, 0, 0);
+                timer = new Timer(PurgeLogEventsTimer, null, new TimeSpan(), TimeSpan.FromMilliseconds(Math.Min(period.TotalMilliseconds, uint.MaxValue - 1)));
             }
         }
 
