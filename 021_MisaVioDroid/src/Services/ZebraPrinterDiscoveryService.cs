@@ -60,6 +60,11 @@ namespace MisaVio.Droid.Services
         public void StartDiscovery(PrinterConnectionType connectionType)
         {
             this.connectionType = connectionType;
+            if (discoveryHandler != null)
+            {
+                discoveryHandler.Finished -= DiscoveryHandler_Finished;
+                discoveryHandler.ErrorOccured -= DiscoveryHandler_ErrorOccured;
+            }
             discoveryHandler = new ZebraLinkOSPrinting.DiscoveryHandlerImplementation();
             discoveryHandler.Finished += DiscoveryHandler_Finished;
             discoveryHandler.ErrorOccured += DiscoveryHandler_ErrorOccured;
