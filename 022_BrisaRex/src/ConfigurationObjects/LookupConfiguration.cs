@@ -65,6 +65,7 @@ namespace BrisaRex.ConfigurationObjects
                         // Unlike the other flags, this one defaults to true when the element is
                         // missing or cannot be parsed.
                         newControl.UseFieldNameAsLabel = ConfigurationHelpers.ParseBool(c.Element("UseFieldNameAsLabel"), true);
+                        newControl.ShowFieldOnOrderItemPage = ConfigurationHelpers.ParseBool(c.Element("ShowFieldOnOrderItemPage"), newControl.ShowFieldOnOrderItemPage);
 
                         ControlType ct;
                         // When the text does not match a ControlType name, ControlType keeps its
@@ -165,8 +166,7 @@ namespace BrisaRex.ConfigurationObjects
                 newControlElement.Add(new XElement("CustomFieldID", c.CustomFieldID));
                 newControlElement.Add(new XElement("LabelText", c.LabelText));
                 newControlElement.Add(new XElement("UseFieldNameAsLabel", c.UseFieldNameAsLabel));
-                // ShowFieldOnOrderItemPage is written here, but the constructor does not read it
-                // back.
+                // ShowFieldOnOrderItemPage is written here and read back by the constructor.
                 newControlElement.Add(new XElement("ShowFieldOnOrderItemPage", c.ShowFieldOnOrderItemPage));
 
                 customControlsElement.Add(newControlElement);
