@@ -88,9 +88,8 @@ namespace BrisaRex.ConfigurationObjects
 
                 }
                 SkipSuggestionReasons = skipSuggestionReasonList;
-                // Only Standard (1) and FastScan (2) are kept. Any other value falls back to
-                // Standard, and that includes SingleScanScanningMode (3), even though
-                // GetAllScanningModeText lists it.
+                // Only Standard (1), FastScan (2) and SingleScan (3) are kept. Any other value
+                // falls back to Standard.
                 switch (scanningMode)
                 {
                     case StandardScanningMode:
@@ -100,6 +99,11 @@ namespace BrisaRex.ConfigurationObjects
                     
                     case FastScanScanningMode:
                         ScanningMode = FastScanScanningMode;
+
+                        break;
+                    
+                    case SingleScanScanningMode:
+                        ScanningMode = SingleScanScanningMode;
 
                         break;
                     
