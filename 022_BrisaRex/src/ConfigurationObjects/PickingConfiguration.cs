@@ -235,6 +235,9 @@ namespace BrisaRex.ConfigurationObjects
                     case FastScanScanningMode:
                         ScanningMode = FastScanScanningMode;
                         break;
+                    case SingleScanScanningMode:
+                        ScanningMode = SingleScanScanningMode;
+                        break;
                     default:
                         ScanningMode = StandardScanningMode;
                         break;
