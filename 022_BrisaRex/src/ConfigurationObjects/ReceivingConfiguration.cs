@@ -44,8 +44,8 @@ namespace BrisaRex.ConfigurationObjects
                 ConfirmPartialReceiveSubmitMessage = ConfigurationHelpers.ParseBool(receivingElement.Element("ConfirmPartialReceiveSubmitMessage"), false);
                 SkipPromptForLocationOnDuplicateBin = ConfigurationHelpers.ParseBool(receivingElement.Element("SkipPromptForLocationOnDuplicateBin"), false);
                 DisableReceiveRemaining = ConfigurationHelpers.ParseBool(receivingElement.Element("DisableReceiveRemaining"), false);
-                // Only the Standard (1) and FastScan (2) values are accepted. Any other number,
-                // including SingleScanScanningMode (3), leaves ScanningMode at 0. A missing
+                // Only the Standard (1), FastScan (2) and SingleScan (3) values are accepted. Any
+                // other number leaves ScanningMode at 0. A missing
                 // ScanningMode element parses as Standard.
                 switch (mode)
                 {
@@ -54,6 +54,9 @@ namespace BrisaRex.ConfigurationObjects
                         break;
                     case FastScanScanningMode:
                         ScanningMode = FastScanScanningMode;
+                        break;
+                    case SingleScanScanningMode:
+                        ScanningMode = SingleScanScanningMode;
                         break;
                     default:
                         break;
@@ -280,6 +283,7 @@ namespace BrisaRex.ConfigurationObjects
             receivingElement.Add(new XElement("LockOrders", LockOrders));
             receivingElement.Add(new XElement("DefaultStagingBinsToPickable", DefaultStagingBinsToPickable));
             receivingElement.Add(new XElement("ConfirmPartialReceiveSubmitMessage", ConfirmPartialReceiveSubmitMessage));
+            receivingElement.Add(new XElement("SkipPromptForLocationOnDuplicateBin", SkipPromptForLocationOnDuplicateBin));
             receivingElement.Add(new XElement("DisableReceiveRemaining", DisableReceiveRemaining));
 
             // A null DefaultLabel produces an empty DefaultLabel element.
@@ -379,11 +383,14 @@ namespace BrisaRex.ConfigurationObjects
             // Each type is written by its enum name, which Enum.TryParse in the constructor reads
             // back. An empty collection writes an empty element, which reads back as no supported
             // types rather than the purchase and transfer default.
-            foreach (var supportedOrderType in SupportedOrderTypes)
+            if (SupportedOrderTypes != null)
             {
-                supportedOrderTypesElement.Add(new XElement("OrderType", supportedOrderType.ToString()));
+                foreach (var supportedOrderType in SupportedOrderTypes)
+                {
+                    supportedOrderTypesElement.Add(new XElement("OrderType", supportedOrderType.ToString()));
+                }
+                receivingElement.Add(supportedOrderTypesElement);
             }
-            receivingElement.Add(supportedOrderTypesElement);
 
             return receivingElement;
         }
