@@ -265,6 +265,8 @@ namespace BrisaRex.ConfigurationObjects
 			elem.Add(new XElement("MinimumDesktopAdminToolVersion", this.MinimumDesktopAdminToolVersion));
 			elem.Add(new XElement("MobileAppInvalidClientVersionMessage", this.InvalidMobileClientVersionMessage));
 			elem.Add(new XElement("AdminToolInvalidClientVersionMessage", this.InvalidAdminToolClientVersionMessage));
+			elem.Add(new XElement("UseGLNCertificate", this.UseGLNCertificate));
+			elem.Add(new XElement("PortNumber", this.PortNumber));
 			
 			serverConfig.Add(elem);
 			elem = new XElement("Maintenance");
