@@ -60,7 +60,7 @@ namespace BrisaRex.Services
 			httpClient.DefaultRequestHeaders.Add("omwdata", SecurityCommon.EncryptValue(content));
 			try
 			{
-				getResponse = await httpClient.GetAsync("/inventory/" + "item/search/{id}".Replace("{id}", itemSearchString));
+				getResponse = await httpClient.GetAsync("/inventory/" + "item/search/{id}".Replace("{id}", Uri.EscapeDataString(itemSearchString ?? string.Empty)));
 				// The body is read before the status is checked so every error message below can
 				// include the server's text.
 				string jsonContent = await getResponse.Content.ReadAsStringAsync();
