@@ -142,8 +142,8 @@ namespace MelnoVan
                 int openBracketIndex = 0;
 
                 // The scan restarts at each "{" in the current, already modified template.
-                // Replaced text begins at the current position, so the next search starts one
-                // character later and also scans inside any value that was just inserted.
+                // Replaced text begins at the current position, so the next search starts just
+                // after any value that was just inserted (an item block's lines are scanned again).
                 openBracketIndex = printingTemplate.IndexOf("{", openBracketIndex);
                 while (openBracketIndex >= 0)
                 {
@@ -153,6 +153,7 @@ namespace MelnoVan
 
                     // get tag
                     string tag = printingTemplate.Substring(openBracketIndex + 1, closeBracketIndex - openBracketIndex - 1);
+                    int nextSearchIndex = openBracketIndex + 1;
 
                     // Every tag must contain a colon, because the text before the first colon
                     // selects the handler. A bracketed tag with no colon makes Substring throw,
@@ -179,6 +180,7 @@ namespace MelnoVan
                                 // string.Replace swaps every identical copy of this tag at once,
                                 // so repeated tags are resolved only once and recorded only once.
                                 printingTemplate = printingTemplate.Replace("{" + tag + "}", tagDataReplaceValue);
+                                nextSearchIndex = openBracketIndex + (tagDataReplaceValue ?? "").Length;
                             }
                             else
                             {
@@ -190,6 +192,7 @@ namespace MelnoVan
 
                                 string tagDataReplaceValue = this.GetDataTagReplaceValue(tagEntity, tagEntityValue);
                                 printingTemplate = printingTemplate.Replace("{" + tag + "}", tagDataReplaceValue);
+                                nextSearchIndex = openBracketIndex + (tagDataReplaceValue ?? "").Length;
                             }
 
                             break;
@@ -206,6 +209,7 @@ namespace MelnoVan
 
                             string customFieldReplaceValue = this.GetCustomFieldData(customField);
                             printingTemplate = printingTemplate.Replace("{" + tag + "}", customFieldReplaceValue);
+                            nextSearchIndex = openBracketIndex + (customFieldReplaceValue ?? "").Length;
 
                             break;
 
@@ -216,6 +220,7 @@ namespace MelnoVan
 
                             string promptReplaceValue = this.GetUserPromptData(prompt);
                             printingTemplate = printingTemplate.Replace("{" + tag + "}", promptReplaceValue);
+                            nextSearchIndex = openBracketIndex + (promptReplaceValue ?? "").Length;
 
                             break;
 
@@ -346,8 +351,11 @@ namespace MelnoVan
                                 // The key rebuilds the exact block text, so the start tag, the
                                 // block and the end marker are all replaced by the generated
                                 // lines. An identical block elsewhere is replaced with the same
-                                // content. When no item qualifies, the block is removed.
+                                // content. When no item qualifies, the block is removed. The
+                                // generated lines are scanned again, so the label's own tags
+                                // inside the block (custom fields, prompts) are filled too.
                                 printingTemplate = printingTemplate.Replace("{" + tag + "}" + printItemTemplate + "{logic_end}", itemPrintContent);
+                                nextSearchIndex = openBracketIndex;
                             }
 
                             break;
@@ -356,9 +364,9 @@ namespace MelnoVan
                             break;
                     }
 
-                    // Searching from openBracketIndex + 1 in the updated string keeps the position
-                    // stable. A replacement only changes text from the current tag onward.
-                    openBracketIndex = printingTemplate.IndexOf("{", openBracketIndex + 1);
+                    // Searching from just after the inserted value in the updated string keeps the
+                    // position stable. A replacement only changes text from the current tag onward.
+                    openBracketIndex = printingTemplate.IndexOf("{", nextSearchIndex);
                 }
 
                 success = true;
@@ -397,6 +405,7 @@ namespace MelnoVan
                 string tagEntity;
                 string tagEntityValue;
                 string dataValue = string.Empty;
+                int nextSearchIndex = openBracketIndex + 1;
 
                 // As in the main scan, a colon is required. A data_replace tag also needs a "."
                 // after the colon, or the entity Substring throws.
@@ -490,6 +499,7 @@ namespace MelnoVan
                         this.labelTagReplaceData.Add(tagEntity + "." + tagEntityValue + ": " + dataValue);
 
                         printItemTemplate = printItemTemplate.Replace("{" + tag + "}", dataValue);
+                        nextSearchIndex = openBracketIndex + (dataValue ?? "").Length;
                         
                         break;
                     case "logic_operation":
@@ -502,13 +512,14 @@ namespace MelnoVan
                             // Only the xpos operation is known. Any other logic_operation tag is
                             // left in the text as written.
                             printItemTemplate = printItemTemplate.Replace("{" + tag + "}", startXPos.ToString());
+                            nextSearchIndex = openBracketIndex + startXPos.ToString().Length;
                         }
                         break;
                     default:
                         break;
                 }
 
-                openBracketIndex = printItemTemplate.IndexOf("{", openBracketIndex + 1);
+                openBracketIndex = printItemTemplate.IndexOf("{", nextSearchIndex);
             }
 
             return printItemTemplate;
