@@ -62,11 +62,9 @@ namespace GARVEVEX.Foundation.Ui.Controls.CSharpControls
 				}    
 				ColumnCount = colIndx + 1;
 			}
-			if (rowIndx >= RowCount)
+			if (rowIndx >= RowDefinitions.Count)
 			{
-				// RowCount is not updated here, so repeated calls for a row at or past RowCount
-				// keep appending row definitions.
-				for (var i = RowCount; i <= rowIndx; i++)
+				for (var i = RowDefinitions.Count; i <= rowIndx; i++)
 				{
 					RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto});
 				}
