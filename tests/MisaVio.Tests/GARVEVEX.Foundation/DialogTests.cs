@@ -55,5 +55,11 @@ namespace MisaVio.Tests.GARVEVEXFoundation
             Assert.Equal("Hello Ann", new AlertDialog { Message = "App_Hello", MessageData = "Ann" }.BuildMessage(false));
             Assert.Equal("Hello Bo", new AlertDialog { Message = "App_Hello", MessageData = new List<string> { "Bo" } }.BuildMessage(false));
         }
+
+        [Fact]
+        public void AnArrayOfNumbersAsMessageDataGivesTheFormatArguments()
+        {
+            Assert.Equal("Hello 5", new AlertDialog { Message = "App_Hello", MessageData = new[] { 5 } }.BuildMessage(false));
+        }
     }
 }
