@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading.Tasks;
 using GARVEVEX.Foundation.Core.Interfaces;
 using GARVEVEX.Foundation.Core.Models;
 using GARVEVEX.Foundation.Core.Services;
@@ -63,6 +64,17 @@ namespace MisaVio.Tests.FoundationCore
             Assert.Equal("second", db.SelectObjByOwnerId<Note>("o2").Text);
             Assert.Single(db.Query<Note>("SELECT * FROM Note WHERE Text = ?", "first"));
             Assert.Equal(2, db.DeleteAll<Note>());
+        }
+
+        [Fact]
+        public void ATransactionThatCannotStartLeavesTheDatabaseToOtherCallers()
+        {
+            var db = new NoteDatabase();
+            db.BeginTransaction();
+            Assert.Throws<System.InvalidOperationException>(() => db.BeginTransaction());
+            db.Rollback();
+
+            Assert.True(Task.Run(() => db.DeleteAll<Note>()).Wait(5000));
         }
 
         [Fact]
