@@ -44,6 +44,22 @@ namespace MisaVio.Tests.FoundationCore
         }
 
         [Fact]
+        public void AnObserverThatUnsubscribesOnTheItemLeavesItToTheOthers()
+        {
+            var publisher = new Publisher<string>();
+            var received = new List<string>();
+            Subscriber<string> once = null;
+            once = new Subscriber<string>(item => { received.Add("once " + item); once.Unsubscribe(); return true; });
+            once.Subscribe(publisher);
+            new Subscriber<string>(item => { received.Add("all " + item); return true; }).Subscribe(publisher);
+
+            publisher.Publish("A");
+            publisher.Publish("B");
+
+            Assert.Equal(new[] { "once A", "all A", "all B" }, received);
+        }
+
+        [Fact]
         public void Gs1BarcodeIsSplitIntoItsApplicationIdentifiers()
         {
             string fnc1 = GS1BarcodeParser.FNC1.ToString();
