@@ -327,12 +327,12 @@ namespace GARVEVEX.Foundation.Scanning.Evsanix.Services
         }
 
         /// <summary>
-        /// The callback runs on a continuation thread; if the read task fails, t.Result throws
-        /// inside that continuation.
+        /// The callback runs on a continuation thread; if the read task fails, a ScanError result
+        /// is passed to it instead.
         /// </summary>
         public override void Read(Action<BarcodeResult> onRead)
         {
-            ReadAsync().ContinueWith(t => onRead(t.Result));
+            ReadAsync().ContinueWith(t => onRead(t.Status == TaskStatus.RanToCompletion ? t.Result : new BarcodeResult(BarcodeStatus.ScanError)));
         }
 
         /// <summary>
