@@ -55,6 +55,19 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
         }
 
         [Fact]
+        public void OnAHoneywellDeviceScansStillArriveAfterTheScannerIsDisabledAndEnabledAgain()
+        {
+            var service = RegisterFor("Honeywell");
+            service.EnableScanner(true);
+            service.EnableScanner(false);
+            service.EnableScanner(true);
+
+            var result = FirstScan(service, () => Honeywell.AIDC.CrossPlatform.BarcodeReader.Scan("4006381333931", "Ean13"));
+
+            Assert.Equal("4006381333931", result.Barcode);
+        }
+
+        [Fact]
         public void OnAZebraDeviceTheDataWedgeBroadcastReachesSubscribers()
         {
             var service = RegisterFor("Zebra Technologies");
