@@ -42,6 +42,12 @@ namespace MisaVio.Tests.GARVEVEXFoundation
         }
 
         [Fact]
+        public async Task ReadingWithoutAScannerGivesNoBarcode()
+        {
+            Assert.Null(await new NoScanningService().ReadAsync());
+        }
+
+        [Fact]
         public void TheSymbologyConfigMapsToZXingFormatsAndBack()
         {
             var service = RegisterZXing();
