@@ -544,7 +544,16 @@ namespace MisaVio.ViewModels
                         }
                     }
 
-                    LoadAlternateLookupDataResponseMessage gotAlternateLookupData = await dataCommunicationService.LoadAlternateLookupData(itemIDs);
+                    LoadAlternateLookupDataResponseMessage gotAlternateLookupData;
+                    try
+                    {
+                        gotAlternateLookupData = await dataCommunicationService.LoadAlternateLookupData(itemIDs);
+                    }
+                    catch (Exception ex)
+                    {
+                        loggingService.LogEvent(nameof(PutawayLookupPageViewModel) + "." + nameof(PutAwayItems), "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message);
+                        gotAlternateLookupData = null;
+                    }
 
                     if (gotAlternateLookupData != null)
                     {
