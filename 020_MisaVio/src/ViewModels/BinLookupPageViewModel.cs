@@ -408,7 +408,16 @@ namespace MisaVio.ViewModels
                         }
                     }
 
-                    LoadAlternateLookupDataResponseMessage loadAlternateLookupDataResponse = await this.dataCommunicationService.LoadAlternateLookupData(internalIDs);
+                    LoadAlternateLookupDataResponseMessage loadAlternateLookupDataResponse;
+                    try
+                    {
+                        loadAlternateLookupDataResponse = await this.dataCommunicationService.LoadAlternateLookupData(internalIDs);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.loggingService.LogEvent("BinLookupPageViewModel.NavigateToNextPage", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message);
+                        loadAlternateLookupDataResponse = null;
+                    }
 
                     if (loadAlternateLookupDataResponse != null)
                     {
