@@ -506,7 +506,16 @@ namespace MisaVio.ViewModels
 						}
 					}
 
-					LoadAlternateLookupDataResponseMessage alternateLookupResponse = await dataCommunicationService.LoadAlternateLookupData(itemIDList);
+					LoadAlternateLookupDataResponseMessage alternateLookupResponse;
+					try
+					{
+						alternateLookupResponse = await dataCommunicationService.LoadAlternateLookupData(itemIDList);
+					}
+					catch (Exception ex)
+					{
+						loggingService.LogEvent(nameof(PickingOrderSearchPageViewModel) + ".LoadOrder", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message);
+						alternateLookupResponse = null;
+					}
 					IEnumerable<AlternateLookup> alternateLookupList;
 
 					// A missing or failed alternate lookup response stops the load before
