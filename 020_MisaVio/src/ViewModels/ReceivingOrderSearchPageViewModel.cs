@@ -455,7 +455,16 @@ namespace MisaVio.ViewModels
                     }
 
                     // Request the alternate lookup data for the items in the order
-                    var alternateLookupsResponse = await dataCommunicationService.LoadAlternateLookupData(itemIds);
+                    LoadAlternateLookupDataResponseMessage alternateLookupsResponse;
+                    try
+                    {
+                        alternateLookupsResponse = await dataCommunicationService.LoadAlternateLookupData(itemIds);
+                    }
+                    catch (Exception ex)
+                    {
+                        loggingService.LogEvent("ReceivingOrderSearchPageViewModel.LoadOrder", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message);
+                        alternateLookupsResponse = null;
+                    }
                     // A null reply or an error aborts the navigation after closing the status
                     // dialog, leaving the selection intact for another try.
                     if (alternateLookupsResponse != null)
