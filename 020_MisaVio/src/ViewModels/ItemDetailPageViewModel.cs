@@ -1114,7 +1114,16 @@ namespace MisaVio.ViewModels
                     {
                         // Alternate lookups must load before any location data is replaced. If
                         // they fail, the method returns early and the old rows stay on screen.
-                        ResponseMessages.LoadAlternateLookupDataResponseMessage loadAlternateLookupMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] { inventoryItem.InternalID });
+                        ResponseMessages.LoadAlternateLookupDataResponseMessage loadAlternateLookupMessage;
+                        try
+                        {
+                            loadAlternateLookupMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] { inventoryItem.InternalID });
+                        }
+                        catch (Exception ex)
+                        {
+                            loggingService.LogEvent(nameof(ItemDetailPageViewModel) + ".LoadInventoryData", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message);
+                            loadAlternateLookupMessage = null;
+                        }
                         if (loadAlternateLookupMessage != null)
                         {
                             if (!loadAlternateLookupMessage.Error)
