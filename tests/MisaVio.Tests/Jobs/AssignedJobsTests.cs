@@ -72,5 +72,15 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Inventory count successfully submitted.", run.Do("tap Submit", "wait 2"));
             Assert.Equal(95, run.Store.OnHand(1, 12, 104));
         }
+
+        [Fact]
+        public async Task ClearingTheFiltersLeavesNoJobSelectedToStart()
+        {
+            // The list is rebuilt with new rows and no tasks, so the count job picked before is no longer selected.
+            await using var run = await SessionRun.Start("ana");
+            run.Do("wait 2", "tap Assigned Jobs", "pick 3");
+
+            Assert.Contains("[button Start Job] (disabled)", run.Do("tap Clear Filters"));
+        }
     }
 }
