@@ -58,5 +58,21 @@ namespace MisaVio.Tests.Jobs
             Assert.True(response.IsValid);
             Assert.Equal(12, response.Bins.First().BinInternalId);
         }
+
+        [Fact]
+        public async Task AnAllLocationsLookupScannedOpensItsItem()
+        {
+            // BOLT-400's box of 50 is looked up in every location (-1).
+            await using var run = await SessionRun.Start();
+            run.Store.Item(104).AlternateLookups[0].LocationID = -1;
+            run.Do("type CompanyControl ACME", "type ServerControl " + run.Address, "type UserNameControl ana", "type PasswordControl ana-pass");
+            run.Until("(MainPage)");
+            run.Do(StartCount);
+            run.Do("pick 2");
+
+            string item = run.Do("scan BOLT-BOX50");
+            Assert.Contains("(ItemCountPage)", item);
+            Assert.Contains("[entry CountQuantityEntryControl] \"50\"", item);
+        }
     }
 }
