@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
+using BrisaRex.DataObjects;
 using Xunit;
 
 namespace MisaVio.Tests.Jobs
@@ -56,6 +58,38 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Receipt | Receipt Number: | IR-", found);
             run.Do("pick 2");
             Assert.Contains("BOLT-400 | Quantity: | 5 | Location: | Main Warehouse | Bin: | B-01-02", run.Until("(TransactionDetailPage)"));
+        }
+
+        [Fact]
+        public async Task BatchPrintWaitsForAPrinter()
+        {
+            // A new process on the device: no printer chosen yet, so the transaction's labels cannot be sent.
+            global::MisaVio.Common.ApplicationCommon.SelectedPrinter = null;
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap Lookup", "answer Transaction Lookup", "type Scan SO-1001");
+            run.Until("(TransactionDetailPage)");
+            run.Do("tap Perform Operation", "answer Print All", "select picker1 Item Label");
+
+            Assert.Contains("[button Print] (disabled)", run.Do("type entry1 2"));
+        }
+
+        [Fact]
+        public async Task AnEditedStatusChangeGivesItsQuantityBack()
+        {
+            // BOLT-400 is stocked in eaches and comes in boxes of 10.
+            await using var run = await SessionRun.Start();
+            var each = new UnitOfMeasure { InternalID = 1, UnitName = "Each", ConversionRate = 1, IsBaseUnit = true };
+            var box = new UnitOfMeasure { InternalID = 2, UnitName = "Box", ConversionRate = 10, BaseUnitID = 1 };
+            run.Store.Item(104).StockUnitOfMeasure = each;
+            run.Store.Item(104).AvailableUnitOfMeasures = new List<UnitOfMeasure> { each, box };
+            run.Do("type CompanyControl ACME", "type ServerControl " + run.Address, "type UserNameControl ana", "type PasswordControl ana-pass");
+            run.Until("(MainPage)");
+            run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl BOLT-400");
+            run.Until("(ItemDetailPage)");
+            run.Do("hold 1 Status", "select picker3 Damaged", "type Enter 20", "tap Add", "tap operation_history", "pick 1", "hold 1 Edit");
+
+            // The 20 taken back out of the list: all 100 in A-01-02 can change status again.
+            Assert.Contains("Operation Added", run.Do("type Enter 100", "tap Add"));
         }
     }
 }
