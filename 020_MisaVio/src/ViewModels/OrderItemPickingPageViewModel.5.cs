@@ -473,10 +473,10 @@ namespace MisaVio.ViewModels
 
                             if (itemModel.InventoryItem.IsLotItem)
                             {
-                                // Lot entries are keyed by number only, across all items and
-                                // orders. A repeated lot number adds to the quantity of the first
-                                // entry and keeps its bin, status and unit.
-                                inventoryNumberData = availableInventoryNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber));
+                                // Lot entries are keyed by number and item, across all orders. A
+                                // repeated lot number of the same item adds to the quantity of the
+                                // first entry and keeps its bin, status and unit.
+                                inventoryNumberData = availableInventoryNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(itemModel.InventoryItem.Name));
                                 inventoryNumber = itemBin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.LotNumber));
                                 if (inventoryNumberData == null)
                                 {
