@@ -444,11 +444,13 @@ namespace MisaVio.ViewModels
 							return;
 						}
 
+						// The bin is looked up for every operation, because the lot and serial
+						// lookups below read it.
+						pickedFromLocation = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(pickedFromBin));
 						// Each bin name appears once on the label list, even when several
 						// operations or orders picked from it.
 						if (!alreadyPickedBins.Any(x => x.Name.Equals(pickedFromBin)))
 						{
-							pickedFromLocation = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault(x => x.BinName.Equals(pickedFromBin));
 							alreadyPickedBins.Add(new BinPrintData
 							{
 								Name = pickedFromBin,
@@ -474,7 +476,7 @@ namespace MisaVio.ViewModels
 							// Lots already listed have this operation's quantity added to them, so
 							// one label shows the combined quantity per lot number.
 							selectedNumber = alreadyPickedIntenventoryNumbers.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber));
-							var selectedItem = pickedFromLocation.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.LotNumber));
+							var selectedItem = pickedFromLocation?.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.LotNumber));
 							if (selectedNumber == null)
 							{
 								selectedNumber = new InventoryNumberPrintData();
@@ -505,7 +507,7 @@ namespace MisaVio.ViewModels
 							// Serial numbers are unique, so a repeated serial is not added again
 							// and its quantity is not summed.
 							selectedNumber = alreadyPickedIntenventoryNumbers.FirstOrDefault(x => x.Number.Equals(operationModel.SerialNumber));
-							var selectedItem = pickedFromLocation.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.SerialNumber));
+							var selectedItem = pickedFromLocation?.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault(x => x.Name.Equals(operationModel.SerialNumber));
 							if (selectedNumber == null)
 							{
 								selectedNumber = new InventoryNumberPrintData();
