@@ -2364,13 +2364,14 @@ namespace MisaVio.ViewModels
 									bool isBinnedItem = itemModel.InventoryItem.IsBinnedItem;
 									if (isBinnedItem)
 									{
+										// Takes the cached bin with the operation's name, for every
+										// operation, since the lot and serial lookups below read it.
+										// A name missing from the location's bins gives a null bin
+										// here.
+										bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.BinName.Equals(operationModel.Bin));
 										bool flag3 = !binPrintData.Any((BinPrintData x) => x.Name.Equals(operationModel.Bin));
 										if (flag3)
 										{
-											// Takes the cached bin with the operation's name. A
-											// name missing from the location's bins gives a null
-											// bin here.
-											bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.BinName.Equals(operationModel.Bin));
 											binPrintData.Add(new BinPrintData
 											{
 												Name = operationModel.Bin,
@@ -2392,7 +2393,7 @@ namespace MisaVio.ViewModels
 										bool isLotItem = itemModel.InventoryItem.IsLotItem;
 										if (isLotItem)
 										{
-											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.LotNumber));
+											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(itemModel.InventoryItem.Name));
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
 												where x.Name.Equals(operationModel.LotNumber)
 												select x).FirstOrDefault<InventoryNumber>();
