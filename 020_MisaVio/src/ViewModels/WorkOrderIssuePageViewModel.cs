@@ -641,13 +641,13 @@ namespace MisaVio.ViewModels
 							bool hasBin = manufactureItemPickingListViewModel.HasBin;
 							if (hasBin)
 							{
-								// This is a marker bin value that ends the search in this group.
-								// The outer loop then keeps looking in the next group, or falls
-								// back to "Picking Complete".
+								// This is a marker bin value that moves on to the next line in
+								// this group. When no line is found, the outer loop keeps looking
+								// in the next group, or falls back to "Picking Complete".
 								bool flag3 = manufactureItemPickingListViewModel.Bin.Equals("All Bins Skipped");
 								if (flag3)
 								{
-									break;
+									continue;
 								}
 								this.suggestedLocation = manufactureItemPickingListViewModel.LocationName;
 								this.suggestedBin = manufactureItemPickingListViewModel.Bin;
