@@ -1837,8 +1837,8 @@ namespace MisaVio.ViewModels {
         /// <summary>
         /// Shows an action sheet of every list row for this item. Each button's text includes the
         /// order, unit of measure or location as needed so the buttons differ; buttonToItemMap is
-        /// keyed on that text and throws if two labels are identical. On a match the choice is
-        /// written straight to the selectedItem field. Returns false on cancel.
+        /// keyed on that text, and a repeated label gets a number such as " (2)". On a match the
+        /// choice is written straight to the selectedItem field. Returns false on cancel.
         /// </summary>
         private async Task<bool> PromptForItemToReceive(string itemID) {
             var retVal = false;
@@ -1863,6 +1863,12 @@ namespace MisaVio.ViewModels {
                             } else {
                                 itemString += $"{Environment.NewLine}Location: {itemModel.ItemLocation}";
                             }
+                        }
+
+                        var baseItemString = itemString;
+                        var displayIndex = 2;
+                        while (buttonToItemMap.ContainsKey(itemString)) {
+                            itemString = $"{baseItemString} ({displayIndex++})";
                         }
 
                         inputMessage.Add(itemString);
