@@ -838,9 +838,15 @@ namespace MisaVio.ViewModels
 								}
 							}
 						}
+						string baseText = text;
+						int displayIndex = 2;
+						while (buttonToItemMap.ContainsKey(text))
+						{
+							text = baseText + " (" + displayIndex++ + ")";
+						}
 						list.Add(text);
-						// The button text is the dictionary key. Two rows that produce exactly the
-						// same text would make Add throw.
+						// The button text is the dictionary key, so two rows that produce the same
+						// text are numbered above to keep Add from throwing.
 						buttonToItemMap.Add(text, manufactureItemPickingListViewModel);
 					}
 				}
