@@ -50,5 +50,24 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Enter a valid quantity to assign.", run.Do("select picker1 PO-2002", "type entry1 5", "answer Assign"));
             Assert.Contains("Received:\n  23", run.Do("type entry1 3", "answer Assign").Replace("\r", ""));
         }
+
+        /// <summary>
+        /// A fractional over-receipt split into parts whose double sum is inexact (0.5 as 0.4 and 0.1): the
+        /// last part is taken and the dialog closes.
+        /// </summary>
+        [Fact]
+        public async Task FractionalOverReceiptIsAssignedInTwoParts()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do(LoadBoth);
+
+            string dialog = run.Do("pick 2", "type ReceiveBinEntryControl B-01-02", "type QuantityToReceiveEntryControl 20.5");
+            Assert.Contains("Quantity Over Received\n  0.5", dialog.Replace("\r", ""));
+            run.Do("select picker1 PO-2001", "type entry1 0.4", "answer Assign");
+            string screen = run.Do("select picker1 PO-2002", "type entry1 0.1", "answer Assign");
+
+            Assert.DoesNotContain("Enter a valid quantity to assign.", screen);
+            Assert.Contains("Received:\n  20.5", screen.Replace("\r", ""));
+        }
     }
 }
