@@ -53,5 +53,16 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Invalid Pick - Over picking is not enabled", screen);
             Assert.Contains("(WorkOrderIssueItemPage)", screen);
         }
+
+        [Fact]
+        public async Task NegativeBuildQuantityIsRefused()
+        {
+            await using var run = await SessionRun.LogIn();
+            LoadWorkOrder(run);
+            string screen = run.Do("type Enter -2", "tap Issue");
+
+            Assert.Contains("Validation Error - Quantity must be complete before performing Issue operation.", screen);
+            Assert.DoesNotContain("(WorkOrderIssuePage)", run.Do("answer OK"));
+        }
     }
 }
