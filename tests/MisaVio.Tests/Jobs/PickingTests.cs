@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -55,6 +57,32 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("SO-1001 | Corner Shop | 2 | Tote: | T-01", run.Do("answer OK", "type ToteEntryControl T-01"));
             run.Do("tap Pick Order(s)");
             Assert.Contains("WIDGET-100 | A-01-01 | Picked: | 0 | Remaining: | 5", run.Until("(OrderItemPickingPage)"));
+        }
+
+        /// <summary>
+        /// Print from the order list after GEAR-200's lot was picked from A-01-02, a bin BOLT-400 already
+        /// used, with WIDGET-100 picked from STAGE-01 in between: the lot's data is read from its own bin
+        /// and the label page opens.
+        /// </summary>
+        [Fact]
+        public async Task PrintAfterALotIsPickedFromABinAlreadyUsedOpensTheLabelPage()
+        {
+            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))
+                .Replace("\"PickingConfiguration\": {", "\"PickingConfiguration\": {\"AvailableLabels\": [\"Item Label\"], \"DefaultLabel\": \"Item Label\","));
+            await using var run = await SessionRun.LogIn(seed);
+            run.Do("tap Picking", "answer Order Picking", "tap Search");
+            run.Until("SelectSwitch-SO-1002");
+            run.Do("toggle SelectSwitch-SO-1001", "toggle SelectSwitch-SO-1002", "tap Load Order(s)");
+            run.Until("(OrderItemPickingPage)");
+            run.Do("type ItemEntryControl BOLT-400", "pick 1", "type BinEntryControl A-01-02", "type QuantityToPickEntryControl 3");
+            run.Do("type ItemEntryControl WIDGET-100", "pick 1", "type BinEntryControl B-01-01", "type QuantityToPickEntryControl 5", "tap Pick",
+                "type BinEntryControl STAGE-01", "type QuantityToPickEntryControl 4", "tap Pick");
+            run.Do("type ItemEntryControl GEAR-200", "pick 1", "type BinEntryControl A-01-02", "scan LP-3002", "type LotNumberEntryControl LOT-2024-01", "type QuantityToPickEntryControl 2");
+            Assert.Contains("Picking Complete", run.Do("show"));
+
+            run.Do("tap Print");
+            Assert.Contains("(PrintLabelPage)", run.Until("(PrintLabelPage)"));
         }
 
         /// <summary>Issue 29: the settings pages (toolkit Expander) open, save with the first Save, and the setting takes effect.</summary>
