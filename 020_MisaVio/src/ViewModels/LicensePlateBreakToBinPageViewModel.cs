@@ -79,7 +79,24 @@ namespace MisaVio.ViewModels
                 }
             }
         }
-        public string BreakToBin { get; set; }
+        String breakToBin;
+        public string BreakToBin
+        {
+            get
+            {
+                return breakToBin;
+            }
+            set
+            {
+                // A changed bin drops the ID cached for the earlier one, so submit validates the
+                // bin shown.
+                if (breakToBin != value)
+                {
+                    destinationBinInternalId = 0;
+                }
+                breakToBin = value;
+            }
+        }
 
         public DelegateCommand SubmitBreakCommand { get; private set; }
 
