@@ -49,6 +49,19 @@ namespace MisaVio.Tests.Jobs
         }
 
         [Fact]
+        public async Task AMovedItemScannedAgainIsNotFoundOnTheMultiItemPage()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap Move", "answer Move", "type ItemEntryControl WIDGET-100", "type ItemEntryControl BOLT-400", "toggle 1 IsSelected", "toggle 2 IsSelected", "tap Load Items");
+            run.Until("(MultiItemMovePage)");
+            run.Do("pick 1", "type MoveFromBinEntryControl B-01-01", "type MoveToBinEntryControl B-01-02", "select ToInventoryMoveStatus Good", "type MoveQuantityEntryControl 4", "tap Commit Moves");
+            run.Until("Move Operations Submitted");
+            run.Do("answer OK", "scan WIDGET-100");
+
+            Assert.Contains("Item scanned not found in list of items to move.", run.Until("Item Not Found"));
+        }
+
+        [Fact]
         public async Task MovingMoreThanTheBinHoldsIsRefused()
         {
             await using var run = await SessionRun.LogIn();
