@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -24,6 +26,25 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("WIDGET-100 | Blue widget | 2", staging);
             Assert.DoesNotContain("BOLT-400", staging);
             Assert.Contains("BOLT-400 | Hex bolt M8 | 20", run.Do("type Scan B-01-01"));
+        }
+
+        /// <summary>Where the put-away configuration allows changing the preferred bin, the item's page opens and offers it.</summary>
+        [Fact]
+        public async Task ItemPageOpensWherePreferredBinChangeIsAllowed()
+        {
+            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))
+                .Replace("\"PutAwayConfiguration\": {", "\"PutAwayConfiguration\": {\"AllowPreferredBinChange\": true,"));
+            try
+            {
+                await using var run = await SessionRun.LogIn(seed);
+
+                Assert.Contains("Set Preferred Bin", run.Do(OpenWidget[..^1]));
+            }
+            finally
+            {
+                File.Delete(seed);
+            }
         }
 
         [Fact]
