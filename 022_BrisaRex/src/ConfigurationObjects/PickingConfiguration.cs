@@ -610,14 +610,17 @@ namespace BrisaRex.ConfigurationObjects
                 }
                 pickingElement.Add(customSearchColumns);
             }
-            // The SupportedOrderTypes element is always written, even when it is empty. After a
-            // round trip an empty list reads back as empty rather than falling back to sales and
-            // transfer orders.
-            foreach (OrderInformationType orderType in this.SupportedOrderTypes)
+            // The SupportedOrderTypes element is written whenever the list is set, even when it is
+            // empty. After a round trip an empty list reads back as empty rather than falling back
+            // to sales and transfer orders.
+            if (this.SupportedOrderTypes != null)
             {
-                supportedOrderTypesElement.Add(new XElement("OrderType", orderType.ToString()));
+                foreach (OrderInformationType orderType in this.SupportedOrderTypes)
+                {
+                    supportedOrderTypesElement.Add(new XElement("OrderType", orderType.ToString()));
+                }
+                pickingElement.Add(supportedOrderTypesElement);
             }
-            pickingElement.Add(supportedOrderTypesElement);
             packingSlipElement.Add(new XElement("Enabled", EnablePackingSlipPrinting));
             packingSlipElement.Add(new XElement("PackingSlipPerOrder", PackingSlipPerOrder));
             packingSlipElement.Add(new XElement("PackingSlipPerFulfillment", PackingSlipPerFulfillment));
