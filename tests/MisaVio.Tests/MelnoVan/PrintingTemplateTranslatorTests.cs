@@ -79,6 +79,32 @@ namespace MisaVio.Tests.MelnoVan
         }
 
         [Fact]
+        public void TagRightAfterAnEmptyValueIsStillReplaced()
+        {
+            // The item has no UPC, so the first tag prints as nothing.
+            var translator = new PrintingTemplateTranslator("^FD{data_replace:item.upc}{data_replace:item.name}^FS", new List<CustomField>());
+            translator.SetInventoryItemPrintData(new[] { Item("Bolt", 4) });
+
+            Assert.True(translator.ReplaceTemplateTags(out string printerText));
+            Assert.Equal("^FDBolt^FS", printerText);
+        }
+
+        [Fact]
+        public void ItemBlockLineWithoutUnitOfMeasurePrintsItsOwnItem()
+        {
+            var translator = new PrintingTemplateTranslator(
+                "{logic_start:printall=order_items;max_lines=5}[{data_replace:item.unit_of_measure}{data_replace:item.name}]{logic_end}", new List<CustomField>());
+            var bolt = Item("Bolt", 4);
+            var nut = Item("Nut", 12);
+            bolt.UnitOfMeasure = null;
+            nut.UnitOfMeasure = null;
+            translator.SetInventoryItemPrintData(new[] { bolt, nut });
+
+            Assert.True(translator.ReplaceTemplateTags(out string printerText));
+            Assert.Equal("[Bolt][Nut]", printerText);
+        }
+
+        [Fact]
         public void TagWithoutColonFailsWithAnError()
         {
             var translator = new PrintingTemplateTranslator("^FD{oops}^FS", new List<CustomField>());
