@@ -1159,7 +1159,16 @@ namespace MisaVio.ViewModels
                 if (licensePlateItem.ItemInventoryData.Count > 0)
                 {
                     IEnumerable<AlternateLookup> alternateLookups = null;
-                    LoadAlternateLookupDataResponseMessage resMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] {licensePlateItem.Item.InternalID});
+                    LoadAlternateLookupDataResponseMessage resMessage;
+                    try
+                    {
+                        resMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] {licensePlateItem.Item.InternalID});
+                    }
+                    catch (Exception ex)
+                    {
+                        loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, 1);
+                        resMessage = null;
+                    }
                     if(resMessage is not null)
                     {
                         if (!resMessage.Error)
