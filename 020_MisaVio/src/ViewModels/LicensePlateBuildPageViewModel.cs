@@ -1857,7 +1857,7 @@ namespace MisaVio.ViewModels
                     else if (item.Item.IsLotItem)
                     {
                         // guard against lot numbers with multiple rows
-                        uniqueNumberData = uniqueNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber));
+                        uniqueNumberData = uniqueNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(item.Item.Name));
                         if (uniqueNumberData == null)
                         {
                             foreach (Location location in item.ItemInventoryData)
