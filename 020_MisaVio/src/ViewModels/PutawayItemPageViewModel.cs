@@ -1481,11 +1481,11 @@ namespace MisaVio.ViewModels
                     {
                         if (itemModel.RemainingQty > 0)
                         {
-                            // A row marked "All Bins Skipped" ends the scan of its group without
-                            // becoming the suggestion. Later groups are still searched.
+                            // A row marked "All Bins Skipped" is passed over without becoming the
+                            // suggestion. The later rows and groups are still searched.
                             if (itemModel.BinName.Equals("All Bins Skipped"))
                             {
-                                break;
+                                continue;
                             }
 
                             suggestedBin = itemModel.BinName;
