@@ -66,6 +66,10 @@ namespace MisaVio.ViewModels
             }
             set
             {
+                if (selectedLocation != value)
+                {
+                    destinationBinInternalId = 0;
+                }
                 selectedLocation = value;
                 // After a location is picked, focus moves to the bin field, but only if no bin has
                 // been entered yet.
@@ -75,7 +79,24 @@ namespace MisaVio.ViewModels
                 }
             }
         }
-        public string BreakToBin { get; set; }
+        String breakToBin;
+        public string BreakToBin
+        {
+            get
+            {
+                return breakToBin;
+            }
+            set
+            {
+                // A changed bin drops the ID cached for the earlier one, so submit validates the
+                // bin shown.
+                if (breakToBin != value)
+                {
+                    destinationBinInternalId = 0;
+                }
+                breakToBin = value;
+            }
+        }
 
         public DelegateCommand SubmitBreakCommand { get; private set; }
 
@@ -242,6 +263,7 @@ namespace MisaVio.ViewModels
                 }
                 else
                 {
+                    destinationBinInternalId = 0;
                     await ShowAlertDialog("Validation Error", result.error, "OK");
                     BreakToBin = "";
                     RaisePropertyChanged(nameof(BreakToBin));

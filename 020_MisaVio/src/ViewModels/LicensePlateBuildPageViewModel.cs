@@ -1159,7 +1159,16 @@ namespace MisaVio.ViewModels
                 if (licensePlateItem.ItemInventoryData.Count > 0)
                 {
                     IEnumerable<AlternateLookup> alternateLookups = null;
-                    LoadAlternateLookupDataResponseMessage resMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] {licensePlateItem.Item.InternalID});
+                    LoadAlternateLookupDataResponseMessage resMessage;
+                    try
+                    {
+                        resMessage = await dataCommunicationService.LoadAlternateLookupData(new int[] {licensePlateItem.Item.InternalID});
+                    }
+                    catch (Exception ex)
+                    {
+                        loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, 1);
+                        resMessage = null;
+                    }
                     if(resMessage is not null)
                     {
                         if (!resMessage.Error)
@@ -1848,7 +1857,7 @@ namespace MisaVio.ViewModels
                     else if (item.Item.IsLotItem)
                     {
                         // guard against lot numbers with multiple rows
-                        uniqueNumberData = uniqueNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber));
+                        uniqueNumberData = uniqueNumberPrintData.FirstOrDefault(x => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(item.Item.Name));
                         if (uniqueNumberData == null)
                         {
                             foreach (Location location in item.ItemInventoryData)

@@ -641,13 +641,13 @@ namespace MisaVio.ViewModels
 							bool hasBin = manufactureItemPickingListViewModel.HasBin;
 							if (hasBin)
 							{
-								// This is a marker bin value that ends the search in this group.
-								// The outer loop then keeps looking in the next group, or falls
-								// back to "Picking Complete".
+								// This is a marker bin value that moves on to the next line in
+								// this group. When no line is found, the outer loop keeps looking
+								// in the next group, or falls back to "Picking Complete".
 								bool flag3 = manufactureItemPickingListViewModel.Bin.Equals("All Bins Skipped");
 								if (flag3)
 								{
-									break;
+									continue;
 								}
 								this.suggestedLocation = manufactureItemPickingListViewModel.LocationName;
 								this.suggestedBin = manufactureItemPickingListViewModel.Bin;
@@ -838,9 +838,15 @@ namespace MisaVio.ViewModels
 								}
 							}
 						}
+						string baseText = text;
+						int displayIndex = 2;
+						while (buttonToItemMap.ContainsKey(text))
+						{
+							text = baseText + " (" + displayIndex++ + ")";
+						}
 						list.Add(text);
-						// The button text is the dictionary key. Two rows that produce exactly the
-						// same text would make Add throw.
+						// The button text is the dictionary key, so two rows that produce the same
+						// text are numbered above to keep Add from throwing.
 						buttonToItemMap.Add(text, manufactureItemPickingListViewModel);
 					}
 				}
@@ -2364,13 +2370,14 @@ namespace MisaVio.ViewModels
 									bool isBinnedItem = itemModel.InventoryItem.IsBinnedItem;
 									if (isBinnedItem)
 									{
+										// Takes the cached bin with the operation's name, for every
+										// operation, since the lot and serial lookups below read it.
+										// A name missing from the location's bins gives a null bin
+										// here.
+										bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.BinName.Equals(operationModel.Bin));
 										bool flag3 = !binPrintData.Any((BinPrintData x) => x.Name.Equals(operationModel.Bin));
 										if (flag3)
 										{
-											// Takes the cached bin with the operation's name. A
-											// name missing from the location's bins gives a null
-											// bin here.
-											bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.BinName.Equals(operationModel.Bin));
 											binPrintData.Add(new BinPrintData
 											{
 												Name = operationModel.Bin,
@@ -2392,7 +2399,7 @@ namespace MisaVio.ViewModels
 										bool isLotItem = itemModel.InventoryItem.IsLotItem;
 										if (isLotItem)
 										{
-											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.LotNumber));
+											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(itemModel.InventoryItem.Name));
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
 												where x.Name.Equals(operationModel.LotNumber)
 												select x).FirstOrDefault<InventoryNumber>();
@@ -2548,6 +2555,10 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private void DoneAtBin()
 		{
+			if (this.OrderItemGroups.Count == 0)
+			{
+				return;
+			}
 			bool flag = true;
 			Dictionary<string, bool> itemsComplete = new Dictionary<string, bool>();
 			this.suggestedBin = "";
@@ -2565,7 +2576,7 @@ namespace MisaVio.ViewModels
 					{
 						// An item stays complete only if all of its rows are complete. One open
 						// row sets it back to false.
-						bool flag4 = manufactureItemPickingListViewModel.OverpickItem && itemsComplete[manufactureItemPickingListViewModel.ItemName];
+						bool flag4 = (manufactureItemPickingListViewModel.Remaining > 0.0 || manufactureItemPickingListViewModel.OverpickItem) && itemsComplete[manufactureItemPickingListViewModel.ItemName];
 						if (flag4)
 						{
 							itemsComplete[manufactureItemPickingListViewModel.ItemName] = false;
@@ -3458,8 +3469,8 @@ namespace MisaVio.ViewModels
 											{
 												Bin bin;
 												// The status id is compared only when statuses are
-												// disabled, and not when they are enabled.
-												bool flag5 = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
+												// enabled, and not when they are disabled.
+												bool flag5 = !this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
 												if (flag5)
 												{
 													bin = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.InternalID == response.Bins.First<InventoryNumberValidationBinData>().BinInternalId);
