@@ -1,4 +1,4 @@
-// Stands in for Acr.UserDialogs.UserDialogs and IUserDialogs (Acr.UserDialogs): not served. 006 only binds the
+// Stands in for Acr.UserDialogs.UserDialogs and IUserDialogs (Acr.UserDialogs): not served. GARVEVEX.Foundation.Ui.Dialogs.Droid only binds the
 // library to the application and registers its instance; no dialog member of IUserDialogs is called.
 using System;
 

@@ -1,4 +1,4 @@
-// Stands in for the warehouse server's SignalR side: the ten hubs of 022 VALNETIAHubRoutes that the app
+// Stands in for the warehouse server's SignalR side: the ten hubs of BrisaRex VALNETIAHubRoutes that the app
 // connects to, with the methods the app invokes answered from the Store.
 using System;
 using System.Linq;

@@ -1,5 +1,5 @@
-// Stands in for the warehouse server's HTTP side: the routes of 022 OMWHTTPRoutes that the app calls,
-// answered from the Store; request and reply bodies are 022 message classes as Newtonsoft JSON.
+// Stands in for the warehouse server's HTTP side: the routes of BrisaRex OMWHTTPRoutes that the app calls,
+// answered from the Store; request and reply bodies are BrisaRex message classes as Newtonsoft JSON.
 using System;
 using System.IO;
 using System.Linq;

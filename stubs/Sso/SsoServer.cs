@@ -1,4 +1,4 @@
-// Stand-in for the GLN single sign-on service (GlnSsoService) that 017 GARVEVEX.Foundation.Sso calls.
+// Stand-in for the GLN single sign-on service (GlnSsoService) that GARVEVEX.Foundation.Sso calls.
 // SsoPreamble.ashx answers a known user with the sign-in page address; the sign-in page (what the
 // browser opens) issues a ticket and redirects to the app's deep link with it; AccountService.ashx
 // answers a live ticket with the user's profile. Unknown users and unknown or expired tickets get a

@@ -1,5 +1,5 @@
 // Stands in for the Xamarin.CommunityToolkit, Xamarin.CommunityToolkit.Extensions and
-// Xamarin.CommunityToolkit.ObjectModel namespaces (not served). 020 and 021 import them
+// Xamarin.CommunityToolkit.ObjectModel namespaces (not served). MisaVio and MisaVio.Droid import them
 // (e.g. ViewModels/PutawayLookupPageViewModel.cs, ViewModels/TransactionDetailPageViewModel.cs, MainActivity.cs)
 // but call nothing in them, so each holds only an internal marker that makes the namespace exist.
 namespace Xamarin.CommunityToolkit

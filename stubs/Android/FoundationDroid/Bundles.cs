@@ -1,4 +1,4 @@
-// Stand-in for the Bundle and Intent members the Zebra DataWedge scanning service (015) calls
+// Stand-in for the Bundle and Intent members the Zebra DataWedge scanning service (GARVEVEX.Foundation.Scanning.Droid) calls
 // beyond those of the host's Bundle and Intent: a bundle is a parcelable Java object, its keys and
 // values can be listed, and an intent hands out its extras as a bundle. Also Java.Lang.StringBuilder.
 using System.Collections.Generic;

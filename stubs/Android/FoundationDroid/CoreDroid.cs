@@ -1,4 +1,4 @@
-// Stand-in for the Android services and helpers the Foundation Core Droid part (007) calls:
+// Stand-in for the Android services and helpers the Foundation Core Droid part (GARVEVEX.Foundation.Core.Droid) calls:
 // ActivityManager, NotificationManager, BatteryManager, ConnectivityManager, the window's display,
 // Process, SystemClock, Settings actions, MediaStore, assets, Uri, Preserve and JavaSystem.
 // Memory figures are the host process's own; the battery and network come from host settings

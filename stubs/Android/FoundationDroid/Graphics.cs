@@ -1,5 +1,5 @@
 // Stand-in for Android.Graphics (Bitmap, BitmapFactory, Matrix, Canvas, Paint, Color, Rect) as the
-// Foundation picture service (007) calls it. Bitmaps are ARGB pixel arrays; the host's one codec
+// Foundation picture service (GARVEVEX.Foundation.Core.Droid) calls it. Bitmaps are ARGB pixel arrays; the host's one codec
 // is PNG, so every compress format is written as PNG and BitmapFactory reads PNG (8-bit RGB/RGBA).
 // The host has no fonts: text is measured as cells of 0.6 x 1 text size, each glyph drawn filled.
 using System;

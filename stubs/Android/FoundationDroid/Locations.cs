@@ -1,6 +1,6 @@
 // Stand-in for Android.Locations, Google Play location services (Android.Gms.Location,
 // Android.Gms.Common) and Android.App.Service with its binding, as the Foundation geolocation
-// part (013) calls them. Positions come from the host: HostLocation.Report hands a fix to every
+// part (GARVEVEX.Foundation.Geolocation.Droid) calls them. Positions come from the host: HostLocation.Report hands a fix to every
 // fused-location callback and location listener registered, after a satellite status
 // (MISAVIO_GPS_SATELLITES satellites in fix, default 8). Google Play services count as present
 // unless MISAVIO_GOOGLE_PLAY is "false". Services run in-process: StartService creates the

@@ -1,5 +1,5 @@
 // Stand-in for the Android views, widgets, dialog and animation members the Foundation control
-// renderers (004) call. The host draws nothing: a view holds its values, a NumberPicker holds its
+// renderers (GARVEVEX.Foundation.Ui.Controls.Droid) call. The host draws nothing: a view holds its values, a NumberPicker holds its
 // value within its range, an AlertDialog's buttons run their handlers when the host presses them
 // (GetButton(...).PerformClick()), and an animation completes at once and runs its end action.
 using System;

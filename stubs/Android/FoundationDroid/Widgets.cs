@@ -1,4 +1,4 @@
-// Stand-in for the Android layouts and bundles the Foundation scanning parts (016, 018) use: a
+// Stand-in for the Android layouts and bundles the Foundation scanning parts (GARVEVEX.Foundation.Scanning.Evsanix, GARVEVEX.Foundation.Ui.Controls.Scanning.Droid) use: a
 // RelativeLayout holds the views added to it (the host draws nothing), a PersistableBundle is an
 // empty bundle.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the members of the Datalogic decode SDK (Com.Datalogic.Decode,
-// Com.Datalogic.Decode.Configuration) that the Foundation scanning service (015) calls: the
+// Com.Datalogic.Decode.Configuration) that the Foundation scanning service (GARVEVEX.Foundation.Scanning.Droid) calls: the
 // symbologies and barcode IDs as the SDK's enum values, symbologies switched on and off on the
 // manager (all on at first), and scanner properties edited and stored on it.
 using System;

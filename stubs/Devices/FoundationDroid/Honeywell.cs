@@ -1,5 +1,5 @@
 // Stand-in for the members of the Honeywell AIDC SDK (Honeywell.AIDC.CrossPlatform) that the
-// Foundation scanning service (015) calls: the numeric symbology IDs (BarcodeSymbologies), and the
+// Foundation scanning service (GARVEVEX.Foundation.Scanning.Droid) calls: the numeric symbology IDs (BarcodeSymbologies), and the
 // ID carried with a scan, found from the symbology name the host gives (0 when no ID has that name).
 using System;
 using System.Linq;

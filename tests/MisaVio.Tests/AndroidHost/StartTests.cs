@@ -17,7 +17,7 @@ namespace MisaVio.Tests.AndroidHost
     }
 
     /// <summary>
-    /// The program's start as the host runs it: 021's MainActivity starts the app, and a seed user logs
+    /// The program's start as the host runs it: MisaVio.Droid's MainActivity starts the app, and a seed user logs
     /// in against the server stand-in started in-process.
     /// </summary>
     [Collection("AndroidHost")]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace MisaVio.Tests.GARVEVEXFoundation
 {
-    /// <summary>The platform listener an app head supplies (013 on Android); it listens to nothing here.</summary>
+    /// <summary>The platform listener an app head supplies (GARVEVEX.Foundation.Geolocation.Droid on Android); it listens to nothing here.</summary>
     public class HostGpsListener : AbstractGpsListener
     {
         public override bool IsListening => false;

@@ -92,7 +92,7 @@ namespace MisaVio.Tests.GARVEVEXFoundation
         [Fact]
         public void CameraRegistrationFallsBackToZXingWhenEvsanixIsNotAvailable()
         {
-            // Evsanix is either not registered or, with 015 loaded, its licence key is refused.
+            // Evsanix is either not registered or, with GARVEVEX.Foundation.Scanning.Droid loaded, its licence key is refused.
             ScanningRegistrar.RegisterCameraScanningService(CameraScanningServiceType.Evsanix, "licence-key");
 
             Assert.IsType<ZXingScanningService>(Resolver.Resolve<IScanningService>());

@@ -16,7 +16,7 @@ using Xunit;
 namespace MisaVio.Tests.Server
 {
     /// <summary>
-    /// The app's jobs through 022 DataCommunicationService, logged in and connected, against the server stand-in
+    /// The app's jobs through BrisaRex DataCommunicationService, logged in and connected, against the server stand-in
     /// started in-process with its seed data: each submit shows on the next lookup.
     /// </summary>
     public class JobTests : IAsyncLifetime

@@ -10,7 +10,7 @@ using Xunit;
 namespace MisaVio.Tests.Server
 {
     /// <summary>
-    /// The app's login calls (022 DataCommunicationService) against the server stand-in started in-process.
+    /// The app's login calls (BrisaRex DataCommunicationService) against the server stand-in started in-process.
     /// </summary>
     public class LoginTests : IAsyncLifetime
     {
