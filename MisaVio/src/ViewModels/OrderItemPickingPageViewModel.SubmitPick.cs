@@ -826,7 +826,7 @@ namespace MisaVio.ViewModels
         }
 
         // The lesser copy of FulfillmentSubmitResult is left out of the build: the built one is in
-        // OrderItemPickingPageViewModel.10.cs (this one calls members that stand nowhere in the app).
+        // OrderItemPickingPageViewModel.FulfillmentSubmitResult.cs (this one calls members that stand nowhere in the app).
 #if FULFILLMENT_SUBMIT_RESULT_LESSER_COPY
         /// <summary>
         /// This handles the server's response to a submit. It shows the outcome, offers printing,
