@@ -59,7 +59,7 @@ namespace MisaVio.Views
         }
 
         /// <summary>
-        /// Builds one row of the move operation list (a MoveOperationModel), as ItemMovePage.2.xaml
+        /// Builds one row of the move operation list (a MoveOperationModel), as ItemMovePage.MoveOperationList.xaml
         /// lays it out. Edit and Remove read their commands from the page's view model.
         /// </summary>
         private object LoadMoveOperationDataTemplate()

@@ -7,7 +7,7 @@ namespace MisaVio.Views
 {
     public partial class ItemMovePage : ContentPage, IInitialize
     {
-        // Repeats of the constructor (built in ItemMovePage.2.xaml.cs) and of Initialize (built in
+        // Repeats of the constructor (built in ItemMovePage.Layout.cs) and of Initialize (built in
         // ItemMovePage.xaml.cs); these copies belong to another design of the page, over an ItemMoveViewModel.
 #if ITEM_MOVE_PAGE_REPEATED_MEMBERS
         private ItemMoveViewModel viewModel;
