@@ -1,5 +1,5 @@
 // Stands in for the Prism.AppModel and Prism.Logging namespaces (Prism.Forms, Prism.Core): not served. MisaVio imports
-// them (ViewModels/ItemLookupPageViewModel.cs, ViewModels/StatusDialogViewModel.cs, Views/ItemPutawayPage.2.xaml.cs, ...)
+// them (ViewModels/ItemLookupPageViewModel.cs, ViewModels/StatusDialogViewModel.cs, Views/ItemPutawayPage.RepeatedMembers.cs, ...)
 // but calls nothing in them, so each holds only an internal marker that makes the namespace exist.
 namespace Prism.AppModel
 {

@@ -6,7 +6,7 @@ namespace MisaVio.Views {
 
 			/// <summary>
 			/// The elements around the template, nearest first, whose name scopes FindReference
-			/// (ItemPutawayPage.cs) searches; null when the template was built without them.
+			/// (ItemPutawayPage.PutAwayOperationTemplate.cs) searches; null when the template was built without them.
 			/// </summary>
 			internal object[] parentValues;
 		}
