@@ -2,7 +2,7 @@ namespace MisaVio.Views {
 	
 	public partial class ItemPutawayPage : global::Xamarin.Forms.ContentPage, global::Prism.Navigation.IInitialize {
 
-		private sealed partial class ca {
+		private sealed partial class PutAwayOperationTemplate {
 
 			/// <summary>
 			/// The elements around the template, nearest first, whose name scopes FindReference

@@ -7,7 +7,7 @@ namespace MisaVio.Views {
 	
 	public partial class ItemPutawayPage : global::Xamarin.Forms.ContentPage, global::Prism.Navigation.IInitialize {
 
-		private sealed partial class ca {
+		private sealed partial class PutAwayOperationTemplate {
 
 			/// <summary>
 			/// Builds one cell for the put-away list: eight caption/value rows, plus Edit and

@@ -30,7 +30,7 @@ namespace MisaVio.Views
 		{
 			InitializeComponent();
 			InventoryDataListView.ItemTemplate = _inventoryLocationTemplate;
-			PutAwayOperationsListView.ItemTemplate = new DataTemplate(new ca { parentValues = new object[] { this } }.LoadDataTemplate);
+			PutAwayOperationsListView.ItemTemplate = new DataTemplate(new PutAwayOperationTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 
 			this.configurationService = configurationService;
 			this.eventAggregator = eventAggregator;
