@@ -5,7 +5,7 @@ namespace MisaVio.Views
 {
     public partial class ItemReceivingPage : ContentPage, Prism.Navigation.IInitialize
     {
-        // The page itself and the named controls that InitializeComponent (ItemReceivingPage.2.xaml.cs)
+        // The page itself and the named controls that InitializeComponent (ItemReceivingPage.Layout.cs)
         // builds in code.
         private ItemReceivingPage ItemReceiving;
         private Picker ReceiveLocationPickerControl;
@@ -19,7 +19,7 @@ namespace MisaVio.Views
         private Entry QuantityToReceiveEntryControl;
 
         /// <summary>
-        /// Builds one row of the receive operation list with the cell of ItemReceivingPage.3.xaml.cs.
+        /// Builds one row of the receive operation list with the cell of ItemReceivingPage.ReceiveOperationTemplate.cs.
         /// </summary>
         private object LoadOperationTemplate()
         {
