@@ -163,8 +163,8 @@ namespace MisaVio.Views
         /// </summary>
         private void SetControlFocus((int controlId, bool isForcused) eventData)
         {
-            // The tuple element keeps the name isForcused from the event data, so the cases below
-            // read controlData.isForcused.
+            // The second element takes its name, isForcused, from this method's parameter (the
+            // event's own element is named focus), so the cases below read controlData.isForcused.
             var controlData = (controlName: (PageCommon.ItemPutAwayPageControls)eventData.controlId, eventData.isForcused);
 
             switch (controlData.controlName)
