@@ -240,7 +240,7 @@ namespace BrisaRex.Services
                 {
                     // Start send connection info to the server: the full connection (state
                     // handlers, all hubs, mobile group, device information, debug settings) is the
-                    // 2-argument overload in DataCommunicationService.13.cs.
+                    // 2-argument overload in DataCommunicationService.StatusMessageHub.cs.
                     var response = await StartConnection(applicationVersion, deviceID);
 
                     return response;

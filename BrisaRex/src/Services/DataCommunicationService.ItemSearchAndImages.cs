@@ -285,7 +285,7 @@ namespace BrisaRex.Services
 		}
 
 		// Lesser copy, left out of the build: saving a session is built from SaveActiveSessionAsync
-		// (DataCommunicationService.9.cs, on the OMWHTTPRoutes save_session route); this copy's
+		// (DataCommunicationService.SaveSessionAndCustomPages.cs, on the OMWHTTPRoutes save_session route); this copy's
 		// route (requestSaveSessionAndName) and Session.SessionName stand nowhere in this product.
 #if LESSER_COPY
 		/// <summary>

@@ -546,7 +546,7 @@ namespace BrisaRex.Services
       }
 
       // Lesser copies, left out of the build: the configuration version checks are built from
-      // DataCommunicationService.14.cs (fuller: error handling, logging and the OMWHTTPRoutes
+      // DataCommunicationService.ConfigurationVersions.cs (fuller: error handling, logging and the OMWHTTPRoutes
       // current_version routes); the interface members below forward to them.
 #if LESSER_COPY
       /// <summary>

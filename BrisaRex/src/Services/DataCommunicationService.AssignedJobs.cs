@@ -19,7 +19,7 @@ namespace BrisaRex.Services
     public partial class DataCommunicationService : IDataCommunicationService
     {
         // Lesser copies, left out of the build: GetCompanyConfiguration, GetUserConfiguration and
-        // GetCustomPageDefinition are built from DataCommunicationService.15.cs (fuller: error
+        // GetCustomPageDefinition are built from DataCommunicationService.Configuration.cs (fuller: error
         // handling, logging and the OMWHTTPRoutes routes).
 #if LESSER_COPY
         #region publicAccountFunctions 
@@ -713,7 +713,7 @@ namespace BrisaRex.Services
         #endregion
 
         // Lesser copy, left out of the build: SerializeForLog is built from
-        // DataCommunicationService.6.cs (same code, fuller comments).
+        // DataCommunicationService.InventoryAndMoves.cs (same code, fuller comments).
 #if LESSER_COPY
         /// <summary>
         /// Builds the text written to the error log for a failed hub request. The session ID is

@@ -379,7 +379,7 @@ namespace BrisaRex.Services
         }
 
         // Lesser copy, left out of the build: the item search is built from LoadItems
-        // (DataCommunicationService.cs-decompiled.cs, on the OMWHTTPRoutes inventory route, with the
+        // (DataCommunicationService.ItemSearchAndImages.cs, on the OMWHTTPRoutes inventory route, with the
         // Error/ErrorMessage replies the callers read); this copy's route is a resource key
         // (Module.ItemMaster) and its request-time fields stand nowhere in this product.
 #if LESSER_COPY
