@@ -41,7 +41,7 @@ namespace BrisaRex.Services
 			oMWHTTPHeaderData.User = Username;
 			oMWHTTPHeaderData.SessionID = sessionID.ToString();
 			oMWHTTPHeaderData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
-			string content = JsonConvert.SerializeObject((object)oMWHTTPHeaderData);
+			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
 			httpClient = new HttpClient();
 			// After two minutes the request is cancelled, and that surfaces as a
 			// TaskCanceledException.
@@ -165,7 +165,7 @@ namespace BrisaRex.Services
 			oMWHTTPHeaderData.Company = Company;
 			oMWHTTPHeaderData.User = Username;
 			oMWHTTPHeaderData.SessionID = sessionID.ToString();
-			string content = JsonConvert.SerializeObject((object)oMWHTTPHeaderData);
+			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
 			// This client has a one-minute timeout and no hub connection ID in its header, unlike
 			// the search and save calls.
 			httpClient = new HttpClient();
@@ -302,7 +302,7 @@ namespace BrisaRex.Services
 			oMWHTTPHeaderData.User = Username;
 			oMWHTTPHeaderData.SessionID = sessionID.ToString();
 			oMWHTTPHeaderData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
-			string content = JsonConvert.SerializeObject((object)oMWHTTPHeaderData);
+			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
 			httpClient = new HttpClient();
 			httpClient.Timeout = new TimeSpan(0, 2, 0);
 			if (secureConnection)
