@@ -36,12 +36,12 @@ namespace BrisaRex.Services
 			{
 				return response;
 			}
-			OMWHTTPHeaderData oMWHTTPHeaderData = new OMWHTTPHeaderData();
-			oMWHTTPHeaderData.Company = Company;
-			oMWHTTPHeaderData.User = Username;
-			oMWHTTPHeaderData.SessionID = sessionID.ToString();
-			oMWHTTPHeaderData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
-			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
+			OMWHTTPHeaderData headerData = new OMWHTTPHeaderData();
+			headerData.Company = Company;
+			headerData.User = Username;
+			headerData.SessionID = sessionID.ToString();
+			headerData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
+			string content = JsonConvert.SerializeObject(headerData);
 			httpClient = new HttpClient();
 			// After two minutes the request is cancelled, and that surfaces as a
 			// TaskCanceledException.
@@ -161,11 +161,11 @@ namespace BrisaRex.Services
 			HttpClient httpClient = null;
 			HttpResponseMessage getResponse = null;
 			ImageContentResponseMessage response = null;
-			OMWHTTPHeaderData oMWHTTPHeaderData = new OMWHTTPHeaderData();
-			oMWHTTPHeaderData.Company = Company;
-			oMWHTTPHeaderData.User = Username;
-			oMWHTTPHeaderData.SessionID = sessionID.ToString();
-			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
+			OMWHTTPHeaderData headerData = new OMWHTTPHeaderData();
+			headerData.Company = Company;
+			headerData.User = Username;
+			headerData.SessionID = sessionID.ToString();
+			string content = JsonConvert.SerializeObject(headerData);
 			// This client has a one-minute timeout and no hub connection ID in its header, unlike
 			// the search and save calls.
 			httpClient = new HttpClient();
@@ -297,12 +297,12 @@ namespace BrisaRex.Services
 			HttpClient httpClient = null;
 			HttpResponseMessage putResponse = null;
 			RequestSaveSessionResponseMessage response = null;
-			OMWHTTPHeaderData oMWHTTPHeaderData = new OMWHTTPHeaderData();
-			oMWHTTPHeaderData.Company = Company;
-			oMWHTTPHeaderData.User = Username;
-			oMWHTTPHeaderData.SessionID = sessionID.ToString();
-			oMWHTTPHeaderData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
-			string content = JsonConvert.SerializeObject(oMWHTTPHeaderData);
+			OMWHTTPHeaderData headerData = new OMWHTTPHeaderData();
+			headerData.Company = Company;
+			headerData.User = Username;
+			headerData.SessionID = sessionID.ToString();
+			headerData.RequestorSignalRClientID = statusMessageHub.ConnectionId;
+			string content = JsonConvert.SerializeObject(headerData);
 			httpClient = new HttpClient();
 			httpClient.Timeout = new TimeSpan(0, 2, 0);
 			if (secureConnection)
