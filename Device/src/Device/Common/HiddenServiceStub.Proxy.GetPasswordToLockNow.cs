@@ -9,7 +9,7 @@ namespace Device.Common
 	{
 		/// <summary>
 		/// The IHiddenService members that the other Proxy pieces do not hold; their cb_* fields
-		/// are declared in HiddenServiceStub.3.cs.
+		/// are declared in HiddenServiceStub.ProxyHeadAndProperties.cs.
 		/// </summary>
 		public partial class Proxy : global::Java.Lang.Object, global::Device.Common.IHiddenService
 		{
