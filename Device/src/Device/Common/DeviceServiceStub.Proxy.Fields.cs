@@ -8,7 +8,7 @@ namespace Device.Common
 	{
 		/// <summary>
 		/// The member table and the cached callback delegates of the Proxy, whose methods and
-		/// handlers stand in DeviceServiceStub.cs and DeviceServiceStub_Proxy.cs.
+		/// handlers stand in DeviceServiceStub.cs and DeviceServiceStub.Proxy.GetScannerToSetEnabled.cs.
 		/// </summary>
 		public partial class Proxy : global::Java.Lang.Object
 		{
