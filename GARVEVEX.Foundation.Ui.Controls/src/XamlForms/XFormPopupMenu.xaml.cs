@@ -55,7 +55,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.XamlForms
       }
     public object SelectedItem
       {
-      get { return (object)this.GetValue (SelectedItemProperty); }
+      get { return this.GetValue (SelectedItemProperty); }
       set { this.SetValue (SelectedItemProperty, value); }
       }
     #endregion Public Properties
