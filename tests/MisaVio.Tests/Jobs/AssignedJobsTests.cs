@@ -5,7 +5,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 22: ana's assigned jobs, and a picking session saved part way and resumed, through the host and
+    /// The assigned jobs of ana, and a picking session saved part way and resumed, through the host and
     /// the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

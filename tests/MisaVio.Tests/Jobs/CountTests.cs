@@ -8,7 +8,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 19: count CNT-5001 from the main menu (Count > Count), through the host and the server stand-in.
+    /// Count CNT-5001 from the main menu (Count > Count), through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]
     public class CountTests

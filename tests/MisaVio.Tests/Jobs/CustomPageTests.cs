@@ -4,7 +4,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 23: the server's custom page QualityCheck (Put-Away menu) filled by a lookup and by hand.
+    /// The server's custom page QualityCheck (Put-Away menu) filled by a lookup and by hand.
     /// </summary>
     [Collection("AndroidHost")]
     public class CustomPageTests

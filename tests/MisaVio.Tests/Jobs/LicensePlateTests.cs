@@ -5,7 +5,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 20: license plates built, moved, split, combined, edited and broken to a bin from the main menu
+    /// License plates built, moved, split, combined, edited and broken to a bin from the main menu
     /// (License Plate > Build, Build From Bin, Lookup), through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

@@ -142,7 +142,7 @@ namespace MisaVio.Tests.Jobs
     }
 
     /// <summary>
-    /// Log in, main menu, log out and force log out (issue 13), through the host and the server stand-in.
+    /// Log in, main menu, log out and force log out, through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]
     public class LoginTests

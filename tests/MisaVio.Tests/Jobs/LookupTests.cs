@@ -6,7 +6,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 18: item, bin and transaction lookup, an inventory status change and a bin type change (Lookup menu),
+    /// Item, bin and transaction lookup, an inventory status change and a bin type change (Lookup menu),
     /// through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

@@ -4,7 +4,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 17: stock moved between bins (Move > Move, one item and two at once) and an item's preferred bin set,
+    /// Stock moved between bins (Move > Move, one item and two at once) and an item's preferred bin set,
     /// through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

@@ -4,7 +4,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 30: the move page's pending operations, listed by its icon-only toolbar item (operation_history), one
+    /// The move page's pending operations, listed by its icon-only toolbar item (operation_history), one
     /// edited and one removed before Commit Moves, through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

@@ -6,7 +6,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 14: order picking of SO-1001 from the main menu, through the host and the server stand-in.
+    /// Order picking of SO-1001 from the main menu, through the host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]
     public class PickingTests
@@ -85,7 +85,7 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("(PrintLabelPage)", run.Until("(PrintLabelPage)"));
         }
 
-        /// <summary>Issue 29: the settings pages (toolkit Expander) open, save with the first Save, and the setting takes effect.</summary>
+        /// <summary>The settings pages (toolkit Expander) open, save with the first Save, and the setting takes effect.</summary>
         [Fact]
         public async Task SettingsPagesSaveAndAFullyPickedItemIsHidden()
         {

@@ -10,7 +10,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 24: item labels printed from the item lookup through MainActivity's Link-OS and Raw TCP
+    /// Item labels printed from the item lookup through MainActivity's Link-OS and Raw TCP
     /// printing services to a printer listening on 127.0.0.1.
     /// </summary>
     [Collection("AndroidHost")]

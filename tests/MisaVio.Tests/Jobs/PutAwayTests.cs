@@ -6,7 +6,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 16: put-away from the receiving bin (STAGE-01 on the stand-in) into storage bins, through the
+    /// Put-away from the receiving bin (STAGE-01 on the stand-in) into storage bins, through the
     /// host and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]
@@ -57,7 +57,7 @@ namespace MisaVio.Tests.Jobs
         }
 
         /// <summary>
-        /// Issue 32: the Existing Inventory rows show each bin and its quantity; once WIDGET-100 is in B-01-01,
+        /// The Existing Inventory rows show each bin and its quantity; once WIDGET-100 is in B-01-01,
         /// BOLT-400 is suggested in a bin that holds it, not in WIDGET-100's A-01-01.
         /// </summary>
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 15: receiving purchase order lines into bins (Receiving > Receive to Bin), through the host and
+    /// Receiving purchase order lines into bins (Receiving > Receive to Bin), through the host and
     /// the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

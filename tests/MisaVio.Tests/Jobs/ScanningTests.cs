@@ -5,7 +5,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Scanning and the scanner settings (issue 25): scans reach the scanner settings page through the
+    /// Scanning and the scanner settings: scans reach the scanner settings page through the
     /// driver MainActivity picked.
     /// </summary>
     [Collection("AndroidHost")]

@@ -7,7 +7,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Settings, connection status, about, support and the server's pushes (issue 26), through the host
+    /// Settings, connection status, about, support and the server's pushes, through the host
     /// and the server stand-in.
     /// </summary>
     [Collection("AndroidHost")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace MisaVio.Tests.Jobs
 {
     /// <summary>
-    /// Issue 21: a work order's components are issued and the assembly completed, from the main menu.
+    /// A work order's components are issued and the assembly completed, from the main menu.
     /// </summary>
     [Collection("AndroidHost")]
     public class WorkOrderTests
