@@ -379,8 +379,8 @@ namespace BrisaRex.Services
             ClientVersionCheckRequestMessage requestMessage = new ClientVersionCheckRequestMessage();
             requestMessage.Company = Company;
             requestMessage.ApplicationVersion = currentVersion;
-            // Client type 1 is sent as a fixed value with every version check.
-            requestMessage.ClientType = 1;
+            // Every version check is sent as the mobile application client.
+            requestMessage.ClientType = ClientVersionCheckRequestMessage.MobileApplicationClient;
 
             var stringContent = new StringContent(JsonConvert.SerializeObject(requestMessage), System.Text.Encoding.UTF8, "application/json");
 
