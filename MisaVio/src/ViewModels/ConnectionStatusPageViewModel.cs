@@ -192,19 +192,19 @@ namespace MisaVio.ViewModels
 
                     switch (detailedConnection.CellularDataState)
                     {
-                        case 0:
+                        case DetailedConnectionStatus.CellularDataStateDisconnected:
                             ConnectionStrength += $"{Environment.NewLine}Data State: Disconnected, IP traffic not available";
                             break;
-                        case 1:
+                        case DetailedConnectionStatus.CellularDataStateConnecting:
                             ConnectionStrength += $"{Environment.NewLine}Data State: Connecting";
                             break;
-                        case 2:
+                        case DetailedConnectionStatus.CellularDataStateConnected:
                             ConnectionStrength += $"{Environment.NewLine}Data State: Connected, IP traffic should be available";
                             break;
-                        case 3:
+                        case DetailedConnectionStatus.CellularDataStateSuspended:
                             ConnectionStrength += $"{Environment.NewLine}Data State: Connection is up, but IP traffic is temporarily unavailable";
                             break;
-                        case 4:
+                        case DetailedConnectionStatus.CellularDataStateDisconnecting:
                             ConnectionStrength += $"{Environment.NewLine}Data State: Disconnecting. IP traffic may be available but will cease working imminently";
                             break;
                         default:
@@ -216,19 +216,19 @@ namespace MisaVio.ViewModels
                     // value adds no line.
                     switch (detailedConnection.CellularDataActivity)
                     {
-                        case 0:
+                        case DetailedConnectionStatus.CellularDataActivityNone:
                             ConnectionStrength += $"{Environment.NewLine}Data Activity: None";
                             break;
-                        case 1:
+                        case DetailedConnectionStatus.CellularDataActivityIn:
                             ConnectionStrength += $"{Environment.NewLine}Data Activity: Receiving IP Traffic";
                             break;
-                        case 2:
+                        case DetailedConnectionStatus.CellularDataActivityOut:
                             ConnectionStrength += $"{Environment.NewLine}Data Activity: Sending IP Traffic";
                             break;
-                        case 3:
+                        case DetailedConnectionStatus.CellularDataActivityInout:
                             ConnectionStrength += $"{Environment.NewLine}Data Activity: Sending and Receiving IP Traffic";
                             break;
-                        case 4:
+                        case DetailedConnectionStatus.CellularDataActivityDormant:
                             ConnectionStrength += $"{Environment.NewLine}Data Activity: Physical Link Down";
                             break;
                     }
