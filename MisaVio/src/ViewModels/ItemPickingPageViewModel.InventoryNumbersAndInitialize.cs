@@ -539,9 +539,9 @@ namespace MisaVio.ViewModels
                     ShowBinControls = itemsToPick.First().InventoryItem.IsBinnedItem;
                 }
 
-                // Only mode 1 lets the user type a bin. Any other mode fills in the suggested
+                // Only standard item picking lets the user type a bin. Any other mode fills in the suggested
                 // location and locks the field.
-                if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+                if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
                 {
                     if (ShowBinControls)
                     {
@@ -739,8 +739,8 @@ namespace MisaVio.ViewModels
             // a lookup of 12 and 5 remaining, 5 is used.
             if (alternateLookup == null)
             {
-                if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == 2 || 
-                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == 3)
+                if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.FastScanScanningMode || 
+                    configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.SingleScanScanningMode)
                 {
                     quantityToPick = 1;
                 }
@@ -764,8 +764,8 @@ namespace MisaVio.ViewModels
                 }
             }
 
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == 2 ||
-                configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == 3)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.FastScanScanningMode ||
+                configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.SingleScanScanningMode)
             {
                 CanEnterQuantityToPick = false;
             }
@@ -815,11 +815,11 @@ namespace MisaVio.ViewModels
                         }
                     }
 
-                    // A default quantity applies only in scanning mode 1 and only if it parses as
+                    // A default quantity applies only in standard scanning mode and only if it parses as
                     // a number. When it applies, it replaces any quantity set above.
                     if (item.WorkflowField == "Quantity" &&
                         double.TryParse(item.DefaultValue, out defaultQuantityFieldValue) &&
-                        configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == 1)
+                        configurationService.CompanyConfiguration.PickingConfiguration.ScanningMode == PickingConfiguration.StandardScanningMode)
                     {
                         quantityToPick = defaultQuantityFieldValue;
                     }

@@ -12,6 +12,7 @@ using MisaVio.Services;
 using BrisaRex.DataObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;
+using BrisaRex.ConfigurationObjects;
 using MelnoVan.DataObjects;
 using Prism.Commands;
 using Prism.Common;
@@ -1601,9 +1602,9 @@ namespace MisaVio.ViewModels
 
             ReceiveRemainingCommand.RaiseCanExecuteChanged();
 
-            // Scanning mode 1 clears the entry after each receive. Any other mode presets the
+            // Standard scanning mode clears the entry after each receive. Any other mode presets the
             // quantity to 1 for the next scan.
-            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 1)
+            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.StandardScanningMode)
             {
                 skipExpirationDateFocus = false;
 
@@ -3258,7 +3259,7 @@ namespace MisaVio.ViewModels
                 if (!SetControlFocus())
                 {
                     // If the save steps from scanning mode are enabled, use the fields to determine if Receive should be executed.
-                    if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 2)
+                    if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode)
                     {
                         if (IsNonSerialItem)
                         {
@@ -3864,8 +3865,8 @@ namespace MisaVio.ViewModels
                 }
             }
 
-            // Scanning mode 2 counts scans, so the quantity cannot be typed.
-            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 2)
+            // Fast scan mode counts scans, so the quantity cannot be typed.
+            if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode)
             {
                 CanEnterQuantityToReceive = false;
             }
@@ -3984,7 +3985,7 @@ namespace MisaVio.ViewModels
             if (alternateLookup == null)
             {
                 // Preset the quantity to receive to one if the alternate is blank and scan count is configured.
-                if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 2)
+                if (configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode)
                 {
                     quantityToReceive = 1;
                 }

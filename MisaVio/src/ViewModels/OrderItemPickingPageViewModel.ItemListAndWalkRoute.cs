@@ -604,9 +604,9 @@ namespace MisaVio.ViewModels
 
             this.walkRouteGenerator.SortWalkRoute(this.walkRouteDirection);
 
-            // Lists are only rebuilt in item picking mode 1. In other modes the route is re-sorted
+            // Lists are only rebuilt in standard item picking mode. In other modes the route is re-sorted
             // but the visible list is unchanged until the next regroup.
-            if (this.configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+            if (this.configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
             {
                 switch (this.itemGrouping)
                 {
@@ -646,7 +646,7 @@ namespace MisaVio.ViewModels
 
             this.walkRouteGenerator.SortWalkRoute(this.walkRouteDirection);
 
-            if (this.configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+            if (this.configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
             {
                 switch (this.itemGrouping)
                 {

@@ -1,6 +1,7 @@
 using System.Linq;
 using MisaVio.Common;
 using MisaVio.ViewModels;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.ViewModels;
 
@@ -263,13 +264,13 @@ public partial class OrderItemPickingPageViewModel : ViewModelBase, Prism.Naviga
         }
         else if (!parameters.ContainsKey("LabelTemplateToPrint"))
         {
-            // ItemPickingMode 1 always requests focus on control 1. Mode 2 requests control 0
+            // Standard item picking always requests focus on control 1. Arrival scan requests control 0
             // until a bin is set and control 1 afterwards.
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
             {
                 eventAggregator.GetEvent<Events.RequestControlFocusEvent>().Publish((1, true));
             }
-            else if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 2)
+            else if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.ArrivalScanItemPickingMode)
             {
                 if (string.IsNullOrWhiteSpace(CurrentBin))
                 {

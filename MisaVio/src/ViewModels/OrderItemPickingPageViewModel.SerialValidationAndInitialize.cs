@@ -9,6 +9,7 @@ using MisaVio.Models;
 using MisaVio.Services;
 using MisaVio.Views;
 using BrisaRex;
+using BrisaRex.ConfigurationObjects;
 using BrisaRex.DataObjects;
 using BrisaRex.RequestMessageObjects;
 using BrisaRex.ResponseMessageObjects;
@@ -203,14 +204,14 @@ namespace MisaVio.ViewModels
             var ordersToPickList = parameters.GetValue<List<PickableOrder>>("OrdersToPick");
             itemLocations = parameters.GetValue<List<Location>>("ItemLocations");
 
-            // Picking mode 2 turns on arrival scan mode, where the user is sent to a bin first.
-            // Modes 1 and any other value both leave it off, and mode 1 is checked again further
+            // Arrival scan item picking turns on arrival scan mode, where the user is sent to a bin first.
+            // Standard and any other value both leave it off, and standard is checked again further
             // down to decide whether skipping is allowed.
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 2)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.ArrivalScanItemPickingMode)
             {
                 ArrivalScanMode = true;
             }
-            else if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+            else if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
             {
                 ArrivalScanMode = false;
             }
@@ -523,10 +524,10 @@ namespace MisaVio.ViewModels
             }
 
 
-            // Picking mode 1 always allows skipping. In other modes skipping is allowed unless
+            // Standard item picking always allows skipping. In other modes skipping is allowed unless
             // arrival scan has enabled the current bin. EnableCurrentBin is only set to true here
             // in arrival scan mode.
-            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+            if (configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
             {
                 SkipEnabled = true;
             }

@@ -2270,9 +2270,9 @@ namespace MisaVio.ViewModels {
                     if (listViewCount > 1) {
                         var result = await PromptForItemToReceive(item.InventoryItem.Name);
                         if (result) {
-                            // Scanning mode 2 tries an automatic one-unit receive first and falls
+                            // Fast scan mode tries an automatic one-unit receive first and falls
                             // back to the item page when that is not possible.
-                            if (this.configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 2) {
+                            if (this.configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode) {
                                 var autoReceiveResult = await AutoReceiveItem(item.InventoryItem.Name, barcodeScanData.MultiPartData);
                                 if (!autoReceiveResult) {
                                     ReceiveItem(barcodeScanData.MultiPartData, alternateLookup);
@@ -2294,7 +2294,7 @@ namespace MisaVio.ViewModels {
                                 break;
                             }
                         }
-                        if (this.configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == 2) {
+                        if (this.configurationService.CompanyConfiguration.ReceivingConfiguration.ScanningMode == ReceivingConfiguration.FastScanScanningMode) {
                             var autoReceiveResult = await AutoReceiveItem(item.InventoryItem.Name, barcodeScanData.MultiPartData);
                             if (!autoReceiveResult) {
                                 // selectedItem is set through the field, not the property, so the

@@ -13,6 +13,7 @@ using BrisaRex.DataObjects;
 using BrisaRex.RequestMessageObjects;
 using BrisaRex.ResponseMessageObjects;
 using BrisaRex.Services;
+using BrisaRex.ConfigurationObjects;
 using Prism.Commands;
 using Prism.Events;
 using Prism.Navigation;
@@ -561,9 +562,9 @@ namespace MisaVio.ViewModels
                 return;
             }
 
-            // Scanning mode 2 tries to put away one unit without opening the item page. When that
+            // Fast scan mode tries to put away one unit without opening the item page. When that
             // is not possible, the item page opens as usual.
-            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == 2) // Automatic scanning mode
+            if (configurationService.CompanyConfiguration.PutAwayConfiguration.ScanningMode == PutAwayConfiguration.FastScanScanningMode)
             {
                 var putAwayResult = await AutoPutAwayItem(itemPutAwayModel, parsedBarcodeData);
 

@@ -10,6 +10,7 @@ using MisaVio.Common;
 using System.Linq;
 using System.Collections.Generic;
 using BrisaRex.DataObjects;
+using BrisaRex.ConfigurationObjects;
 
 namespace MisaVio.Views
 {
@@ -208,7 +209,7 @@ namespace MisaVio.Views
 				ToolbarItems.Add(new ToolbarItem("Reverse Walk Route", null, InvokeReverseWalkRouteCommand, ToolbarItemOrder.Secondary));
 
 				// Set ItemPickingMode logic
-				if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 1)
+				if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.StandardItemPickingMode)
 				{
 					//do this only for the itempickingmode = ItemsFirst
 
@@ -281,7 +282,7 @@ namespace MisaVio.Views
 
 
 				//do this only for the itempickingmode = Arrival
-				else if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == 2)
+				else if(configurationService.CompanyConfiguration.PickingConfiguration.ItemPickingMode == PickingConfiguration.ArrivalScanItemPickingMode)
                 {
 					// The text is bound rather than fixed so the view model can change the label
 					// while the page is open; the binding resolves against the page's
