@@ -168,7 +168,7 @@ namespace MisaVio
             walkRouteDirection = direction;
             OrderWalkRoute();
 
-            loggingService.LogDebugEvent(nameof(WalkRouteGenerator), $"Walk route sorted {direction}: {string.Join(", ", walkRoute.Select(x => $"{x.InventoryItem.Name}@{x.LocationName}"))}", 2);
+            loggingService.LogDebugEvent(nameof(WalkRouteGenerator), $"Walk route sorted {direction}: {string.Join(", ", walkRoute.Select(x => $"{x.InventoryItem.Name}@{x.LocationName}"))}", ApplicationCommon.MajorDebugLogEvent);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace MisaVio
                 location.LocationSkipped = true;
             }
 
-            loggingService.LogDebugEvent(nameof(WalkRouteGenerator), $"Skipped walk route location of item {walkRouteLocation[0]} at {walkRouteLocation[1]}", 1);
+            loggingService.LogDebugEvent(nameof(WalkRouteGenerator), $"Skipped walk route location of item {walkRouteLocation[0]} at {walkRouteLocation[1]}", ApplicationCommon.MinorDebugLogEvent);
         }
 
         /// <summary>

@@ -1062,7 +1062,7 @@ namespace MisaVio.Common
                 itemModel.Remaining = 0;
             }
 
-            loggingService.LogDebugEvent("PickingWorkflowCommon", "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.PickableOrderNumber + " after editing a pick operation. Picked: " + itemModel.Picked + " Remaining: " + itemModel.Remaining, 2);
+            loggingService.LogDebugEvent("PickingWorkflowCommon", "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.PickableOrderNumber + " after editing a pick operation. Picked: " + itemModel.Picked + " Remaining: " + itemModel.Remaining, ApplicationCommon.MajorDebugLogEvent);
         }
 
         /// <summary>

@@ -218,7 +218,7 @@ namespace MisaVio.Common
             loggingService.LogDebugEvent(
                 nameof(PutAwayWorkflowCommon),
                 "Quantities for item " + itemModel.InventoryItem.Name + " after editing a put away operation. Put Away: " + itemModel.PutAway.ToString() + " Remaining: " + itemModel.Remaining.ToString(),
-                2);
+                ApplicationCommon.MajorDebugLogEvent);
 
             //also take off what was put away from the pre-assigned inventory number drop down
             PreAssignedInventoryNumber preAssignedInventoryNumber;

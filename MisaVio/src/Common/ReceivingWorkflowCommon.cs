@@ -714,7 +714,7 @@ namespace MisaVio.Common
             {
                 loggingService.LogDebugEvent(nameof(ReceivingWorkflowCommon),
                     "Quantities for item " + item.InventoryItem.Name + " from order " + item.OrderNumber + " after editing a receive operation. " +
-                    "Received: " + item.Received + " Remaining: " + item.Remaining, 2);
+                    "Received: " + item.Received + " Remaining: " + item.Remaining, ApplicationCommon.MajorDebugLogEvent);
             }
         }
     }

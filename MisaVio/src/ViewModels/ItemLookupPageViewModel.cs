@@ -430,7 +430,7 @@ namespace MisaVio.ViewModels
                     navParams.Add("AlternateLookupsList", alternateLookups);
                 }
 
-                loggingService.LogDebugEvent("ItemLookupPageViewModel", "Viewing details on item " + response.Name, 1);
+                loggingService.LogDebugEvent("ItemLookupPageViewModel", "Viewing details on item " + response.Name, ApplicationCommon.MinorDebugLogEvent);
 
                 eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
                 await NavigateToNewPage("ItemDetailPage", navParams);

@@ -1798,9 +1798,9 @@ namespace MisaVio.ViewModels
 
             if (CanSendNetworkRequest())
             {
-                if (loggingService.DebugLevel >= 1)
+                if (loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent)
                 {
-                    loggingService.LogDebugEvent("ItemMovePageViewModel", "Move submit data: " + Newtonsoft.Json.JsonConvert.SerializeObject(submitMessage), 1);
+                    loggingService.LogDebugEvent("ItemMovePageViewModel", "Move submit data: " + Newtonsoft.Json.JsonConvert.SerializeObject(submitMessage), ApplicationCommon.MinorDebugLogEvent);
                 }
 
                 ShowDialog("StatusDialog");

@@ -255,14 +255,14 @@ namespace MisaVio.ViewModels
 
 			// Logging runs on a background task so it doesn't delay the screen; it reads the
 			// quantities after they have been updated above.
-			if (loggingService.DebugLevel >= 2)
+			if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
 			{
 				Task.Run(() =>
 				{
 					foreach (var model in itemsToPick)
 					{
 						loggingService.LogDebugEvent(nameof(ItemPickingPageViewModel), $"Quantities for item {model.InventoryItem.Name} from order {model.PickableOrderNumber} after over picking the item. " +
-							$"Picked: {model.Picked} Remaining: {model.Remaining}", 2);
+							$"Picked: {model.Picked} Remaining: {model.Remaining}", ApplicationCommon.MajorDebugLogEvent);
 					}
 				});
 			}

@@ -821,7 +821,7 @@ namespace MisaVio.ViewModels
                 UpdateUIQuantities();
                 messageService.Show("Item Picked");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     // The debug dump runs off the UI thread. It reads itemsToPick while it may be
                     // changing.
@@ -829,7 +829,7 @@ namespace MisaVio.ViewModels
                     {
                         foreach (var item in itemsToPick)
                         {
-                            loggingService.LogDebugEvent(nameof(ItemPickingPageViewModel), "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after picking the item. Picked: " + item.Picked.ToString() + " Remaining: " + item.Remaining.ToString(), 2);
+                            loggingService.LogDebugEvent(nameof(ItemPickingPageViewModel), "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after picking the item. Picked: " + item.Picked.ToString() + " Remaining: " + item.Remaining.ToString(), ApplicationCommon.MajorDebugLogEvent);
                         }
                     });
                 }

@@ -452,7 +452,7 @@ namespace MisaVio.ViewModels
 
                 messageService.Show("Item Picked");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     // The debug dump runs on a background thread and reads the models after this
                     // method returns.
@@ -463,7 +463,7 @@ namespace MisaVio.ViewModels
                             loggingService.LogDebugEvent("ItemPickingPageViewModel", "Quantities for item " + itemPickingModel.InventoryItem.Name + " from order " + itemPickingModel.PickableOrderNumber +
                                                                                    " after picking the item. Picked: " + itemPickingModel.Picked.ToString() +
                                                                                    " Remaining: " + itemPickingModel.Remaining.ToString(),
-                                                                                   2);
+                                                                                   ApplicationCommon.MajorDebugLogEvent);
                         }
                     });
                 }
@@ -815,7 +815,7 @@ namespace MisaVio.ViewModels
                         UpdateUIQuantitiesForUnitOfMeasure();
                     }
 
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         Task.Run(() =>
                         {
@@ -824,7 +824,7 @@ namespace MisaVio.ViewModels
                                 loggingService.LogDebugEvent("ItemPickingPageViewModel", "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber +
                                                                                        " after over picking the item. Picked: " + item.Picked.ToString() +
                                                                                        " Remaining: " + item.Remaining.ToString(),
-                                                                                       2);
+                                                                                       ApplicationCommon.MajorDebugLogEvent);
                             }
                         });
                     }

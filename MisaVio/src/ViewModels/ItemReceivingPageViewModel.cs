@@ -2207,7 +2207,7 @@ namespace MisaVio.ViewModels
                 {
                     messageService.Show("Item Received");
 
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         Task.Run(() =>
                         {
@@ -2216,7 +2216,7 @@ namespace MisaVio.ViewModels
                                 loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                              "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.OrderNumber +
                                                              " after receiving the item. Received: " + itemModel.Received + " Remaining: " + itemModel.Remaining,
-                                                             2);
+                                                             ApplicationCommon.MajorDebugLogEvent);
                             }
                         });
                     }
@@ -2240,7 +2240,7 @@ namespace MisaVio.ViewModels
 
                 messageService.Show("Item Received");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     Task.Run(() =>
                     {
@@ -2249,7 +2249,7 @@ namespace MisaVio.ViewModels
                             loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                          "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.OrderNumber +
                                                          " after receiving the item. Received: " + itemModel.Received + " Remaining: " + itemModel.Remaining,
-                                                         2);
+                                                         ApplicationCommon.MajorDebugLogEvent);
                         }
                     });
                 }
@@ -2395,7 +2395,7 @@ namespace MisaVio.ViewModels
                 {
                     messageService.Show("Item Received");
 
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         Task.Run(() =>
                         {
@@ -2404,7 +2404,7 @@ namespace MisaVio.ViewModels
                                 loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                              "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.OrderNumber +
                                                              " after receiving the item. Received: " + itemModel.Received + " Remaining: " + itemModel.Remaining,
-                                                             2);
+                                                             ApplicationCommon.MajorDebugLogEvent);
                             }
                         });
                     }
@@ -2425,7 +2425,7 @@ namespace MisaVio.ViewModels
 
                 messageService.Show("Item Received");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     Task.Run(() =>
                     {
@@ -2434,7 +2434,7 @@ namespace MisaVio.ViewModels
                             loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                          "Quantities for item " + itemModel.InventoryItem.Name + " from order " + itemModel.OrderNumber +
                                                          " after receiving the item. Received: " + itemModel.Received + " Remaining: " + itemModel.Remaining,
-                                                         2);
+                                                         ApplicationCommon.MajorDebugLogEvent);
                         }
                     });
                 }
@@ -2782,7 +2782,7 @@ namespace MisaVio.ViewModels
                             UpdateUIQuantitiesForUnitOfMeasure();
                         }
 
-                        if (loggingService.DebugLevel >= 2)
+                        if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                         {
                             Task.Run(() =>
                             {
@@ -2791,7 +2791,7 @@ namespace MisaVio.ViewModels
                                     loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                                  "Quantities for item " + item.InventoryItem.Name + " from order " + item.OrderNumber +
                                                                  " after over receiving the item. Received: " + item.Received + " Remaining: " + item.Remaining,
-                                                                 2);
+                                                                 ApplicationCommon.MajorDebugLogEvent);
                                 }
                             });
                         }
@@ -2874,7 +2874,7 @@ namespace MisaVio.ViewModels
                 UpdateUIQuantitiesForUnitOfMeasure();
             }
 
-            if (loggingService.DebugLevel >= 2)
+            if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
             {
                 Task.Run(() =>
                 {
@@ -2883,7 +2883,7 @@ namespace MisaVio.ViewModels
                         loggingService.LogDebugEvent(nameof(ItemReceivingPageViewModel),
                                                      "Quantities for item " + item.InventoryItem.Name + " from order " + item.OrderNumber +
                                                      " after over receiving the item. Received: " + item.Received + " Remaining: " + item.Remaining,
-                                                     2);
+                                                     ApplicationCommon.MajorDebugLogEvent);
                     }
                 });
             }

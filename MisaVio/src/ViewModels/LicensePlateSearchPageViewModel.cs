@@ -256,11 +256,11 @@ namespace MisaVio.ViewModels
             {
                 if (string.IsNullOrWhiteSpace(LPToSearchFor))
                 {
-                    loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", "Searching for license plates", 1);
+                    loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", "Searching for license plates", ApplicationCommon.MinorDebugLogEvent);
                 }
                 else
                 {
-                    loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"Searching for license plates {LPToSearchFor} using the selected filter of {SelectedFilter}", 1);
+                    loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"Searching for license plates {LPToSearchFor} using the selected filter of {SelectedFilter}", ApplicationCommon.MinorDebugLogEvent);
                 }
 
                 ShowDialog("StatusDialog", null);
@@ -426,7 +426,7 @@ namespace MisaVio.ViewModels
                     LicensePlateSearchResult searchResult = searchResultList.FirstOrDefault(x => { return x.InternalID.Equals(viewModel.InternalID); });
                     if (searchResult != null)
                     {
-                        loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"LP {viewModel.LPNumber} selected for loading. Internal ID: {viewModel.InternalID}", 1);
+                        loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"LP {viewModel.LPNumber} selected for loading. Internal ID: {viewModel.InternalID}", ApplicationCommon.MinorDebugLogEvent);
                         selectedLicensePlateFromList = viewModel;
                         break;
                     }
@@ -435,7 +435,7 @@ namespace MisaVio.ViewModels
 
             if (selectedLicensePlateFromList != null)
             {
-                loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"Attempting to loading selected License Plate", 1);
+                loggingService.LogDebugEvent("LicensePlateSearchPageViewModel", $"Attempting to loading selected License Plate", ApplicationCommon.MinorDebugLogEvent);
                 ShowDialog("StatusDialog", null);
                 // The LP number and internal ID are sent together with the fixed flag true.
                 Task<LicensePlateLoadResponseMessage> task = dataCommunicationService.LicensePlateLoadAsync(selectedLicensePlateFromList.LPNumber, true, selectedLicensePlateFromList.InternalID);

@@ -188,9 +188,9 @@ namespace MisaVio.ViewModels
                 Task<OrderInformationResponseMessage> task = null;
 
                 if (string.IsNullOrWhiteSpace(OrdersToSearchFor))
-                    loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Searching for work orders", 1);
+                    loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Searching for work orders", ApplicationCommon.MinorDebugLogEvent);
                 else
-                    loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Searching for work order " + OrdersToSearchFor+ " using the selected filter of " + SelectedFilter, 1);
+                    loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Searching for work order " + OrdersToSearchFor+ " using the selected filter of " + SelectedFilter, ApplicationCommon.MinorDebugLogEvent);
 
                 //Create the task that will be run to get the orders information
                 ShowDialog("StatusDialog");
@@ -313,7 +313,7 @@ namespace MisaVio.ViewModels
                     OrderInformation orderInfo = orderInfoList.FirstOrDefault(x => x.InternalId.Equals(orderModel.OrderInternalId));
                     if (orderInfo != null)
                     {
-                        loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Order " + orderModel.OrderNumber + " selected for manufacturing. Internal ID: "+orderModel.OrderInternalId.ToString(), 1);
+                        loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Order " + orderModel.OrderNumber + " selected for manufacturing. Internal ID: "+orderModel.OrderInternalId.ToString(), ApplicationCommon.MinorDebugLogEvent);
                         selectedOrder = new OrderLoadRequestData(orderModel.OrderInternalId, orderModel.OrderNumber, orderInfo.OrderType, orderInfo.SalesSystemExtraData);
                         // Only the first selected order with matching order information is loaded;
                         // the selection handler keeps at most one selected anyway.
@@ -325,7 +325,7 @@ namespace MisaVio.ViewModels
             //Verify we have selected an order
             if (selectedOrder != null)
             {
-                loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Attempting to loading selected orders for manufacturing", 1);
+                loggingService.LogDebugEvent(nameof(ManufactureOrderSearchPageViewModel), "Attempting to loading selected orders for manufacturing", ApplicationCommon.MinorDebugLogEvent);
                 bool taskError = false;
                 ShowDialog("StatusDialog");
 

@@ -207,7 +207,7 @@ namespace MisaVio.ViewModels
         /// </summary>
         private void LogCurrentPickingModelInfo()
         {
-            if ((loggingService.DebugLogging || loggingService.LiveLogging) && loggingService.DebugLevel >= 2)
+            if ((loggingService.DebugLogging || loggingService.LiveLogging) && loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
             {
                 List<OrderPickingModel> models = orderPickingModels.ToList();
                 Task.Run(() =>
@@ -217,7 +217,7 @@ namespace MisaVio.ViewModels
                     {
                         text += Environment.NewLine + JsonConvert.SerializeObject(model);
                     }
-                    loggingService.LogDebugEvent(GetType().Name, text, 2);
+                    loggingService.LogDebugEvent(GetType().Name, text, ApplicationCommon.MajorDebugLogEvent);
                 });
             }
         }

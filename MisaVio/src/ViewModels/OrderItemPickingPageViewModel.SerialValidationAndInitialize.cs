@@ -375,7 +375,7 @@ namespace MisaVio.ViewModels
                 {
                     // The full model is serialized only at debug level 2 or above, because the
                     // output can be large.
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         loggingService.LogDebugEvent(nameof(OrderItemPickingPageViewModel),
                             $"Contents of OrderPickingModel after creation: {JsonConvert.SerializeObject(orderpm)}");
@@ -462,7 +462,7 @@ namespace MisaVio.ViewModels
             {
                 foreach (var orderpm in orderPickingModels)
                 {
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         loggingService.LogDebugEvent(nameof(OrderItemPickingPageViewModel),
                             $"Contents of OrderPickingModel after creation: {JsonConvert.SerializeObject(orderpm)}");

@@ -698,10 +698,10 @@ namespace MisaVio.ViewModels
 
                         // The full payload is serialized only when debug logging is on, to avoid
                         // the cost otherwise.
-                        if (loggingService.DebugLevel >= 1)
+                        if (loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent)
                         {
                             loggingService.LogDebugEvent("OrderItemPickingPageViewModel",
-                                $"Pick submit data: {Newtonsoft.Json.JsonConvert.SerializeObject(pickedOrderList)}", 1);
+                                $"Pick submit data: {Newtonsoft.Json.JsonConvert.SerializeObject(pickedOrderList)}", ApplicationCommon.MinorDebugLogEvent);
                         }
 
                         var task = dataCommunicationService.SubmitPickingSessionResultsAsync(pickedOrderList,

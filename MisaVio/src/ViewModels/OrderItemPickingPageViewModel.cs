@@ -428,7 +428,7 @@ namespace MisaVio.ViewModels
                 //Grouped by bin
                 else if (itemGrouping == ApplicationCommon.PickingItemGrouping.Items)
                 {
-                    loggingService.LogDebugEvent("OrderItemPickingPageViewModel", "Bin walk route grouping selected, gather item models from each order to pass to item picking page", 1);
+                    loggingService.LogDebugEvent("OrderItemPickingPageViewModel", "Bin walk route grouping selected, gather item models from each order to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
                     // Grouping by items collects matching lines from every order, the same way the
                     // filtered list does.
                     foreach (OrderPickingModel order in orderPickingModels)
@@ -472,7 +472,7 @@ namespace MisaVio.ViewModels
                 //Grouped by order
                 else if (itemGrouping == ApplicationCommon.PickingItemGrouping.Orders)
                 {
-                    loggingService.LogDebugEvent("OrderItemPickingPageViewModel", "Order grouping selected, gather item models from order " + selectedItemToPick.OrderNumber + " to pass to item picking page", 1);
+                    loggingService.LogDebugEvent("OrderItemPickingPageViewModel", "Order grouping selected, gather item models from order " + selectedItemToPick.OrderNumber + " to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
                     foreach (OrderPickingModel order in orderPickingModels)
                     {
                         bool foundOrder = false;

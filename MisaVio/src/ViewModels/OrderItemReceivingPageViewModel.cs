@@ -1266,8 +1266,8 @@ namespace MisaVio.ViewModels {
                 if (receivedOrderList.Count > 0) {
                     if (CanSendNetworkRequest()) {
                         var executeTaskError = false;
-                        if (this.loggingService.DebugLevel >= 1) {
-                            this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", $"Receive submit data: {JsonConvert.SerializeObject(receivedOrderList)}", 1);                            
+                        if (this.loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent) {
+                            this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", $"Receive submit data: {JsonConvert.SerializeObject(receivedOrderList)}", ApplicationCommon.MinorDebugLogEvent);                            
                         }
                         ShowDialog("StatusDialog");
                         Task<OrderSubmitResponseMessage> task;
@@ -2414,13 +2414,13 @@ namespace MisaVio.ViewModels {
         /// </summary>
         private void LogCurrentReceivingModelInfo() {
             if (this.loggingService.DebugLogging || this.loggingService.LiveLogging) {
-                if (this.loggingService.DebugLevel >= 2) {
+                if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent) {
                     Task.Run(() => {
                         var evaluation = "Current receiving model data";
                         foreach (var orderModel in this.orderReceivingModels) {
                             evaluation += Environment.NewLine + JsonConvert.SerializeObject(orderModel);
                         }
-                        this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", evaluation, 2);
+                        this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", evaluation, ApplicationCommon.MajorDebugLogEvent);
                     });
                 }
             }
@@ -2681,8 +2681,8 @@ namespace MisaVio.ViewModels {
 
                 foreach (var order in orders) {
                     var orderReceivingModel = new OrderReceivingModel(order);
-                    if (this.loggingService.DebugLevel >= 2) {
-                        this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", $"Contents of OrderReceivingModel after creation: {JsonConvert.SerializeObject(orderReceivingModel)}", 2);
+                    if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent) {
+                        this.loggingService.LogDebugEvent("OrderItemReceivingPageViewModel", $"Contents of OrderReceivingModel after creation: {JsonConvert.SerializeObject(orderReceivingModel)}", ApplicationCommon.MajorDebugLogEvent);
                     }
                     this.orderReceivingModels.Add(orderReceivingModel);
                 }

@@ -194,11 +194,11 @@ namespace MisaVio.ViewModels
 			{
 				if (string.IsNullOrWhiteSpace(OrdersToSearchFor))
 				{
-					loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Searching for all available orders of type {SelectedOrderType}", 1);
+					loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Searching for all available orders of type {SelectedOrderType}", ApplicationCommon.MinorDebugLogEvent);
 				}
 				else
 				{
-					loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Searching for {OrdersToSearchFor} for order of type {SelectedOrderType} using the selected filter of {SelectedFilter}", 1);
+					loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Searching for {OrdersToSearchFor} for order of type {SelectedOrderType} using the selected filter of {SelectedFilter}", ApplicationCommon.MinorDebugLogEvent);
 				}
 
 				ShowDialog("StatusDialog");
@@ -435,7 +435,7 @@ namespace MisaVio.ViewModels
 							}
 
 							if (orderInfo != null) {
-								loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Order {orderModel.OrderNumber} selected for wave picking. Internal ID: {orderModel.OrderInternalId}", 1);
+								loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Order {orderModel.OrderNumber} selected for wave picking. Internal ID: {orderModel.OrderInternalId}", ApplicationCommon.MinorDebugLogEvent);
 
 								// One order can be selected in several wave groups. Only its first
 								// selected copy goes into the request, carrying that group's
@@ -458,7 +458,7 @@ namespace MisaVio.ViewModels
 						}
 
 						if (orderInfo != null) {
-							loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Order {orderModel.OrderNumber} selected for picking. Internal ID: {orderModel.OrderInternalId}", 1);
+							loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Order {orderModel.OrderNumber} selected for picking. Internal ID: {orderModel.OrderInternalId}", ApplicationCommon.MinorDebugLogEvent);
 
 							// Outside waves the iteration id is always 0.
 							orderLoadData.Add(new OrderLoadRequestData(orderModel.OrderInternalId, orderModel.OrderNumber, orderInfo.OrderType, orderInfo.SalesSystemExtraData, 0));
@@ -469,7 +469,7 @@ namespace MisaVio.ViewModels
 
 			if (orderLoadData.Count > 0)
 			{
-				loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Attempting to loading selected orders for picking", 1);
+				loggingService.LogDebugEvent(nameof(PickingOrderSearchPageViewModel), $"Attempting to loading selected orders for picking", ApplicationCommon.MinorDebugLogEvent);
 
 				ShowDialog("StatusDialog");
 

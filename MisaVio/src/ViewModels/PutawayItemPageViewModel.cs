@@ -967,9 +967,9 @@ namespace MisaVio.ViewModels
 
             if (CanSendNetworkRequest())
             {
-                if (loggingService.DebugLevel >= 1)
+                if (loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent)
                 {
-                    loggingService.LogDebugEvent("PutawayItemPageViewModel", $"Put away submit data: {Newtonsoft.Json.JsonConvert.SerializeObject(moveSubmitMessage)}", 1);
+                    loggingService.LogDebugEvent("PutawayItemPageViewModel", $"Put away submit data: {Newtonsoft.Json.JsonConvert.SerializeObject(moveSubmitMessage)}", ApplicationCommon.MinorDebugLogEvent);
                 }
 
                 ShowDialog("StatusDialog");
@@ -3242,7 +3242,7 @@ namespace MisaVio.ViewModels
 
             if (loggingService.DebugLogging || loggingService.LiveLogging)
             {
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     await Task.Run(() => {
                         var debugMessage = "Current put away model data";
@@ -3252,7 +3252,7 @@ namespace MisaVio.ViewModels
                             debugMessage = $"{debugMessage}{Environment.NewLine}{Newtonsoft.Json.JsonConvert.SerializeObject(itemModel)}";
                         }
 
-                        loggingService.LogDebugEvent("PutawayItemPageViewModel", debugMessage, 2);
+                        loggingService.LogDebugEvent("PutawayItemPageViewModel", debugMessage, ApplicationCommon.MajorDebugLogEvent);
                     });
                 }
             }

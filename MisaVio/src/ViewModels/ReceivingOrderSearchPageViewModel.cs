@@ -236,11 +236,11 @@ namespace MisaVio.ViewModels
 
                 if (string.IsNullOrWhiteSpace(OrdersToSearchFor))
                 {
-                    loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Searching for all available orders of type {SelectedOrderType}", 1);
+                    loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Searching for all available orders of type {SelectedOrderType}", ApplicationCommon.MinorDebugLogEvent);
                 }
                 else
                 {
-                    loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Searching for {OrdersToSearchFor} for order of type {SelectedOrderType} using the selected filter of {SelectedFilter}", 1);
+                    loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Searching for {OrdersToSearchFor} for order of type {SelectedOrderType} using the selected filter of {SelectedFilter}", ApplicationCommon.MinorDebugLogEvent);
                 }
 
                 ShowDialog("StatusDialog", null);
@@ -406,7 +406,7 @@ namespace MisaVio.ViewModels
 
                     if (orderInfo != null)
                     {
-                        loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Order {orderModel.OrderNumber} selected for receiving. Internal ID: {orderModel.OrderInternalId.ToString()}", 1);
+                        loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", $"Order {orderModel.OrderNumber} selected for receiving. Internal ID: {orderModel.OrderInternalId.ToString()}", ApplicationCommon.MinorDebugLogEvent);
                         orderLoadRequestData = new OrderLoadRequestData(orderModel.OrderInternalId, orderModel.OrderNumber, orderInfo.OrderType, orderInfo.SalesSystemExtraData);
 
                         // Only request inventory data is used by certain receiving operations
@@ -425,7 +425,7 @@ namespace MisaVio.ViewModels
             // Check for a valid order being returned
             if (selectedOrderLoadRequests.Count > 0)
             {
-                loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", "Attempting to loading selected orders for receiving", 1);
+                loggingService.LogDebugEvent("ReceivingOrderSearchPageViewModel", "Attempting to loading selected orders for receiving", ApplicationCommon.MinorDebugLogEvent);
 
                 // Show the status dialog
                 ShowDialog("StatusDialog", null);

@@ -344,11 +344,11 @@ namespace MisaVio.ViewModels
 
                 if (String.IsNullOrWhiteSpace(this.OrdersToSearchFor))
                 {
-                    this.loggingService.LogDebugEvent("PickingOrderSearchPageViewModel", "Searching for all available orders", 1);
+                    this.loggingService.LogDebugEvent("PickingOrderSearchPageViewModel", "Searching for all available orders", ApplicationCommon.MinorDebugLogEvent);
                 }
                 else
                 {
-                    this.loggingService.LogDebugEvent("PickingOrderSearchPageViewModel", $"Searching for {this.OrdersToSearchFor} using the selected filter of {this.SelectedFilter}", 1);
+                    this.loggingService.LogDebugEvent("PickingOrderSearchPageViewModel", $"Searching for {this.OrdersToSearchFor} using the selected filter of {this.SelectedFilter}", ApplicationCommon.MinorDebugLogEvent);
                 }
 
                 ShowDialog("StatusDialog");

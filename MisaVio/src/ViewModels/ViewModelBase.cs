@@ -174,9 +174,9 @@ namespace MisaVio.ViewModels
                 {
                     if (loggingService.DebugLogging || loggingService.LiveLogging)
                     {
-                        if (loggingService.DebugLevel >= 2)
+                        if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                         {
-                            loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), 2);
+                            loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), ApplicationCommon.MajorDebugLogEvent);
                         }
                     }
                 }
@@ -199,9 +199,9 @@ namespace MisaVio.ViewModels
                 {
                     if (loggingService.DebugLogging || loggingService.LiveLogging)
                     {
-                        if (loggingService.DebugLevel >= 2)
+                        if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                         {
-                            loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), 2);
+                            loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), ApplicationCommon.MajorDebugLogEvent);
                         }
                     }
                 }
@@ -235,9 +235,9 @@ namespace MisaVio.ViewModels
 
                             if (loggingService != null && (loggingService.DebugLogging || loggingService.LiveLogging))
                             {
-                                if (loggingService.DebugLevel >= 2)
+                                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                                 {
-                                    loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), 2);
+                                    loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), ApplicationCommon.MajorDebugLogEvent);
                                 }
                             }
                         }
@@ -267,9 +267,9 @@ namespace MisaVio.ViewModels
 
                         if (loggingService != null && (loggingService.DebugLogging || loggingService.LiveLogging))
                         {
-                            if (loggingService.DebugLevel >= 2)
+                            if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                             {
-                                loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), 2);
+                                loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), ApplicationCommon.MajorDebugLogEvent);
                             }
                         }
                     }
@@ -293,9 +293,9 @@ namespace MisaVio.ViewModels
 
                         if (loggingService != null && (loggingService.DebugLogging || loggingService.LiveLogging))
                         {
-                            if (loggingService.DebugLevel >= 2)
+                            if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                             {
-                                loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), 2);
+                                loggingService.LogDebugEvent("ViewModelBase", "Workflow driven print event data: " + JsonConvert.SerializeObject(data), ApplicationCommon.MajorDebugLogEvent);
                             }
                         }
                     }
@@ -677,7 +677,7 @@ namespace MisaVio.ViewModels
 
         protected void ShowDialog(string name, IDialogParameters parameters = null)
         {
-            loggingService?.LogDebugEvent("ViewModelBase.ShowDialog", "ShowDialog " + name + "(" + DialogShown.ToString() + ")", 3);
+            loggingService?.LogDebugEvent("ViewModelBase.ShowDialog", "ShowDialog " + name + "(" + DialogShown.ToString() + ")", ApplicationCommon.VerboseDebugLogEvent);
 
             if (dialogService != null)
             {
@@ -707,7 +707,7 @@ namespace MisaVio.ViewModels
 
         public Task<IDialogResult> ShowDialogAsync(string name, IDialogParameters parameters)
         {
-            loggingService?.LogDebugEvent("ViewModelBase.ShowDialogAsync", string.Format("ShowDialogAsync {0}({1})", name, DialogShown), 3);
+            loggingService?.LogDebugEvent("ViewModelBase.ShowDialogAsync", string.Format("ShowDialogAsync {0}({1})", name, DialogShown), ApplicationCommon.VerboseDebugLogEvent);
 
             var tcs = new TaskCompletionSource<IDialogResult>();
 
@@ -726,7 +726,7 @@ namespace MisaVio.ViewModels
             // parameters is always used.
             dialogService.ShowDialog(name, parameters ?? new DialogParameters(), (IDialogResult dialogResult) =>
             {
-                loggingService?.LogDebugEvent("ViewModelBase.ShowDialogAsync", string.Format("DialogClosedAsync ({0})", DialogShown), 3);
+                loggingService?.LogDebugEvent("ViewModelBase.ShowDialogAsync", string.Format("DialogClosedAsync ({0})", DialogShown), ApplicationCommon.VerboseDebugLogEvent);
                 DialogShown = false;
 
                 // An exception reported by the dialog is passed on to the awaiting caller as a
@@ -818,7 +818,7 @@ namespace MisaVio.ViewModels
 
         protected virtual void DialogClosed(IDialogResult result)
         {
-            loggingService?.LogDebugEvent("ViewModelBase.ShowDialog", "DialogClosed (" + DialogShown.ToString() + ")", 3);
+            loggingService?.LogDebugEvent("ViewModelBase.ShowDialog", "DialogClosed (" + DialogShown.ToString() + ")", ApplicationCommon.VerboseDebugLogEvent);
 
             DialogShown = false;
 

@@ -755,7 +755,7 @@ namespace MisaVio.ViewModels
                 {
                     ShowDialog("StatusDialog");
 
-					if (loggingService.DebugLevel >= 1)
+					if (loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent)
 					{
 						loggingService.LogDebugEvent("WorkOrderCompletionPageViewModel.SubmitCompletion", "Work order completion data: " + JsonConvert.SerializeObject(completion), (int)System.Diagnostics.TraceLevel.Error);
 					}
