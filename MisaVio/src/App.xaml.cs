@@ -605,7 +605,7 @@ namespace MisaVio
                 {
                     // The last argument, 1, differs from the 0 used for the connectivity log entry
                     // and is passed through unchanged to LogEvent.
-                    loggingService.LogEvent("App.GatherSupportFiles", "Exception occured attempting to gather support files, " + ex.Message, 1);
+                    loggingService.LogEvent("App.GatherSupportFiles", "Exception occured attempting to gather support files, " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                 }
             }
         }

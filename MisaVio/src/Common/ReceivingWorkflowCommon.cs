@@ -61,7 +61,7 @@ namespace MisaVio.Common
                 catch (Exception e)
                 {
                     loggingService.LogEvent("ReceivingWorkflowCommon.LoadOrdersToReceive", "Exception occured during task execution of sending load receivable order request. caught exception: "
-                        + e.Message + " task exception: " + orderLoadTask.Exception?.Message, 1);
+                        + e.Message + " task exception: " + orderLoadTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     // Set on an exception so no extra "no response" alert follows. It is never
                     // reset, so after one exception, later null responses are also not alerted.
                     taskError = true;

@@ -91,11 +91,11 @@ namespace MisaVio.ViewModels
                 }
                 catch (FeatureNotSupportedException fnsEx)
                 {
-                    loggingService.LogEvent(nameof(CameraScannerDialogViewModel), $"Feature not supported exception occured when attempting to make the device vibrate, {fnsEx.Message}", 1);
+                    loggingService.LogEvent(nameof(CameraScannerDialogViewModel), $"Feature not supported exception occured when attempting to make the device vibrate, {fnsEx.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                 }
                 catch (Exception ex)
                 {
-                    loggingService.LogEvent(nameof(CameraScannerDialogViewModel), $"Exception occured when attempting to make the device vibrate, {ex.Message}", 1);
+                    loggingService.LogEvent(nameof(CameraScannerDialogViewModel), $"Exception occured when attempting to make the device vibrate, {ex.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                 }
 
                 ScanResultText = ScanResult.Text;

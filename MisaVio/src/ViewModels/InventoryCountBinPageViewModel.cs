@@ -458,7 +458,7 @@ namespace MisaVio.ViewModels
                         // A thrown exception is kept apart from a null response, so that a failure
                         // shows the connection status and a null response shows a "no response"
                         // alert.
-                        loggingService.LogEvent("InventoryCountBinPageViewModel.SubmitCount", "Exception occured during task execution of sending inventory count submit. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                        loggingService.LogEvent("InventoryCountBinPageViewModel.SubmitCount", "Exception occured during task execution of sending inventory count submit. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
 
                         taskError = true;
                         responseMessage = null;
@@ -558,7 +558,7 @@ namespace MisaVio.ViewModels
                             }
                             catch (Exception ex)
                             {
-                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending update assigned job status request. caught exception: " + ex.Message + " task exception: " + updateJobStatusTask.Exception?.Message, 1);
+                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending update assigned job status request. caught exception: " + ex.Message + " task exception: " + updateJobStatusTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
 
                             var submitTasksTask = dataCommunicationService.SubmitCompletedTasksAsync(assignedJobInternalID, taskIDs);
@@ -571,7 +571,7 @@ namespace MisaVio.ViewModels
                             }
                             catch (Exception ex)
                             {
-                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending submit completed tasks request. caught exception: " + ex.Message + " task exception: " + submitTasksTask.Exception?.Message, 1);
+                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending submit completed tasks request. caught exception: " + ex.Message + " task exception: " + submitTasksTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
 
                                 taskError = true;
                                 submitTasksResponse = null;
@@ -716,7 +716,7 @@ namespace MisaVio.ViewModels
                         }
                         catch (Exception ex)
                         {
-                            loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending cancel request. caught exception: " + ex.Message + " task exception: " + cancelTask.Exception?.Message, 1);
+                            loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending cancel request. caught exception: " + ex.Message + " task exception: " + cancelTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         }
 
                         // When an assigned job ID is set, assignedTasks is expected to be
@@ -748,7 +748,7 @@ namespace MisaVio.ViewModels
                             }
                             catch (Exception ex)
                             {
-                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending update assigned job status request. caught exception: " + ex.Message + " task exception: " + updateTasksTask.Exception?.Message, 1);
+                                loggingService.LogEvent("InventoryCountBinPageViewModel.CancelCount", "Exception occured during task execution of sending update assigned job status request. caught exception: " + ex.Message + " task exception: " + updateTasksTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
                         }
 

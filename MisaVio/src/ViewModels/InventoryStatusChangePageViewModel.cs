@@ -955,7 +955,7 @@ namespace MisaVio.ViewModels
                     catch (Exception e)
                     {
                         loggingService.LogEvent("InventoryStatusChangePageViewModel.SubmitStatusChange",
-                            $"Exception occured during task execution of submitting inventory status change. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                            $"Exception occured during task execution of submitting inventory status change. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                         response = null;
                     }

@@ -125,7 +125,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("ItemLookupPageViewModel.SearchForItems", "Exception occured during task execution of sending item search request. " +
-                        "caught exception: " + ex.Message + " task exception: " + itemSearchTask.Exception?.Message, 1);
+                        "caught exception: " + ex.Message + " task exception: " + itemSearchTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     response = null;
                 }
@@ -222,7 +222,7 @@ namespace MisaVio.ViewModels
                             else
                                 await ShowAlertDialog("Item(s) Not Found", "No items could be found when searching for " + ItemsToSearchFor + ".", "OK");
 
-                            loggingService.LogEvent("ItemLookupPageViewModel", @"No items could be found when searching for " + ItemsToSearchFor + ".", 1);
+                            loggingService.LogEvent("ItemLookupPageViewModel", @"No items could be found when searching for " + ItemsToSearchFor + ".", BrisaRex.LoggingEnums.LogLevel.Error);
 
                             // After a failure the entry is cleared and focus goes back to control
                             // 0, ready for the next scan.
@@ -286,7 +286,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("ItemLookupPageViewModel.GetItemDetail", "Exception occured during task execution of sending get item data request. " +
-                        "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                        "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     response = null;
                 }
@@ -377,7 +377,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("ItemLookupPageViewModel.NavigateToItemDetailPage", "Exception occured during task execution of sending load alternate lookup data request. " +
-                        "caught exception: " + ex.Message, 1);
+                        "caught exception: " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     alternateLookupDataResponse = null;
                 }
                 if(alternateLookupDataResponse != null)
@@ -462,7 +462,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("ItemLookupPageViewModel.GetItemInventoryData", "Exception occured during task execution of sending get item inventory data request. " +
-                        "caught exception: " + ex.Message + " task exception: " + inventoryDataTask.Exception?.Message, 1);
+                        "caught exception: " + ex.Message + " task exception: " + inventoryDataTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     inventoryDataResponse = null;
                 }
 
@@ -483,7 +483,7 @@ namespace MisaVio.ViewModels
                     catch (Exception ex)
                     {
                         loggingService.LogEvent("ItemLookupPageViewModel.GetItemInventoryData", "Exception occured during task execution of sending get license plates containing items request. " +
-                            "caught exception: " + ex.Message + " task exception: " + licensePlateTask.Exception?.Message, 1);
+                            "caught exception: " + ex.Message + " task exception: " + licensePlateTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         licensePlateResponse = null;
                     }
 

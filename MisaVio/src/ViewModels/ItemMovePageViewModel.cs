@@ -1814,7 +1814,7 @@ namespace MisaVio.ViewModels
                 catch (Exception e)
                 {
                     loggingService.LogEvent("ItemMovePageViewModel.CommitMoves", "Exception occured during task execution of sending submit move operations. caught exception: " +
-                                            e.Message + " task exception: " + task.Exception?.Message, 1);
+                                            e.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     resultMessage = null;
                 }

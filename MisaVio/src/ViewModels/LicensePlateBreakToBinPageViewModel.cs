@@ -189,7 +189,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception e)
                 {
-                    loggingService.LogEvent("LicensePlateBreakToBinPageViewModel.SubmitBreak", $"Exception occured during task execution of sending submit license plate break. caught exception: {e.Message} task exception: {breakTask.Exception?.Message}", 1);
+                    loggingService.LogEvent("LicensePlateBreakToBinPageViewModel.SubmitBreak", $"Exception occured during task execution of sending submit license plate break. caught exception: {e.Message} task exception: {breakTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     responseMessage = null;
                 }

@@ -590,7 +590,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("LicensePlateBuildPageViewModel.ValidateLicensePlate", "Exception occured during task execution of license plate validation request. " +
-                                            "caught exception: " + ex.Message + " task exception: " + licensePlateValidateTask.Exception?.Message, 1);
+                                            "caught exception: " + ex.Message + " task exception: " + licensePlateValidateTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     licensePlateValidateResponse = null;
                 }
@@ -744,7 +744,7 @@ namespace MisaVio.ViewModels
                         catch (Exception ex)
                         {
                             loggingService.LogEvent("BinLookupPageViewModel.AddBinItems", "Exception occured during task execution of sending bin lookup request. caught exception: " +
-                                                    ex.Message + " task exception: " + binLookupTask.Exception?.Message, 1);
+                                                    ex.Message + " task exception: " + binLookupTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             taskError = true;
                             binLookupResponse = null;
                         }
@@ -971,7 +971,7 @@ namespace MisaVio.ViewModels
                     catch (Exception ex)
                     {
                         loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of item search request. caught exception: " +
-                                                ex.Message + " task exception: " + itemSearchTask.Exception?.Message, 1);
+                                                ex.Message + " task exception: " + itemSearchTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                         itemSearchResponseMessage = null;
                     }
@@ -1041,7 +1041,7 @@ namespace MisaVio.ViewModels
                                         catch (Exception ex)
                                         {
                                             loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of item load request. caught exception: " +
-                                                                    ex.Message + " task exception: " + itemLoadTask.Exception?.Message, 1);
+                                                                    ex.Message + " task exception: " + itemLoadTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                                         }
 
                                         if (itemLoadResponse != null)
@@ -1166,7 +1166,7 @@ namespace MisaVio.ViewModels
                     }
                     catch (Exception ex)
                     {
-                        loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, 1);
+                        loggingService.LogEvent("LicensePlateBuildPageViewModel.ItemLookup", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         resMessage = null;
                     }
                     if(resMessage is not null)
@@ -1471,7 +1471,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent("LicensePlateBuildPageViewModel.SubmitLicensePlateBuild", "Exception occured during task execution of license plate build submit. " +
-                                            "caught exception: " + ex.Message + " task exception: " + licensePlateSubmitTask.Exception?.Message, 1);
+                                            "caught exception: " + ex.Message + " task exception: " + licensePlateSubmitTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     licensePlateSubmitResponse = null;
                 }

@@ -120,7 +120,7 @@ namespace MisaVio.ViewModels
 				{
 					loggingService.LogEvent(nameof(LicensePlateCombinePageViewModel) + ".CombineLicensePlate",
 											"Exception occured during task execution of sending combine license plate request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message,
-											1);
+											BrisaRex.LoggingEnums.LogLevel.Error);
 					taskError = true;
 					// A null response plus taskError means the exception was already logged, so
 					// the "no response" alert below is skipped.
@@ -291,7 +291,7 @@ namespace MisaVio.ViewModels
 				{
 					loggingService.LogEvent(nameof(LicensePlateCombinePageViewModel) + ".ValidateLPNumber",
 											"Exception occured during task execution of sending load license plate request. caught exception: " + e.Message + " task exception: " + task.Exception?.Message,
-											1);
+											BrisaRex.LoggingEnums.LogLevel.Error);
 					taskError = true;
 					lookupResponseMessage = null;   // don't wait to display message
 				}

@@ -113,7 +113,7 @@ namespace MisaVio.ViewModels
 				{
 					loggingService.LogEvent(nameof(LicensePlateEditPageViewModel) + ".SubmitEditLicensePlate",
 											"Exception occured during sending of update license plate data request. Exception: " + e.Message,
-											1);
+											BrisaRex.LoggingEnums.LogLevel.Error);
 					responseMessage = null;
 				}
 

@@ -294,7 +294,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception e)
                 {
-                    loggingService.LogEvent("LicensePlateSearchPageViewModel.LicensePlateSearch", $"Exception occured during task execution of sending license plate search request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                    loggingService.LogEvent("LicensePlateSearchPageViewModel.LicensePlateSearch", $"Exception occured during task execution of sending license plate search request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                 }
 
@@ -447,7 +447,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception e)
                 {
-                    loggingService.LogEvent("LicensePlateSearchPageViewModel.LicensePlateLoad", $"Exception occured during task execution of sending license plate load request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                    loggingService.LogEvent("LicensePlateSearchPageViewModel.LicensePlateLoad", $"Exception occured during task execution of sending license plate load request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                 }
 

@@ -515,7 +515,7 @@ namespace MisaVio.ViewModels
                 catch(Exception ex)
                 {
                     loggingService.LogEvent(nameof(LicensePlateSplitPageViewModel) + "." + nameof(SubmitLicensePlateSplit), "Exception occured during task execution of sending license plate split. caught exception: " + ex.Message + 
-                        " task exception: " + task.Exception?.Message, 1);
+                        " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     processLicensePlateSplitResponseMessage = null;
                 }
@@ -1097,7 +1097,7 @@ namespace MisaVio.ViewModels
                 catch(Exception ex)
                 {
                     loggingService.LogEvent(nameof(LicensePlateSplitPageViewModel) + "." + nameof(ValidateLPNumber), "Exception occured during task execution of sending validate license plate request. caught exception: " + ex.Message + 
-                        " task exception: " + task.Exception?.Message, 1);
+                        " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     licensePlateValidateResponse = null;
                 }

@@ -232,7 +232,7 @@ namespace MisaVio.ViewModels
                 catch (Exception e)
                 {
                     loggingService.LogEvent(nameof(LicensePlateStatusPageViewModel) + "." + nameof(ToggleLicensePlateIsPickable), "Exception occured during task execution of sending set license plate is pickable request. " +
-                        "caught exception: " + e.Message + " task exception: " + task.Exception?.Message, 1);
+                        "caught exception: " + e.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     response = null;
                 }
@@ -578,7 +578,7 @@ namespace MisaVio.ViewModels
                     catch (Exception e)
                     {
                         loggingService.LogEvent(nameof(LicensePlateStatusPageViewModel) + "." + nameof(BreakLicensePlate), "Exception occured during task execution of sending break license plate request. " +
-                            "caught exception: " + e.Message + " task exception: " + task.Exception?.Message, 1);
+                            "caught exception: " + e.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                         responseMessage = null;
                     }

@@ -776,7 +776,7 @@ namespace MisaVio.ViewModels
                     {
                         // Exceptions are only logged. The flow continues so the user is still
                         // signed out locally.
-                        loggingService.LogEvent("MainPageViewModel.DoLogout", "Exception occured during task execution of sending log out request. caught exception: " + ex.Message + " task exception: " + logoutTask.Exception?.Message, 1);
+                        loggingService.LogEvent("MainPageViewModel.DoLogout", "Exception occured during task execution of sending log out request. caught exception: " + ex.Message + " task exception: " + logoutTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     }
 
                     // The server error message is shown when present, but it does not stop the
@@ -852,7 +852,7 @@ namespace MisaVio.ViewModels
                     }
                     catch (Exception ex)
                     {
-                        loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "Exception occured during task execution of sending get assigned job count request. caught exception: " + ex.Message + " task exception: " + responseMessageTask.Exception?.Message, 1);
+                        loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "Exception occured during task execution of sending get assigned job count request. caught exception: " + ex.Message + " task exception: " + responseMessageTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                         responseMessage = null;
                     }
@@ -880,12 +880,12 @@ namespace MisaVio.ViewModels
                         }
                         else
                         {
-                            loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "Error occurred when retrieving assigned job count for user. " + responseMessage.ToString(), 1);
+                            loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "Error occurred when retrieving assigned job count for user. " + responseMessage.ToString(), BrisaRex.LoggingEnums.LogLevel.Error);
                         }
                     }
                     else if (!taskError)
                     {
-                        loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "No response received from the server when getting assigned job count.", 1);
+                        loggingService.LogEvent("MainPageViewModel.OnNavigatedTo", "No response received from the server when getting assigned job count.", BrisaRex.LoggingEnums.LogLevel.Error);
                     }
                 }
                 else

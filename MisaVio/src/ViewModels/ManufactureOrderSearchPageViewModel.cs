@@ -203,7 +203,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".SearchForOrders", "Exception occured during task execution of sending get order information request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                    loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".SearchForOrders", "Exception occured during task execution of sending get order information request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     responseMessage = null;
                 }
@@ -337,7 +337,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".LoadWorkOrder", "Exception occured during task execution of sending get manufacture order request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                    loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".LoadWorkOrder", "Exception occured during task execution of sending get manufacture order request. caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     responseMessage = null;
                     // The status dialog is closed here because the null-response branch below
@@ -368,7 +368,7 @@ namespace MisaVio.ViewModels
                         }
                         catch (Exception ex)
                         {
-                            loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".LoadWorkOrder", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, 1);
+                            loggingService.LogEvent(nameof(ManufactureOrderSearchPageViewModel) + ".LoadWorkOrder", "Exception occured during task execution of sending load alternate lookup data request. caught exception: " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             responseMessage2 = null;
                         }
                         if(responseMessage2 != null)

@@ -302,7 +302,7 @@ namespace MisaVio.ViewModels
             if (string.IsNullOrWhiteSpace(pickingConfiguration.PackingSlipLabel) ||
                 !configurationService.CompanyConfiguration.PrintingConfiguration.LabelTemplates.TryGetValue(pickingConfiguration.PackingSlipLabel, out LabelTemplate labelTemplate))
             {
-                loggingService.LogEvent(GetType().Name, $"Packing slip label {pickingConfiguration.PackingSlipLabel} not found, no packing slip printed", 1);
+                loggingService.LogEvent(GetType().Name, $"Packing slip label {pickingConfiguration.PackingSlipLabel} not found, no packing slip printed", BrisaRex.LoggingEnums.LogLevel.Error);
                 return;
             }
 

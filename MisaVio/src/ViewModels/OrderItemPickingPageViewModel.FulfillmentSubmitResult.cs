@@ -133,7 +133,7 @@ namespace MisaVio.ViewModels
                             }
                             catch (Exception e)
                             {
-                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending submit completed task request. caught exception: " + e.Message + " task exception: " + completedResponseTask.Exception?.Message, 1);
+                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending submit completed task request. caught exception: " + e.Message + " task exception: " + completedResponseTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                                 // This flag separates a thrown exception, which is already logged,
                                 // from a null reply without an exception. Only the null reply gets
                                 // the "no response" dialog.
@@ -229,7 +229,7 @@ namespace MisaVio.ViewModels
                             {
                                 networkResponseError = true;
                                 licensePlateResponse = null;
-                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending license plate item update request. caught exception: " + e.Message + " task exception: " + licensePlateResponseTask.Exception?.Message, 1);
+                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending license plate item update request. caught exception: " + e.Message + " task exception: " + licensePlateResponseTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
 
                             if (licensePlateResponse != null)
@@ -318,7 +318,7 @@ namespace MisaVio.ViewModels
                         }
                         catch (Exception e)
                         {
-                            loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending delete saved session request. caught exception: " + e.Message + " task exception: " + deleteSavedSessionTask.Exception?.Message, 1);
+                            loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending delete saved session request. caught exception: " + e.Message + " task exception: " + deleteSavedSessionTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         }
                     }
 
@@ -352,7 +352,7 @@ namespace MisaVio.ViewModels
                         }
                         catch (Exception e)
                         {
-                            loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending update assigned job status request. caught exception: " + e.Message + " task exception: " + updateAssignJobStatusTask.Exception?.Message, 1);
+                            loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending update assigned job status request. caught exception: " + e.Message + " task exception: " + updateAssignJobStatusTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         }
                     }
 
@@ -383,7 +383,7 @@ namespace MisaVio.ViewModels
                             {
                                 networkResponseError = true;
                                 licensePlateResponse = null;
-                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending license plate item update request. caught exception: " + e.Message + " task exception: " + licensePlateResponseTask.Exception?.Message, 1);
+                                loggingService.LogEvent(nameof(OrderItemPickingPageViewModel) + "." + nameof(FulfillmentSubmitResult), "Exception occured during task execution of sending license plate item update request. caught exception: " + e.Message + " task exception: " + licensePlateResponseTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
 
                             if (licensePlateResponse != null)

@@ -278,7 +278,7 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        loggingService.LogEvent(GetType().Name, $"{nameof(SavePick)}(...) - Location object not found for picked item {itemModel.InventoryItem.Name} for order {order.OrderNumber}, details for pick operations on item not able to be submitted.", 1);
+                        loggingService.LogEvent(GetType().Name, $"{nameof(SavePick)}(...) - Location object not found for picked item {itemModel.InventoryItem.Name} for order {order.OrderNumber}, details for pick operations on item not able to be submitted.", BrisaRex.LoggingEnums.LogLevel.Error);
                     }
 
                     item.SaveSessionOperationInfos = operations;
@@ -330,7 +330,7 @@ namespace MisaVio.ViewModels
                 catch (Exception ex)
                 {
                     loggingService.LogEvent(GetType().Name + "." + nameof(SavePick), "Exception occured during task execution of sending save active session request. " +
-                        "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                        "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     response = null;
                 }
@@ -421,7 +421,7 @@ namespace MisaVio.ViewModels
                             catch (Exception ex)
                             {
                                 loggingService.LogEvent(GetType().Name + "." + nameof(CancelPick), "Exception occured during task execution of sending cancel request. " +
-                                    "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                                    "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
                         }
                         // Each task of the assigned job is marked as no longer loaded and not in
@@ -443,7 +443,7 @@ namespace MisaVio.ViewModels
                             catch (Exception ex)
                             {
                                 loggingService.LogEvent(GetType().Name + "." + nameof(CancelPick), "Exception occured during task execution of sending update assigned job status request. " +
-                                    "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, 1);
+                                    "caught exception: " + ex.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                             }
                         }
                         eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();

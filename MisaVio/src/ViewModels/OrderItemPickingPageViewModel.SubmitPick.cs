@@ -218,7 +218,7 @@ namespace MisaVio.ViewModels
                     // The item itself is still added below.
                     loggingService.LogEvent("OrderItemPickingPageViewModel",
                         $"CreateOrUpdatePickedItem(...) - Location object not found for picked item {itemPickingModel.InventoryItem.Name} for order {itemPickingModel.PickableOrderNumber}, details for pick operations on item not able to be submitted.",
-                        1);
+                        BrisaRex.LoggingEnums.LogLevel.Error);
                 }
             }
 
@@ -719,7 +719,7 @@ namespace MisaVio.ViewModels
                         {
                             loggingService.LogEvent("OrderItemPickingPageViewModel.SubmitPick",
                                 $"Exception occured during task execution of sending submit pick request. caught exception: {ex.Message} task exception: {task.Exception?.Message}",
-                                1);
+                                BrisaRex.LoggingEnums.LogLevel.Error);
 
                             // This flag keeps the "no response" alert from also showing after a
                             // logged exception.
@@ -1117,7 +1117,7 @@ namespace MisaVio.ViewModels
                 // it.
                 loggingService.LogEvent("OrderItemPickingPageViewModel.FulfillmentSubmitResult()",
                     $"An exception was caught while processing the fulfillment submit response message. Exception: {e.Message}",
-                    1);
+                    BrisaRex.LoggingEnums.LogLevel.Error);
             }
         }
 #endif

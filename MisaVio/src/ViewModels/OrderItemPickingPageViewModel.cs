@@ -685,7 +685,7 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        loggingService.LogEvent("OrderItemPickingPageViewModel", "PickItem(...) - No location object found for selected item " + item.InventoryItem.Name + " to pick.", 1);
+                        loggingService.LogEvent("OrderItemPickingPageViewModel", "PickItem(...) - No location object found for selected item " + item.InventoryItem.Name + " to pick.", BrisaRex.LoggingEnums.LogLevel.Error);
                     }
                 }
 

@@ -1282,7 +1282,7 @@ namespace MisaVio.ViewModels {
                         try {
                             responseMessage = await task;
                         } catch (Exception e) {
-                            this.loggingService.LogEvent("OrderItemReceivingPageViewModel.Submit", $"Exception occured during task execution of sending submit receiving session results request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                            this.loggingService.LogEvent("OrderItemReceivingPageViewModel.Submit", $"Exception occured during task execution of sending submit receiving session results request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                             executeTaskError = true;
                             responseMessage = null;
                         }
@@ -1401,7 +1401,7 @@ namespace MisaVio.ViewModels {
                             try {
                                 submitTasksResponseMessage = await requestTask;
                             } catch (Exception e) {
-                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.ReceiptSubmitResult", $"Exception occured during task execution of sending submit completed task request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", 1);
+                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.ReceiptSubmitResult", $"Exception occured during task execution of sending submit completed task request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                                 executeTaskError = true;
                                 submitTasksResponseMessage = null;
                             }
@@ -1502,7 +1502,7 @@ namespace MisaVio.ViewModels {
                         try {
                             await requestTask;
                         } catch (Exception e) {
-                            this.loggingService.LogEvent("OrderItemReceivingPageViewModel.ReceiptSubmitResult", $"Exception occured during task execution of sending update assigned job status request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", 1);
+                            this.loggingService.LogEvent("OrderItemReceivingPageViewModel.ReceiptSubmitResult", $"Exception occured during task execution of sending update assigned job status request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                         }
                         this.eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
                     }
@@ -1640,7 +1640,7 @@ namespace MisaVio.ViewModels {
                         try {
                             submitResponse = await task;
                         } catch (Exception e) {
-                            this.loggingService.LogEvent("LicensePlateBuildPageViewModel.BuildLicensePlates", $"Exception occured during task execution of license plate build submit. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                            this.loggingService.LogEvent("LicensePlateBuildPageViewModel.BuildLicensePlates", $"Exception occured during task execution of license plate build submit. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                             submitResponse = null;
                         }
                         if (submitResponse != null) {
@@ -1690,7 +1690,7 @@ namespace MisaVio.ViewModels {
                             try {
                                 await task;
                             } catch (Exception e) {
-                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.CancelReceive", $"Exception occured during task execution of sending update cancel request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.CancelReceive", $"Exception occured during task execution of sending update cancel request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                             }
                         }
 
@@ -1708,7 +1708,7 @@ namespace MisaVio.ViewModels {
                             try {
                                 await requestTask;
                             } catch (Exception e) {
-                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.CancelReceive", $"Exception occured during task execution of sending update assigned job status request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", 1);
+                                this.loggingService.LogEvent("OrderItemReceivingPageViewModel.CancelReceive", $"Exception occured during task execution of sending update assigned job status request. caught exception: {e.Message} task exception: {requestTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                             }
                         }
 
@@ -2348,7 +2348,7 @@ namespace MisaVio.ViewModels {
                 try {
                     validateBinResponse = await task;
                 } catch (Exception e) {
-                    this.loggingService.LogEvent("ReceivingSettingsPageViewModel.ValidateBin", $"Exception occured during task execution of sending validate bin request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                    this.loggingService.LogEvent("ReceivingSettingsPageViewModel.ValidateBin", $"Exception occured during task execution of sending validate bin request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     validateBinResponse = null;
                 }
@@ -2535,7 +2535,7 @@ namespace MisaVio.ViewModels {
                 try {
                     validateLPResponse = await task;
                 } catch (Exception e) {
-                    this.loggingService.LogEvent("LicensePlateBuildPageViewModel.ValidateLicensePlate", $"Exception occured during task execution of license plate validation request. caught exception: {e.Message} task exception: {task.Exception?.Message}", 1);
+                    this.loggingService.LogEvent("LicensePlateBuildPageViewModel.ValidateLicensePlate", $"Exception occured during task execution of license plate validation request. caught exception: {e.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     validateLPResponse = null;
                 }

@@ -216,7 +216,7 @@ namespace MisaVio.ViewModels
 				}
 				catch (Exception ex)
 				{
-					loggingService.LogEvent(nameof(PickingOrderSearchPageViewModel) + ".SearchForOrders", $"Exception occured during task execution of sending get order information request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", 1);
+					loggingService.LogEvent(nameof(PickingOrderSearchPageViewModel) + ".SearchForOrders", $"Exception occured during task execution of sending get order information request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
 					exceptionCaught = true;
 					message = null;
 				}

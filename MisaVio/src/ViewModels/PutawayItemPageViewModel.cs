@@ -984,7 +984,7 @@ namespace MisaVio.ViewModels
                 {
                     loggingService.LogEvent("PutawayItemPageViewModel.SubmitPutAway",
                         $"Exception occured during task execution of sending submit put away request. caught exception: {e.Message} task exception: {submitTask.Exception?.Message}",
-                        1);
+                        BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     responseMessage = null;
                 }
@@ -1102,7 +1102,7 @@ namespace MisaVio.ViewModels
                         {
                             loggingService.LogEvent("PutawayItemPageViewModel.PutAwaySubmitResult",
                                 $"Exception occured during task execution of sending delete saved session request. caught exception: {e.Message} task exception: {deleteTask.Exception?.Message}",
-                                1);
+                                BrisaRex.LoggingEnums.LogLevel.Error);
                         }
                     }
 
@@ -1126,7 +1126,7 @@ namespace MisaVio.ViewModels
                             {
                                 loggingService.LogEvent("PutawayItemPageViewModel.PutAwaySubmitResult",
                                     $"Exception occured during task execution of sending break license plate request. caught exception: {e.Message} task exception: {lpBreakTask.Exception?.Message}",
-                                    1);
+                                    BrisaRex.LoggingEnums.LogLevel.Error);
                                 lpBreakResponseMessage = null;
                                 taskError = true;
                             }
@@ -1239,7 +1239,7 @@ namespace MisaVio.ViewModels
                             {
                                 loggingService.LogEvent("PutawayItemPageViewModel.SubmitPutAwayLicensePlates",
                                     $"Exception occured during task execution of sending request for {lpStatusText}. caught exception: {e.Message} task exception: {lpTask.Exception?.Message}",
-                                    1);
+                                    BrisaRex.LoggingEnums.LogLevel.Error);
                                 taskError = true;
                                 lpResponseMessage = null;
                             }
@@ -1277,7 +1277,7 @@ namespace MisaVio.ViewModels
                             {
                                 loggingService.LogEvent("PutawayItemPageViewModel.SubmitPutAwayLicensePlates",
                                     $"Exception occured during task execution of sending request for {lpStatusText}. caught exception: {e.Message} task exception: {lpTask.Exception?.Message}",
-                                    1);
+                                    BrisaRex.LoggingEnums.LogLevel.Error);
                                 taskError = true;
                                 lpResponseMessage = null;
                             }
@@ -1315,7 +1315,7 @@ namespace MisaVio.ViewModels
                             {
                                 loggingService.LogEvent("PutawayItemPageViewModel.SubmitPutAwayLicensePlates",
                                     $"Exception occured during task execution of sending request for {lpStatusText}. caught exception: {e.Message} task exception: {lpTask.Exception?.Message}",
-                                    1);
+                                    BrisaRex.LoggingEnums.LogLevel.Error);
                                 taskError = true;
                                 lpResponseMessage = null;
                             }
@@ -1388,7 +1388,7 @@ namespace MisaVio.ViewModels
                 {
                     loggingService.LogEvent("PutawayItemPageViewModel.SubmitLicensePlatePutAwayToBin",
                         $"Exception occured during task execution of sending request for {lpStatusText}. caught exception: {e.Message} task exception: {lpTask.Exception?.Message}",
-                        1);
+                        BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     responseMessage = null;
                 }

@@ -314,7 +314,7 @@ namespace MisaVio.ViewModels
                 catch (Exception e)
                 {
                     loggingService.LogEvent(nameof(PutawayLookupPageViewModel) + "." + nameof(LoadPutAwayItems),
-                        "Exception occured during task execution of sending load bin data request. caught exception: " + e.Message + " task exception: " + sendBinLookupTask?.Exception?.Message, 1);
+                        "Exception occured during task execution of sending load bin data request. caught exception: " + e.Message + " task exception: " + sendBinLookupTask?.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                 }
 

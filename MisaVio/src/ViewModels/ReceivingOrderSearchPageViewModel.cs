@@ -254,7 +254,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception e)
                 {
-                    loggingService.LogEvent("ReceivingOrderSearchPageViewModel.SearchForOrders", $"Exception occured during task execution of sending get order information request. caught exception: {e.Message} task exception: {retrieveOrderInfoTask.Exception?.Message}", 1);
+                    loggingService.LogEvent("ReceivingOrderSearchPageViewModel.SearchForOrders", $"Exception occured during task execution of sending get order information request. caught exception: {e.Message} task exception: {retrieveOrderInfoTask.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
                     orderInfoResponseMessage = null;
                     networkError = true;
                 }

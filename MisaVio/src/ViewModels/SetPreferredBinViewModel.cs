@@ -128,7 +128,7 @@ namespace MisaVio.ViewModels
                     }
                     catch (Exception ex)
                     {
-                        loggingService.LogEvent("SetPreferredBinViewModel.MakePreferredBin", "Exception occured during task execution of sending submit set preferred bin request. caught exception: " + ex.Message + " task exception: " + submitTask.Exception?.Message, 1);
+                        loggingService.LogEvent("SetPreferredBinViewModel.MakePreferredBin", "Exception occured during task execution of sending submit set preferred bin request. caught exception: " + ex.Message + " task exception: " + submitTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         taskError = true;
                     }
                     // The status dialog is closed and the command re-enabled on every path after

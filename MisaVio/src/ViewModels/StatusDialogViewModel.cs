@@ -77,7 +77,7 @@ namespace MisaVio.ViewModels
             }
             catch (Exception ex)
             {
-                loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetDeviceStatusMessage method, " + ex.Message, 1);
+                loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetDeviceStatusMessage method, " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
             }
         }
 
@@ -120,7 +120,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetServerOperationStatusInfo method, " + ex.Message, 1);
+                    loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetServerOperationStatusInfo method, " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                 }
             }
         }
@@ -165,7 +165,7 @@ namespace MisaVio.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetServerStatusMessage method, " + ex.Message, 1);
+                    loggingService.LogEvent("StatusDialogViewModel", "Exception occured in SetServerStatusMessage method, " + ex.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                 }
             }
         }

@@ -367,7 +367,7 @@ namespace MisaVio.ViewModels
                 {
                     this.loggingService.LogEvent("ToteOrderSearchPageViewModel.SearchForOrders",
                         $"Exception occured during task execution of sending get order information request. caught exception: {ex.Message} task exception: {orderInformationResponseMessageTask.Exception?.Message}",
-                        1);
+                        BrisaRex.LoggingEnums.LogLevel.Error);
                     // Marks that the failure was already logged so the generic "no response" alert
                     // is not shown on top of it.
                     taskError = true;

@@ -127,7 +127,7 @@ namespace MisaVio.ViewModels
         }
         catch (System.Exception ex)
         {
-          loggingService.LogEvent("TransactionLookupPageViewModel.ExecuteSearch", $"Exception occured during task execution of sending transaction lookup request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", 1);
+          loggingService.LogEvent("TransactionLookupPageViewModel.ExecuteSearch", $"Exception occured during task execution of sending transaction lookup request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
           taskError = true;
           // A null response makes the no-response path below clear the search and refocus.
           // taskError stops the "no response" alert from showing after an exception that was
@@ -327,7 +327,7 @@ namespace MisaVio.ViewModels
       {
         // The log tag names ExecuteSearch although this is the detail load. Searches in the log
         // under that tag find both requests.
-        loggingService.LogEvent("TransactionLookupPageViewModel.ExecuteSearch", $"Exception occured during task execution of sending load transaction detail request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", 1);
+        loggingService.LogEvent("TransactionLookupPageViewModel.ExecuteSearch", $"Exception occured during task execution of sending load transaction detail request. caught exception: {ex.Message} task exception: {task.Exception?.Message}", BrisaRex.LoggingEnums.LogLevel.Error);
         taskError = true;
         response = null; //intentional
       }

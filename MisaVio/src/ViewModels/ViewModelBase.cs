@@ -898,7 +898,7 @@ namespace MisaVio.ViewModels
             catch (Exception exception)
             {
                 loggingService.LogEvent("ViewModelBase.ValidateEnteredBin", "Exception occured during task execution of sending validate bin request. caught exception: "
-                    + exception.Message + " task exception: " + task.Exception?.Message, 1);
+                    + exception.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                 taskError = true;
                 validateBinResponseMessage = null;
             }
@@ -1145,7 +1145,7 @@ namespace MisaVio.ViewModels
                 catch (Exception exception)
                 {
                     loggingService.LogEvent("ViewModelBase.ValidateSerialNumberExists", "Exception occured during task execution of sending validate inventory number request. caught exception: "
-                        + exception.Message + " task exception: " + task.Exception?.Message, 1);
+                        + exception.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                 }
 
@@ -1228,7 +1228,7 @@ namespace MisaVio.ViewModels
                 catch (Exception exception)
                 {
                     loggingService.LogEvent("ViewModelBase.ValidateSerialNumberDoesNotExist", "Exception occured during task execution of sending validate inventory number request. caught exception: " 
-                        + exception.Message + " task exception: " + task.Exception?.Message, 1);
+                        + exception.Message + " task exception: " + task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     validateInventoryNumberResponseMessage = null;
                 }
@@ -1312,7 +1312,7 @@ namespace MisaVio.ViewModels
                 catch (Exception exception)
                 {
                     loggingService.LogEvent("ApplicationCommon.GetImageContent", "Exception occured during task execution of sending load item image request. caught exception: " + exception.Message + " task exception: " +
-                        task.Exception?.Message, 1);
+                        task.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                     resultMessage = null;
                     inventoryItem.StoreDisplayImageLoadError = true;
@@ -1331,13 +1331,13 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        loggingService.LogEvent("ApplicationCommon.GetImageContent", "Image Load Error: " + resultMessage.ErrorMessage, 1);
+                        loggingService.LogEvent("ApplicationCommon.GetImageContent", "Image Load Error: " + resultMessage.ErrorMessage, BrisaRex.LoggingEnums.LogLevel.Error);
                         inventoryItem.StoreDisplayImageLoadError = true;
                     }
                 }
                 else if (!taskError)
                 {
-                    loggingService.LogEvent("ApplicationCommon.GetImageContent", "Image Load Error: No response received from the server.", 1);
+                    loggingService.LogEvent("ApplicationCommon.GetImageContent", "Image Load Error: No response received from the server.", BrisaRex.LoggingEnums.LogLevel.Error);
                     inventoryItem.StoreDisplayImageLoadError = true;
                 }
             }
@@ -1400,7 +1400,7 @@ namespace MisaVio.ViewModels
                     }
                     catch (Exception exception)
                     {
-                        loggingService.LogEvent("ViewModelBase", "Exception occured send validation request when processing serial number validation queue, " + exception.Message, 1);
+                        loggingService.LogEvent("ViewModelBase", "Exception occured send validation request when processing serial number validation queue, " + exception.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     }
                 }
 

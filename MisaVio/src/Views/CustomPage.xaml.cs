@@ -649,7 +649,7 @@ namespace MisaVio.Views
                 catch(Exception te)
                 {
                     // A failed task is logged, and taskError stops the extra "no response" alert.
-                    loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of sending custom page data lookup request. caught exception: " + te.Message + " task exception: " + lookupTask.Exception?.Message, 1);
+                    loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of sending custom page data lookup request. caught exception: " + te.Message + " task exception: " + lookupTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                     taskError = true;
                 }
 
@@ -760,13 +760,13 @@ namespace MisaVio.Views
                                 }
                                 catch (Exception e)
                                 {
-                                    loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of starting server connection. caught exception: " + e.Message + " task exception: " + startConnectionTask.Exception?.Message, 1);
+                                    loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of starting server connection. caught exception: " + e.Message + " task exception: " + startConnectionTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                                 }
                             }
                         }
                         catch(Exception e)
                         {
-                            loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of sending device information request. caught exception: " + e.Message + " task exception: " + sendDeviceInfoTask.Exception?.Message, 1);
+                            loggingService.LogEvent("CustomPage.ExecuteLookup", "Exception occured during task execution of sending device information request. caught exception: " + e.Message + " task exception: " + sendDeviceInfoTask.Exception?.Message, BrisaRex.LoggingEnums.LogLevel.Error);
                         }
 
                         // The lookup is retried only if the reconnect worked, and any new loss
