@@ -216,8 +216,7 @@ namespace MisaVio.ViewModels
 				this.currentBin = value;
 				// Only a non-blank bin moves the walk route and rebuilds the list. Clearing the
 				// field leaves the walk route generator on the previous bin.
-				bool flag = !string.IsNullOrWhiteSpace(this.currentBin);
-				if (flag)
+				if (!string.IsNullOrWhiteSpace(this.currentBin))
 				{
 					this.walkRouteGenerator.CurrentBin = this.currentBin;
 					this.PopulateBinItems(this.currentBin);
@@ -242,8 +241,7 @@ namespace MisaVio.ViewModels
 				this.scannedItem = value;
 				// A non-blank search filters the list. A blank one rebuilds the normal grouping,
 				// so clearing the search brings back the full list.
-				bool flag = !string.IsNullOrWhiteSpace(this.scannedItem);
-				if (flag)
+				if (!string.IsNullOrWhiteSpace(this.scannedItem))
 				{
 					this.itemListFiltered = true;
 					this.FilterItemList();
@@ -295,8 +293,7 @@ namespace MisaVio.ViewModels
 				this.selectedItemToPick = value;
 				// Setting the selection to null is a quiet reset. Only a non-null item opens the
 				// item page.
-				bool flag = this.selectedItemToPick != null;
-				if (flag)
+				if (this.selectedItemToPick != null)
 				{
 					this.PickItem(null, null);
 				}
@@ -316,13 +313,11 @@ namespace MisaVio.ViewModels
 		private bool CanExecuteSubmitCommand()
 		{
 			bool result = false;
-			bool flag = this.manufacturePickingModels != null;
-			if (flag)
+			if (this.manufacturePickingModels != null)
 			{
 				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
-					bool flag2 = manufacturePickingModel.GetAllItemsToPick().All((ManufactureItemPickingModel x) => x.Picked == 0.0);
-					if (flag2)
+					if (manufacturePickingModel.GetAllItemsToPick().All((ManufactureItemPickingModel x) => x.Picked == 0.0))
 					{
 						result = false;
 					}
@@ -363,21 +358,18 @@ namespace MisaVio.ViewModels
 
             // A filtered search list merges rows from every order, so all matching lines are
             // gathered, the same way as in the bin walk grouping.
-            bool flag = this.itemListFiltered;
-			if (flag)
+			if (this.itemListFiltered)
 			{
 				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
 					foreach (ManufactureItemPickingModel manufactureItemPickingModel in manufacturePickingModel.GetAllItemsToPick())
 					{
-						bool flag2 = manufactureItemPickingModel.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName);
-						if (flag2)
+						if (manufactureItemPickingModel.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName))
 						{
 							// A zero unit of measure and location on the row means it was not
 							// split by either. Every line with that item name matches, whatever
 							// its unit or location.
-							bool flag3 = this.selectedItemToPick.UnitOfMeasureInternalID == 0 && this.selectedItemToPick.LocationID == 0;
-							if (flag3)
+							if (this.selectedItemToPick.UnitOfMeasureInternalID == 0 && this.selectedItemToPick.LocationID == 0)
 							{
 								list.Add(manufactureItemPickingModel);
 							}
@@ -386,11 +378,9 @@ namespace MisaVio.ViewModels
 								// A row split by both must match the unit id, the parent unit type
 								// and the location. Two units can share an id under different
 								// parent types.
-								bool flag4 = this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0;
-								if (flag4)
+								if (this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0)
 								{
-									bool flag5 = this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID;
-									if (flag5)
+									if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID)
 									{
 										list.Add(manufactureItemPickingModel);
 									}
@@ -399,11 +389,9 @@ namespace MisaVio.ViewModels
 								{
 									// Only the unit of measure is set on the row, so the unit and
 									// parent type must match and the location is ignored.
-									bool flag6 = this.selectedItemToPick.UnitOfMeasureInternalID != 0;
-									if (flag6)
+									if (this.selectedItemToPick.UnitOfMeasureInternalID != 0)
 									{
-										bool flag7 = this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType;
-										if (flag7)
+										if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType)
 										{
 											list.Add(manufactureItemPickingModel);
 										}
@@ -412,8 +400,7 @@ namespace MisaVio.ViewModels
 									{
 										// Only the location is set on the row, so the location
 										// must match and the unit is ignored.
-										bool flag8 = this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID;
-										if (flag8)
+										if (this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID)
 										{
 											list.Add(manufactureItemPickingModel);
 										}
@@ -431,40 +418,33 @@ namespace MisaVio.ViewModels
 				{
 					foreach (ManufactureItemPickingModel manufactureItemPickingModel2 in manufacturePickingModel2.GetAllItemsToPick())
 					{
-						bool flag9 = manufactureItemPickingModel2.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName);
-						if (flag9)
+						if (manufactureItemPickingModel2.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName))
 						{
-							bool flag10 = this.selectedItemToPick.UnitOfMeasureInternalID == 0 && this.selectedItemToPick.LocationID == 0;
-							if (flag10)
+							if (this.selectedItemToPick.UnitOfMeasureInternalID == 0 && this.selectedItemToPick.LocationID == 0)
 							{
 								list.Add(manufactureItemPickingModel2);
 							}
 							else
 							{
-								bool flag11 = this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0;
-								if (flag11)
+								if (this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0)
 								{
-									bool flag12 = this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID;
-									if (flag12)
+									if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID)
 									{
 										list.Add(manufactureItemPickingModel2);
 									}
 								}
 								else
 								{
-									bool flag13 = this.selectedItemToPick.UnitOfMeasureInternalID != 0;
-									if (flag13)
+									if (this.selectedItemToPick.UnitOfMeasureInternalID != 0)
 									{
-										bool flag14 = this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType;
-										if (flag14)
+										if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType)
 										{
 											list.Add(manufactureItemPickingModel2);
 										}
 									}
 									else
 									{
-										bool flag15 = this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID;
-										if (flag15)
+										if (this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID)
 										{
 											list.Add(manufactureItemPickingModel2);
 										}
@@ -494,26 +474,22 @@ namespace MisaVio.ViewModels
 					{
 						flag16 = manufacturePickingModel3.OrderNumber.Equals(this.selectedItemToPick.OrderNumber);
 					}
-					bool flag17 = flag16;
-					if (flag17)
+					if (flag16)
 					{
 						ManufactureItemPickingModel manufactureItemPickingModel3;
-						bool flag18 = this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0;
-						if (flag18)
+						if (this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0)
 						{
 							manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType && x.LocationID == this.selectedItemToPick.LocationID);
 						}
 						else
 						{
-							bool flag19 = this.selectedItemToPick.UnitOfMeasureInternalID != 0;
-							if (flag19)
+							if (this.selectedItemToPick.UnitOfMeasureInternalID != 0)
 							{
 								manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType);
 							}
 							else
 							{
-								bool flag20 = this.selectedItemToPick.LocationID != 0;
-								if (flag20)
+								if (this.selectedItemToPick.LocationID != 0)
 								{
 									manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LocationID == this.selectedItemToPick.LocationID);
 								}
@@ -523,8 +499,7 @@ namespace MisaVio.ViewModels
 								}
 							}
 						}
-						bool flag21 = manufactureItemPickingModel3 != null;
-						if (flag21)
+						if (manufactureItemPickingModel3 != null)
 						{
 							list.Add(manufactureItemPickingModel3);
 							break;
@@ -534,22 +509,19 @@ namespace MisaVio.ViewModels
 			}
 
 			// No matching line means nothing to pick, so no navigation happens.
-			bool flag22 = list.Count <= 0;
-			if (!flag22)
+			if (list.Count > 0)
 			{
 				// Loads the display image on demand. The selection is cleared during the await,
 				// presumably so the wait does not act on it, and put back afterwards.
-				bool flag23 = list.First().InventoryItem.StoreDisplayImageID > 0 && string.IsNullOrWhiteSpace(list.First().InventoryItem.EncodedStoreDisplayImage);
-				if (flag23)
+				if (list.First().InventoryItem.StoreDisplayImageID > 0 && string.IsNullOrWhiteSpace(list.First().InventoryItem.EncodedStoreDisplayImage))
 				{
 					ManufactureItemPickingListViewModel currentlySelectedItem = this.selectedItemToPick;
 					this.selectedItemToPick = null;
 					await this.GetImageContent(list.First().InventoryItem, false, true);
 					this.selectedItemToPick = currentlySelectedItem;
-					bool flag24 = !string.IsNullOrWhiteSpace(list.First().InventoryItem.EncodedStoreDisplayImage);
 					// Matching lines are the same item, so a successful load is copied to each of
 					// them rather than fetched again.
-					if (flag24)
+					if (!string.IsNullOrWhiteSpace(list.First().InventoryItem.EncodedStoreDisplayImage))
 					{
 						foreach (ManufactureItemPickingModel manufactureItemPickingModel4 in list)
 						{
@@ -563,8 +535,7 @@ namespace MisaVio.ViewModels
 					{
 						ManufactureItemPickingModel item = enumerator4.Current;
 						Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
-						bool flag25 = location != null;
-						if (flag25)
+						if (location != null)
 						{
 							// Each location is passed once, even when several lines share it.
 							bool isNewLocation = itemsToPickLocations.FirstOrDefault((Location x) => x.InternalID == location.InternalID) == null;
@@ -587,13 +558,11 @@ namespace MisaVio.ViewModels
 					parameters.Add("ItemsToPick", list);
 					parameters.Add("WalkRouteGenerator", this.walkRouteGenerator);
 					parameters.Add("ValidationService", this.validationService);
-					bool flag26 = this.allAlternateLookups != null;
-					if (flag26)
+					if (this.allAlternateLookups != null)
 					{
 					parameters.Add("AlternateLookupsList", this.allAlternateLookups);
 					}
-					bool flag27 = this.SelectedContainer != null;
-					if (flag27)
+					if (this.SelectedContainer != null)
 					{
 						parameters.Add("SelectedContainer", this.SelectedContainer);
 					}
@@ -604,13 +573,11 @@ namespace MisaVio.ViewModels
 					{
 							parameters.Add("CanPickItem", true);
 						}
-					bool flag28 = parsedBarcodeData != null;
-						if (flag28)
+						if (parsedBarcodeData != null)
 						{
 							parameters.Add("ParsedBarcodeData", parsedBarcodeData);
 						}
-						bool flag29 = alternateLookup != null;
-							if (flag29)
+							if (alternateLookup != null)
 							{
 								parameters.Add("AlternateLookup", alternateLookup);
 							}
@@ -625,8 +592,7 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private void UpdatePickingInstructions()
 		{
-			bool flag = this.OrderItemGroups.Count > 0;
-			if (flag)
+			if (this.OrderItemGroups.Count > 0)
 			{
 				// Starts blank so that the outer loop can tell whether an earlier group already
 				// produced an instruction.
@@ -635,8 +601,7 @@ namespace MisaVio.ViewModels
 				{
 					foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in manufactureItemPickingModelGroup)
 					{
-						bool flag2 = manufactureItemPickingListViewModel.Remaining > 0.0;
-						if (flag2)
+						if (manufactureItemPickingListViewModel.Remaining > 0.0)
 						{
 							bool hasBin = manufactureItemPickingListViewModel.HasBin;
 							if (hasBin)
@@ -644,16 +609,14 @@ namespace MisaVio.ViewModels
 								// This is a marker bin value that moves on to the next line in
 								// this group. When no line is found, the outer loop keeps looking
 								// in the next group, or falls back to "Picking Complete".
-								bool flag3 = manufactureItemPickingListViewModel.Bin.Equals("All Bins Skipped");
-								if (flag3)
+								if (manufactureItemPickingListViewModel.Bin.Equals("All Bins Skipped"))
 								{
 									continue;
 								}
 								this.suggestedLocation = manufactureItemPickingListViewModel.LocationName;
 								this.suggestedBin = manufactureItemPickingListViewModel.Bin;
 								this.suggestedItem = manufactureItemPickingListViewModel.ItemName;
-								bool flag4 = !string.IsNullOrWhiteSpace(this.suggestedLocation);
-								if (flag4)
+								if (!string.IsNullOrWhiteSpace(this.suggestedLocation))
 								{
 									this.NextItemToPick = string.Concat(new string[]
 									{
@@ -675,8 +638,7 @@ namespace MisaVio.ViewModels
 								this.suggestedLocation = manufactureItemPickingListViewModel.LocationName;
 								this.suggestedBin = "";
 								this.suggestedItem = manufactureItemPickingListViewModel.ItemName;
-								bool flag5 = !string.IsNullOrWhiteSpace(this.suggestedLocation);
-								if (flag5)
+								if (!string.IsNullOrWhiteSpace(this.suggestedLocation))
 								{
 									this.NextItemToPick = "Pick item: " + this.suggestedItem + " from location: " + this.suggestedLocation;
 									break;
@@ -688,14 +650,12 @@ namespace MisaVio.ViewModels
 					}
 					// Stop at the first group that produced an instruction, so later groups do not
 					// overwrite it.
-					bool flag6 = !string.IsNullOrWhiteSpace(this.NextItemToPick);
-					if (flag6)
+					if (!string.IsNullOrWhiteSpace(this.NextItemToPick))
 					{
 						break;
 					}
 				}
-				bool flag7 = string.IsNullOrWhiteSpace(this.NextItemToPick);
-				if (flag7)
+				if (string.IsNullOrWhiteSpace(this.NextItemToPick))
 				{
 					this.suggestedBin = "";
 					this.suggestedItem = "";
@@ -717,8 +677,7 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingModel manufactureItemPickingModel in manufacturePickingModel.GetAllItemsToPick())
 				{
-					bool flag = manufactureItemPickingModel.InventoryItem.Name.Contains(this.scannedItem) || manufactureItemPickingModel.InventoryItem.UPC.Contains(this.scannedItem);
-					if (flag)
+					if (manufactureItemPickingModel.InventoryItem.Name.Contains(this.scannedItem) || manufactureItemPickingModel.InventoryItem.UPC.Contains(this.scannedItem))
 					{
 						list.Add(manufactureItemPickingModel);
 					}
@@ -731,8 +690,7 @@ namespace MisaVio.ViewModels
 				// Rows are merged by item name only, so different units and locations of one item
 				// end up in a single row.
 				ManufactureItemPickingListViewModel manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(itemPickingModel.InventoryItem.Name));
-				bool flag2 = manufactureItemPickingListViewModel == null;
-				if (flag2)
+				if (manufactureItemPickingListViewModel == null)
 				{
 					manufactureItemPickingListViewModel = new ManufactureItemPickingListViewModel(itemPickingModel);
 					bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
@@ -743,8 +701,7 @@ namespace MisaVio.ViewModels
 					}
 					// Serial items are counted in the base unit, so a new serial row shows its
 					// quantities with the base unit name.
-					bool flag3 = itemPickingModel.LineItemUnitOfMeasure != null && itemPickingModel.InventoryItem.IsSerialItem;
-					if (flag3)
+					if (itemPickingModel.LineItemUnitOfMeasure != null && itemPickingModel.InventoryItem.IsSerialItem)
 					{
 						manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString() + " " + itemPickingModel.BaseUnitOfMeasure.UnitName;
 						manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString() + " " + itemPickingModel.BaseUnitOfMeasure.UnitName;
@@ -757,11 +714,9 @@ namespace MisaVio.ViewModels
 					manufactureItemPickingListViewModel.Picked += itemPickingModel.Picked;
 					manufactureItemPickingListViewModel.Remaining += itemPickingModel.Remaining;
 					manufactureItemPickingListViewModel.Quantity += itemPickingModel.Quantity;
-					bool flag4 = itemPickingModel.LineItemUnitOfMeasure != null;
-					if (flag4)
+					if (itemPickingModel.LineItemUnitOfMeasure != null)
 					{
-						bool flag5 = !itemPickingModel.InventoryItem.IsSerialItem;
-						if (flag5)
+						if (!itemPickingModel.InventoryItem.IsSerialItem)
 						{
 							manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString() + " " + itemPickingModel.LineItemUnitOfMeasure.UnitName;
 							manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString() + " " + itemPickingModel.LineItemUnitOfMeasure.UnitName;
@@ -795,29 +750,24 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in manufactureItemPickingModelGroup)
 				{
-					bool flag = !manufactureItemPickingListViewModel.ItemName.Equals(itemID);
-					if (!flag)
+					if (manufactureItemPickingListViewModel.ItemName.Equals(itemID))
 					{
 						string text = manufactureItemPickingListViewModel.ItemName;
 						// Order and kit rows of the same item differ only by group, so the group
 						// title is added to tell them apart.
-						bool flag2 = this.itemGrouping == ApplicationCommon.PickingItemGrouping.Orders || this.itemGrouping == ApplicationCommon.PickingItemGrouping.Kits;
-						if (flag2)
+						if (this.itemGrouping == ApplicationCommon.PickingItemGrouping.Orders || this.itemGrouping == ApplicationCommon.PickingItemGrouping.Kits)
 						{
 							text = text + Environment.NewLine + manufactureItemPickingModelGroup.Title;
-							bool flag3 = !string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName);
-							if (flag3)
+							if (!string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName))
 							{
 								text = text + Environment.NewLine + "Unit Of Measure: " + manufactureItemPickingListViewModel.UnitOfMeasureName;
 							}
 						}
 						else
 						{
-							bool flag5 = ApplicationCommon.WorkingLocationGroup != null;
-							if (flag5)
+							if (ApplicationCommon.WorkingLocationGroup != null)
 							{
-								bool flag6 = !string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName);
-								if (flag6)
+								if (!string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName))
 								{
 									text = text + Environment.NewLine + "Location: " + manufactureItemPickingListViewModel.LocationName;
 									text = text + Environment.NewLine + " Unit Of Measure: " + manufactureItemPickingListViewModel.UnitOfMeasureName;
@@ -831,8 +781,7 @@ namespace MisaVio.ViewModels
 							}
 							else
 							{
-								bool flag7 = !string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName);
-								if (flag7)
+								if (!string.IsNullOrWhiteSpace(manufactureItemPickingListViewModel.UnitOfMeasureName))
 								{
 									text = text + " Unit Of Measure: " + manufactureItemPickingListViewModel.UnitOfMeasureName;
 								}
