@@ -818,8 +818,7 @@ namespace MisaVio.ViewModels
 				return;
 			}
 			string buttonName;
-			bool flag = this.TriggerButtonActionForBarcodeScan(barcodeScanData, out buttonName);
-			if (flag)
+			if (this.TriggerButtonActionForBarcodeScan(barcodeScanData, out buttonName))
 			{
 				string text = buttonName;
 				string a = text;
@@ -859,8 +858,7 @@ namespace MisaVio.ViewModels
 				{
 					// Multi-part barcodes are ignored in the bin field. Only a plain barcode is
 					// taken as a bin name.
-					bool flag2 = barcodeScanData.MultiPartData == null;
-					if (flag2)
+					if (barcodeScanData.MultiPartData == null)
 					{
 						// Writes the field directly instead of using the setter, then rebuilds the
 						// list on the main thread after the property change has been raised.
@@ -875,14 +873,12 @@ namespace MisaVio.ViewModels
 				else
 				{
 					string itemId;
-					bool flag3 = barcodeScanData.MultiPartData != null;
-					if (flag3)
+					if (barcodeScanData.MultiPartData != null)
 					{
 						itemId = barcodeScanData.MultiPartData.ItemIdentifier;
 						// A multi-part barcode with no item identifier cannot match anything, so
 						// it is dropped without any alert.
-						bool flag4 = string.IsNullOrWhiteSpace(itemId);
-						if (flag4)
+						if (string.IsNullOrWhiteSpace(itemId))
 						{
 							return;
 						}
@@ -899,8 +895,7 @@ namespace MisaVio.ViewModels
 						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel.GetAllItemsToPick())
 						{
 							// Lines marked as not pickable can never match a scan.
-							bool flag5 = !itemModel.CanPick;
-							if (!flag5)
+							if (itemModel.CanPick)
 							{
 								string itemIdentifier = itemId;
 								int locationID = itemModel.LocationID;
@@ -909,17 +904,14 @@ namespace MisaVio.ViewModels
 								AlternateLookup item;
 								// Alternate lookups are narrowed to this line's item before
 								// validation. A null list means no lookups were passed in.
-								bool flag6 = ApplicationCommon.ValidateInventoryItemBarcodeScan(itemIdentifier, locationID, inventoryItem, (allAlternateLookups != null) ? allAlternateLookups.Where((AlternateLookup x) => x.ItemID == itemModel.InventoryItem.InternalID) : null, out item);
-								if (flag6)
+								if (ApplicationCommon.ValidateInventoryItemBarcodeScan(itemIdentifier, locationID, inventoryItem, (allAlternateLookups != null) ? allAlternateLookups.Where((AlternateLookup x) => x.ItemID == itemModel.InventoryItem.InternalID) : null, out item))
 								{
 									itemModels.Add(itemModel);
-									bool flag7 = item != null;
-									if (flag7)
+									if (item != null)
 									{
 										alternateLookups.Add(item);
 									}
-									bool flag8 = !string.IsNullOrWhiteSpace(manufacturePickingModel.ToteNumber);
-									if (flag8)
+									if (!string.IsNullOrWhiteSpace(manufacturePickingModel.ToteNumber))
 									{
 										// Add throws if one order has two matching lines and a
 										// tote. Any tote found also turns off auto pick further
@@ -936,24 +928,20 @@ namespace MisaVio.ViewModels
 						int listViewCount = 0;
 						AlternateLookup lookup = null;
 						ManufactureItemPickingModel item = null;
-						bool flag5 = itemModels.Count > 0;
-						if (flag5)
+						if (itemModels.Count > 0)
 						{
-							bool flag6 = alternateLookups.Count > 0;
-							if (flag6)
+							if (alternateLookups.Count > 0)
 							{
 								// More than one alternate lookup matched, so the user chooses the
 								// item. The choices are keyed by item name, so repeated lookups
 								// for one item collapse to one entry.
-								bool flag7 = alternateLookups.Count > 1;
-								if (flag7)
+								if (alternateLookups.Count > 1)
 								{
 									string selection = "";
 									Dictionary<string, AlternateLookup> alternateLookupsDictionary = new Dictionary<string, AlternateLookup>();
 									foreach (AlternateLookup alternateLookup in alternateLookups)
 									{
-										bool flag8 = !alternateLookupsDictionary.ContainsKey(itemModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.InternalID == alternateLookup.ItemID).InventoryItem.Name);
-										if (flag8)
+										if (!alternateLookupsDictionary.ContainsKey(itemModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.InternalID == alternateLookup.ItemID).InventoryItem.Name))
 										{
 											alternateLookupsDictionary.Add(itemModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.InternalID == alternateLookup.ItemID).InventoryItem.Name, alternateLookup);
 										}
@@ -962,8 +950,7 @@ namespace MisaVio.ViewModels
 									selection = text2;
 									// Cancel leaves no chosen item, so nothing further happens and
 									// no alert is shown.
-									bool flag9 = alternateLookupsDictionary.TryGetValue(selection, out lookup);
-									if (flag9)
+									if (alternateLookupsDictionary.TryGetValue(selection, out lookup))
 									{
 										itemModels.RemoveAll((ManufactureItemPickingModel x) => x.InventoryItem.Name != selection);
 										item = itemModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(selection));
@@ -992,8 +979,7 @@ namespace MisaVio.ViewModels
 									{
 										foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in enumerator.Current)
 										{
-											bool flag9 = manufactureItemPickingListViewModel.ItemName.Equals(item.InventoryItem.Name);
-											if (flag9)
+											if (manufactureItemPickingListViewModel.ItemName.Equals(item.InventoryItem.Name))
 											{
 												int num2 = listViewCount;
 												listViewCount = num2 + 1;
@@ -1011,20 +997,17 @@ namespace MisaVio.ViewModels
 
 								// The scanned item shows in more than one row, so the user has to
 								// pick the row before a pick can be made.
-								bool flag10 = listViewCount > 1;
-								if (flag10)
+								if (listViewCount > 1)
 								{
 									bool itemSelected = await this.PromptForItemToPick(item.InventoryItem.Name);
 									if (itemSelected)
 									{
-										bool flag11 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode;
-										if (flag11)
+										if (this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode)
 										{
 											// Auto pick is skipped when a matched order has a
 											// tote, and the item page opens instead. The item page
 											// also opens when auto pick does not record a pick.
-											bool flag12 = assignedTotes.Count != 0 || !await this.AutoPickItem(item.InventoryItem.Name, barcodeScanData.MultiPartData);
-											if (flag12)
+											if (assignedTotes.Count != 0 || !await this.AutoPickItem(item.InventoryItem.Name, barcodeScanData.MultiPartData))
 											{
 												this.PickItem(barcodeScanData.MultiPartData, lookup);
 											}
@@ -1039,8 +1022,7 @@ namespace MisaVio.ViewModels
 								{
 									// When the item is on pickable lines but in no row of the
 									// current list, nothing happens at all.
-									bool flag13 = listViewCount == 1;
-									if (flag13)
+									if (listViewCount == 1)
 									{
 										ManufactureItemPickingListViewModel item2 = null;
 										IEnumerator<ManufactureItemPickingModelGroup> enumerator2 = this.OrderItemGroups.GetEnumerator();
@@ -1050,15 +1032,13 @@ namespace MisaVio.ViewModels
 											{
 												foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 in enumerator2.Current)
 												{
-													bool flag9 = manufactureItemPickingListViewModel2.ItemName.Equals(item.InventoryItem.Name);
-													if (flag9)
+													if (manufactureItemPickingListViewModel2.ItemName.Equals(item.InventoryItem.Name))
 													{
 														item2 = manufactureItemPickingListViewModel2;
 														break;
 													}
 												}
-												bool flag14 = item2 != null;
-												if (flag14)
+												if (item2 != null)
 												{
 													break;
 												}
@@ -1072,11 +1052,9 @@ namespace MisaVio.ViewModels
 											}
 										}
 
-										bool flag15 = this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode;
-										if (flag15)
+										if (this.configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode)
 										{
-											bool flag16 = assignedTotes.Count != 0 || !await this.AutoPickItem(item.InventoryItem.Name, barcodeScanData.MultiPartData);
-											if (flag16)
+											if (assignedTotes.Count != 0 || !await this.AutoPickItem(item.InventoryItem.Name, barcodeScanData.MultiPartData))
 											{
 												this.selectedItemToPick = item2;
 												this.PickItem(barcodeScanData.MultiPartData, lookup);
@@ -1113,13 +1091,11 @@ namespace MisaVio.ViewModels
 		{
 			ManufacturePickOperationModel manufacturePickOperationModel = null;
 			// With no operations yet, the search is skipped and a new operation is always created.
-			bool flag = itemPickingModel.PickingOperations.Count > 0;
-			if (flag)
+			if (itemPickingModel.PickingOperations.Count > 0)
 			{
 				// When unit of measure is null, the unit is left out of the match, so picks of any
 				// unit can merge.
-				bool flag2 = unitOfMeasure != null;
-				if (flag2)
+				if (unitOfMeasure != null)
 				{
 					bool isLotItem = itemPickingModel.InventoryItem.IsLotItem;
 					if (isLotItem)
@@ -1127,8 +1103,7 @@ namespace MisaVio.ViewModels
 						bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
 						if (isBinnedItem)
 						{
-							bool flag3 = inventoryStatus != null;
-							if (flag3)
+							if (inventoryStatus != null)
 							{
 								manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.PickedUnitOfMeasure.Equals(unitOfMeasure) && x.LocationName.Equals(location) && x.Tote.Equals(tote) && x.Bin.Equals(bin) && x.LotNumber.Equals(lotNumber) && x.Status.InternalID == inventoryStatus.InternalID);
 							}
@@ -1139,8 +1114,7 @@ namespace MisaVio.ViewModels
 						}
 						else
 						{
-							bool flag4 = inventoryStatus != null;
-							if (flag4)
+							if (inventoryStatus != null)
 							{
 								// Non-binned items have no bin name, so the match requires a
 								// non-binned operation instead of an equal bin.
@@ -1156,14 +1130,12 @@ namespace MisaVio.ViewModels
 					{
 						// Serial items never merge, so each serial pick becomes its own operation
 						// with quantity taken as given.
-						bool flag5 = !itemPickingModel.InventoryItem.IsSerialItem;
-						if (flag5)
+						if (!itemPickingModel.InventoryItem.IsSerialItem)
 						{
 							bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
 							if (isBinnedItem)
 							{
-								bool flag6 = inventoryStatus != null;
-								if (flag6)
+								if (inventoryStatus != null)
 								{
 									manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.PickedUnitOfMeasure.Equals(unitOfMeasure) && x.LocationName.Equals(location) && x.Tote.Equals(tote) && x.Bin.Equals(bin) && x.Status.InternalID == inventoryStatus.InternalID);
 								}
@@ -1174,8 +1146,7 @@ namespace MisaVio.ViewModels
 							}
 							else
 							{
-								bool flag7 = inventoryStatus != null;
-								if (flag7)
+								if (inventoryStatus != null)
 								{
 									manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.PickedUnitOfMeasure.Equals(unitOfMeasure) && x.LocationName.Equals(location) && x.Tote.Equals(tote) && !x.IsBinnedItem && x.Status.InternalID == inventoryStatus.InternalID);
 								}
@@ -1195,8 +1166,7 @@ namespace MisaVio.ViewModels
 						bool isBinnedItem2 = itemPickingModel.InventoryItem.IsBinnedItem;
 						if (isBinnedItem2)
 						{
-							bool flag8 = inventoryStatus != null;
-							if (flag8)
+							if (inventoryStatus != null)
 							{
 								manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.LocationName.Equals(location) && x.Tote.Equals(tote) && x.Bin.Equals(bin) && x.LotNumber.Equals(lotNumber) && x.Status.InternalID == inventoryStatus.InternalID);
 							}
@@ -1207,8 +1177,7 @@ namespace MisaVio.ViewModels
 						}
 						else
 						{
-							bool flag9 = inventoryStatus != null;
-							if (flag9)
+							if (inventoryStatus != null)
 							{
 								manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.LocationName.Equals(location) && x.Tote.Equals(tote) && !x.IsBinnedItem && x.LotNumber.Equals(lotNumber) && x.Status.InternalID == inventoryStatus.InternalID);
 							}
@@ -1220,14 +1189,12 @@ namespace MisaVio.ViewModels
 					}
 					else
 					{
-						bool flag10 = !itemPickingModel.InventoryItem.IsSerialItem;
-						if (flag10)
+						if (!itemPickingModel.InventoryItem.IsSerialItem)
 						{
 							bool isBinnedItem3 = itemPickingModel.InventoryItem.IsBinnedItem;
 							if (isBinnedItem3)
 							{
-								bool flag11 = inventoryStatus != null;
-								if (flag11)
+								if (inventoryStatus != null)
 								{
 									manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.LocationName.Equals(location) && x.Tote.Equals(tote) && x.Bin.Equals(bin) && x.Status.InternalID == inventoryStatus.InternalID);
 								}
@@ -1238,8 +1205,7 @@ namespace MisaVio.ViewModels
 							}
 							else
 							{
-								bool flag12 = inventoryStatus != null;
-								if (flag12)
+								if (inventoryStatus != null)
 								{
 									manufacturePickOperationModel = itemPickingModel.PickingOperations.FirstOrDefault((ManufacturePickOperationModel x) => x.LocationName.Equals(location) && x.Tote.Equals(tote) && !x.IsBinnedItem && x.Status.InternalID == inventoryStatus.InternalID);
 								}
@@ -1254,8 +1220,7 @@ namespace MisaVio.ViewModels
 			}
 			// Example: 2 picked and then 1 more with the same keys gives one operation of 3. A lot
 			// item with a different lot gives a second operation.
-			bool flag13 = manufacturePickOperationModel != null;
-			if (flag13)
+			if (manufacturePickOperationModel != null)
 			{
 				manufacturePickOperationModel.Quantity += quantity;
 			}
@@ -1291,21 +1256,17 @@ namespace MisaVio.ViewModels
 			bool validateQuantity = false;
 			// The default status is read once and cached. It stays null when statuses are
 			// disabled.
-			bool flag = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled && this.defaultInventoryStatus == null;
-			if (flag)
+			if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled && this.defaultInventoryStatus == null)
 			{
 				this.defaultInventoryStatus = ApplicationCommon.InventoryStatuses.FirstOrDefault((InventoryStatus x) => x.IsDefault);
 			}
-			bool flag2 = parsedBarcodeData != null;
-			if (flag2)
+			if (parsedBarcodeData != null)
 			{
-				bool flag3 = !string.IsNullOrWhiteSpace(parsedBarcodeData.LotNumber);
-				if (flag3)
+				if (!string.IsNullOrWhiteSpace(parsedBarcodeData.LotNumber))
 				{
 					lotNumber = parsedBarcodeData.LotNumber;
 				}
-				bool flag4 = !string.IsNullOrWhiteSpace(parsedBarcodeData.SerialNumber);
-				if (flag4)
+				if (!string.IsNullOrWhiteSpace(parsedBarcodeData.SerialNumber))
 				{
 					serialNumber = parsedBarcodeData.SerialNumber;
 				}
@@ -1314,26 +1275,21 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingModel item in manufacturePickingModel.GetAllItemsToPick())
 				{
-					bool flag5 = !item.InventoryItem.Name.Equals(itemName);
-					if (!flag5)
+					if (item.InventoryItem.Name.Equals(itemName))
 					{
 						// A lot item scanned without a lot number cannot be auto picked. The break
 						// ends the search in this order, and the item page takes over.
-						bool flag6 = item.InventoryItem.IsLotItem && parsedBarcodeData != null;
-						if (flag6)
+						if (item.InventoryItem.IsLotItem && parsedBarcodeData != null)
 						{
-							bool flag7 = string.IsNullOrWhiteSpace(parsedBarcodeData.LotNumber);
-							if (flag7)
+							if (string.IsNullOrWhiteSpace(parsedBarcodeData.LotNumber))
 							{
 								break;
 							}
 							inventoryNumber = lotNumber;
 						}
-						bool flag8 = item.InventoryItem.IsSerialItem && parsedBarcodeData != null;
-						if (flag8)
+						if (item.InventoryItem.IsSerialItem && parsedBarcodeData != null)
 						{
-							bool flag9 = string.IsNullOrWhiteSpace(parsedBarcodeData.SerialNumber);
-							if (flag9)
+							if (string.IsNullOrWhiteSpace(parsedBarcodeData.SerialNumber))
 							{
 								break;
 							}
@@ -1341,11 +1297,9 @@ namespace MisaVio.ViewModels
 						}
 						// Without parsed data a lot or serial item is left unvalidated, and the
 						// break further down then skips the pick entirely.
-						bool flag10 = item.InventoryItem.IsLotItem || item.InventoryItem.IsSerialItem;
-						if (flag10)
+						if (item.InventoryItem.IsLotItem || item.InventoryItem.IsSerialItem)
 						{
-							bool flag11 = parsedBarcodeData != null;
-							if (flag11)
+							if (parsedBarcodeData != null)
 							{
 								validateQuantity = true;
 							}
@@ -1354,26 +1308,21 @@ namespace MisaVio.ViewModels
 						{
 							validateQuantity = true;
 						}
-						bool flag12 = this.selectedItemToPick != null;
-						if (flag12)
+						if (this.selectedItemToPick != null)
 						{
 							// With a row selected, only lines from that row's order qualify, and
 							// the bin comes from the row.
-							bool flag13 = this.selectedItemToPick.OrderNumber.Equals(item.PickableOrderNumber);
-							if (flag13)
+							if (this.selectedItemToPick.OrderNumber.Equals(item.PickableOrderNumber))
 							{
-								bool flag14 = item.Remaining > 0.0;
-								if (flag14)
+								if (item.Remaining > 0.0)
 								{
 									// Real-time validation checks the serial against the server
 									// before the pick is recorded. The result's second value says
 									// whether the serial was found in a bin.
-									bool flag15 = this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber);
-									if (flag15)
+									if (this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber))
 									{
 										Bin bin;
-										bool flag16 = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
-										if (flag16)
+										if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
 										{
 											bool isBinnedItem = item.InventoryItem.IsBinnedItem;
 											if (isBinnedItem)
@@ -1425,14 +1374,12 @@ namespace MisaVio.ViewModels
 									string validationErrorMessage;
 									// Validates one unit in the line's own unit of measure against
 									// the cached availability.
-									bool flag17 = this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, this.selectedItemToPick.Bin, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage);
-									if (flag17)
+									if (this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, this.selectedItemToPick.Bin, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage))
 									{
-										bool flag18 = ApplicationCommon.WorkingLocationGroup != null;
 										// With a location group the operation carries the location
 										// name, so the submit can find the location by name. With
 										// a single location the name is left empty.
-										if (flag18)
+										if (ApplicationCommon.WorkingLocationGroup != null)
 										{
 											Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
 											WorkOrderIssuePageViewModel.CreateOrUpdatePickOperation(item, this.defaultInventoryStatus, item.LineItemUnitOfMeasure, (location != null) ? location.LocationName : null, "", this.selectedItemToPick.Bin, lotNumber, serialNumber, 1.0);
@@ -1465,8 +1412,7 @@ namespace MisaVio.ViewModels
 						}
 						else
 						{
-							bool flag19 = item.Remaining > 0.0;
-							if (flag19)
+							if (item.Remaining > 0.0)
 							{
 								string binName = "";
 								bool isBinnedItem3 = item.InventoryItem.IsBinnedItem;
@@ -1476,8 +1422,7 @@ namespace MisaVio.ViewModels
 									// location for the item.
 									binName = this.walkRouteGenerator.GetLocationForItem(itemName, item.LocationID);
 								}
-								bool flag20 = this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber);
-								if (flag20)
+								if (this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber))
 								{
 									Bin bin2;
 									bool inventoryStatusEnabled = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
@@ -1526,8 +1471,7 @@ namespace MisaVio.ViewModels
 									break;
 								}
 								string validationErrorMessage2;
-								bool flag21 = this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, binName, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage2);
-								if (flag21)
+								if (this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, binName, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage2))
 								{
 									bool workingLocationGroup = ApplicationCommon.WorkingLocationGroup != null;
 									if (workingLocationGroup)
@@ -1560,14 +1504,12 @@ namespace MisaVio.ViewModels
 				}
 				// Stops at the first order where a pick was recorded, so a single scan picks only
 				// one unit.
-				bool flag22 = retVal;
-				if (flag22)
+				if (retVal)
 				{
 					break;
 				}
 			}
-			bool flag23 = retVal;
-			if (flag23)
+			if (retVal)
 			{
 				this.loggingService.LogEvent(
 						GetType().Name,
@@ -1580,27 +1522,23 @@ namespace MisaVio.ViewModels
 				{
 					foreach (ManufactureItemPickingModel pickingModel in manufacturePickingModel2.GetAllItemsToPick())
 					{
-						bool flag24 = pickingModel.InventoryItem.Name.Equals(itemName);
-						if (flag24)
+						if (pickingModel.InventoryItem.Name.Equals(itemName))
 						{
 							Location location3 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == pickingModel.LocationID);
 							Bin bin3 = null;
-							bool flag25 = location3 != null;
-							if (flag25)
+							if (location3 != null)
 							{
 								bool isBinnedItem6 = pickingModel.InventoryItem.IsBinnedItem;
 								if (isBinnedItem6)
 								{
-									bool flag26 = this.defaultInventoryStatus != null;
-									if (flag26)
+									if (this.defaultInventoryStatus != null)
 									{
 										foreach (Bin bin4 in location3.GetBinsForItem(pickingModel.InventoryItem.InternalID))
 										{
 											// Binned items use the walk route's current bin for
 											// the item. With statuses on, the bin's status must
 											// also match the default.
-											bool flag27 = bin4.BinName.Equals(this.walkRouteGenerator.GetLocationForItem(itemName, pickingModel.LocationID)) && bin4.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID;
-											if (flag27)
+											if (bin4.BinName.Equals(this.walkRouteGenerator.GetLocationForItem(itemName, pickingModel.LocationID)) && bin4.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID)
 											{
 												bin3 = bin4;
 												break;
@@ -1614,8 +1552,7 @@ namespace MisaVio.ViewModels
 								}
 								else
 								{
-									bool flag28 = this.defaultInventoryStatus != null;
-									if (flag28)
+									if (this.defaultInventoryStatus != null)
 									{
 										bin3 = location3.Bins.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
 									}
@@ -1624,14 +1561,11 @@ namespace MisaVio.ViewModels
 										bin3 = location3.Bins.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems);
 									}
 								}
-								bool flag29 = bin3 != null;
-								if (flag29)
+								if (bin3 != null)
 								{
-									bool flag30 = bin3.BinData.ContainsKey(pickingModel.InventoryItem.InternalID);
-									if (flag30)
+									if (bin3.BinData.ContainsKey(pickingModel.InventoryItem.InternalID))
 									{
-										bool flag31 = pickingModel.LineItemUnitOfMeasure == null;
-										if (flag31)
+										if (pickingModel.LineItemUnitOfMeasure == null)
 										{
 											bin3.BinData[pickingModel.InventoryItem.InternalID].QuantityAvailable -= 1.0;
 										}
@@ -1640,8 +1574,7 @@ namespace MisaVio.ViewModels
 											// A pick in the stock unit takes off 1 directly.
 											// Otherwise the unit is converted and both values are
 											// rounded to the configured precision first.
-											bool flag32 = pickingModel.LineItemUnitOfMeasure.InternalID == pickingModel.InventoryItem.StockUnitOfMeasure.InternalID;
-											if (flag32)
+											if (pickingModel.LineItemUnitOfMeasure.InternalID == pickingModel.InventoryItem.StockUnitOfMeasure.InternalID)
 											{
 												bin3.BinData[pickingModel.InventoryItem.InternalID].QuantityAvailable -= 1.0;
 											}
@@ -1689,8 +1622,7 @@ namespace MisaVio.ViewModels
 				}
 				else
 				{
-					bool flag34 = !string.IsNullOrWhiteSpace(this.currentBin);
-					if (flag34)
+					if (!string.IsNullOrWhiteSpace(this.currentBin))
 					{
 						this.PopulateBinItems(this.currentBin);
 					}
