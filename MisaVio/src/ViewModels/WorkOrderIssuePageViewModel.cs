@@ -1652,15 +1652,12 @@ namespace MisaVio.ViewModels
 						while (enumerator.MoveNext())
 						{
 							ManufactureItemPickingModel item = enumerator.Current;
-							bool flag = item.InventoryItem.IsBinnedItem && item.InventoryItem.Name.Equals(itemName);
-							if (flag)
+							if (item.InventoryItem.IsBinnedItem && item.InventoryItem.Name.Equals(itemName))
 							{
 								ManufactureItemPickingListViewModel manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name));
-								bool flag2 = item.LineItemUnitOfMeasure != null;
-								if (flag2)
+								if (item.LineItemUnitOfMeasure != null)
 								{
-									bool flag3 = manufactureItemPickingListViewModel == null;
-									if (flag3)
+									if (manufactureItemPickingListViewModel == null)
 									{
 										ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 = new ManufactureItemPickingListViewModel(item);
 										manufactureItemPickingListViewModel2.Bin = bin;
@@ -1671,8 +1668,7 @@ namespace MisaVio.ViewModels
 									{
 										// The same item in another unit gets its own row. Only
 										// rows with the same unit and parent type are summed.
-										bool flag4 = manufactureItemPickingListViewModel.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingListViewModel.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID;
-										if (flag4)
+										if (manufactureItemPickingListViewModel.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingListViewModel.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID)
 										{
 											manufactureItemPickingListViewModel.Remaining += item.Remaining;
 											manufactureItemPickingListViewModel.Picked += item.Picked;
@@ -1690,8 +1686,7 @@ namespace MisaVio.ViewModels
 								}
 								else
 								{
-									bool flag5 = manufactureItemPickingListViewModel == null;
-									if (flag5)
+									if (manufactureItemPickingListViewModel == null)
 									{
 										ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4 = new ManufactureItemPickingListViewModel(item);
 										manufactureItemPickingListViewModel4.Bin = bin;
@@ -1718,13 +1713,11 @@ namespace MisaVio.ViewModels
 			manufactureItemPickingModelGroup.Sort();
 			this.OrderItemGroups.Clear();
 			this.OrderItemGroups.Add(manufactureItemPickingModelGroup);
-			bool flag6 = manufactureItemPickingModelGroup.Count > 0;
-			if (flag6)
+			if (manufactureItemPickingModelGroup.Count > 0)
 			{
 				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 in manufactureItemPickingModelGroup)
 				{
-					bool flag7 = manufactureItemPickingListViewModel5.Remaining > 0.0;
-					if (flag7)
+					if (manufactureItemPickingListViewModel5.Remaining > 0.0)
 					{
 						this.suggestedBin = manufactureItemPickingListViewModel5.Bin;
 						this.suggestedItem = manufactureItemPickingListViewModel5.ItemName;
@@ -1759,23 +1752,19 @@ namespace MisaVio.ViewModels
 					while (enumerator.MoveNext())
 					{
 						ManufactureItemPickingModel item = enumerator.Current;
-						bool flag = !item.InventoryItem.IsBinnedItem;
-						if (flag)
+						if (!item.InventoryItem.IsBinnedItem)
 						{
 							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name));
-							bool flag2 = item.LineItemUnitOfMeasure != null;
-							if (flag2)
+							if (item.LineItemUnitOfMeasure != null)
 							{
-								bool flag3 = manufactureItemPickingListViewModel == null;
-								if (flag3)
+								if (manufactureItemPickingListViewModel == null)
 								{
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 = new ManufactureItemPickingListViewModel(item);
 									manufactureItemPickingModelGroup.Add(manufactureItemPickingListViewModel2);
 								}
 								else
 								{
-									bool flag4 = manufactureItemPickingListViewModel.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingListViewModel.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID;
-									if (flag4)
+									if (manufactureItemPickingListViewModel.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingListViewModel.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID)
 									{
 										manufactureItemPickingListViewModel.Remaining += item.Remaining;
 										manufactureItemPickingListViewModel.Picked += item.Picked;
@@ -1791,8 +1780,7 @@ namespace MisaVio.ViewModels
 							}
 							else
 							{
-								bool flag5 = manufactureItemPickingListViewModel == null;
-								if (flag5)
+								if (manufactureItemPickingListViewModel == null)
 								{
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4 = new ManufactureItemPickingListViewModel(item);
 									manufactureItemPickingModelGroup.Add(manufactureItemPickingListViewModel4);
@@ -1812,13 +1800,11 @@ namespace MisaVio.ViewModels
 			manufactureItemPickingModelGroup.Sort();
 			this.OrderItemGroups.Clear();
 			this.OrderItemGroups.Add(manufactureItemPickingModelGroup);
-			bool flag6 = manufactureItemPickingModelGroup.Count > 0;
-			if (flag6)
+			if (manufactureItemPickingModelGroup.Count > 0)
 			{
 				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 in manufactureItemPickingModelGroup)
 				{
-					bool flag7 = manufactureItemPickingListViewModel5.Remaining > 0.0;
-					if (flag7)
+					if (manufactureItemPickingListViewModel5.Remaining > 0.0)
 					{
 						this.NextItemToPick = "Pick item: " + manufactureItemPickingListViewModel5.ItemName;
 						break;
@@ -1850,19 +1836,16 @@ namespace MisaVio.ViewModels
 					bool isBinnedItem = manufactureItemPickingModel.InventoryItem.IsBinnedItem;
 					if (isBinnedItem)
 					{
-						bool flag = itemsComplete.ContainsKey(manufactureItemPickingModel.InventoryItem.Name);
-						if (flag)
+						if (itemsComplete.ContainsKey(manufactureItemPickingModel.InventoryItem.Name))
 						{
-						 bool flag2 = manufactureItemPickingModel.Remaining > 0.0 && itemsComplete[manufactureItemPickingModel.InventoryItem.Name];
-							if (flag2)
+							if (manufactureItemPickingModel.Remaining > 0.0 && itemsComplete[manufactureItemPickingModel.InventoryItem.Name])
 							{
 							 itemsComplete[manufactureItemPickingModel.InventoryItem.Name] = false;
 							}
 						}
 						else
 						{
-							bool flag3 = manufactureItemPickingModel.Remaining > 0.0;
-							if (flag3)
+							if (manufactureItemPickingModel.Remaining > 0.0)
 							{
 								itemsComplete.Add(manufactureItemPickingModel.InventoryItem.Name, false);
 							}
@@ -1876,8 +1859,7 @@ namespace MisaVio.ViewModels
 			}
 			// When every binned item has nothing remaining, the current bin is cleared so the
 			// route is built from the start rather than from a finished bin.
-			bool flag4 = !itemsComplete.Values.Contains(false);
-			if (flag4)
+			if (!itemsComplete.Values.Contains(false))
 			{
 				this.walkRouteGenerator.CurrentBin = "";
 			}
@@ -1896,8 +1878,7 @@ namespace MisaVio.ViewModels
 							{
 								ManufactureItemPickingModel itemModel = enumerator6.Current;
 								ManufactureItemPickingListViewModel manufactureItemPickingListViewModel;
-								bool flag5 = itemModel.LineItemUnitOfMeasure != null;
-								if (flag5)
+								if (itemModel.LineItemUnitOfMeasure != null)
 								{
 									manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(itemModel.InventoryItem.Name) && x.LocationID == itemModel.LocationID && x.UnitOfMeasureInternalID == itemModel.LineItemUnitOfMeasure.InternalID);
 								}
@@ -1908,11 +1889,9 @@ namespace MisaVio.ViewModels
 								// A line with neither a unit nor a location gets a row without
 								// those fields. Such a row matches any later line with the same
 								// name and location 0.
-								bool flag6 = itemModel.LineItemUnitOfMeasure != null || itemModel.LocationID != 0;
-								if (flag6)
+								if (itemModel.LineItemUnitOfMeasure != null || itemModel.LocationID != 0)
 								{
-									bool flag7 = manufactureItemPickingListViewModel == null;
-									if (flag7)
+									if (manufactureItemPickingListViewModel == null)
 									{
 										ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 = new ManufactureItemPickingListViewModel();
 										manufactureItemPickingListViewModel2.OrderNumber = itemModel.PickableOrderNumber;
@@ -1921,19 +1900,16 @@ namespace MisaVio.ViewModels
 										manufactureItemPickingListViewModel2.LocationID = itemModel.LocationID;
 										manufactureItemPickingListViewModel2.Bin = itemLocation.LocationName;
 										manufactureItemPickingListViewModel2.SortKey = itemLocation.SortKey;
-										bool flag8 = itemModel.LineItemUnitOfMeasure != null;
-										if (flag8)
+										if (itemModel.LineItemUnitOfMeasure != null)
 										{
 											manufactureItemPickingListViewModel2.ParentUnitOfMeasureType = itemModel.LineItemUnitOfMeasure.ParentUnitType;
 											manufactureItemPickingListViewModel2.UnitOfMeasureInternalID = itemModel.LineItemUnitOfMeasure.InternalID;
 											manufactureItemPickingListViewModel2.UnitOfMeasureName = itemModel.LineItemUnitOfMeasure.UnitName;
 										}
-										bool flag9 = ApplicationCommon.WorkingLocationGroup != null;
-										if (flag9)
+										if (ApplicationCommon.WorkingLocationGroup != null)
 										{
 											location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-											bool flag10 = location != null;
-											if (flag10)
+											if (location != null)
 											{
 												manufactureItemPickingListViewModel2.LocationName = location.LocationName;
 											}
@@ -1943,8 +1919,7 @@ namespace MisaVio.ViewModels
 								}
 								else
 								{
-									bool flag11 = manufactureItemPickingListViewModel == null;
-									if (flag11)
+									if (manufactureItemPickingListViewModel == null)
 									{
 										ManufactureItemPickingListViewModel manufactureItemPickingListViewModel3 = new ManufactureItemPickingListViewModel();
 										manufactureItemPickingListViewModel3.OrderNumber = itemModel.PickableOrderNumber;
@@ -1971,8 +1946,7 @@ namespace MisaVio.ViewModels
 						if (canPick)
 						{
 							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4;
-							bool flag12 = item.LineItemUnitOfMeasure != null;
-							if (flag12)
+							if (item.LineItemUnitOfMeasure != null)
 							{
 								// The parent unit type is compared here but not in the first pass.
 								// A row made in the first pass with another parent type is not
@@ -1983,17 +1957,14 @@ namespace MisaVio.ViewModels
 							{
 								manufactureItemPickingListViewModel4 = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name) && x.LocationID == item.LocationID);
 							}
-							bool flag13 = manufactureItemPickingListViewModel4 != null;
-							if (flag13)
+							if (manufactureItemPickingListViewModel4 != null)
 							{
-								bool flag14 = item.LineItemUnitOfMeasure != null;
-								if (flag14)
+								if (item.LineItemUnitOfMeasure != null)
 								{
 									manufactureItemPickingListViewModel4.Remaining += item.Remaining;
 									manufactureItemPickingListViewModel4.Picked += item.Picked;
 									manufactureItemPickingListViewModel4.Quantity += item.Quantity;
-									bool flag16 = !item.InventoryItem.IsSerialItem;
-									if (flag16)
+									if (!item.InventoryItem.IsSerialItem)
 									{
 										manufactureItemPickingListViewModel4.RemainingDisplayText = manufactureItemPickingListViewModel4.Remaining.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
 										manufactureItemPickingListViewModel4.PickedDisplayText = manufactureItemPickingListViewModel4.Picked.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
@@ -2015,8 +1986,7 @@ namespace MisaVio.ViewModels
 							}
 							else
 							{
-								bool flag19 = item.LineItemUnitOfMeasure != null;
-								if (flag19)
+								if (item.LineItemUnitOfMeasure != null)
 								{
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 = new ManufactureItemPickingListViewModel(item);
 									manufactureItemPickingListViewModel5.Bin = this.walkRouteGenerator.GetLocationForItem(item.InventoryItem.Name, item.LocationID);
@@ -2035,12 +2005,10 @@ namespace MisaVio.ViewModels
 									manufactureItemPickingListViewModel5.LocationID = item.LocationID;
 									manufactureItemPickingListViewModel5.Bin = this.walkRouteGenerator.GetLocationForItem(item.InventoryItem.Name, item.LocationID);
 									manufactureItemPickingListViewModel5.SortKey = this.walkRouteGenerator.GetSortKeyForBin(item.LocationID, manufactureItemPickingListViewModel5.Bin);
-									bool flag20 = ApplicationCommon.WorkingLocationGroup != null;
-									if (flag20)
+									if (ApplicationCommon.WorkingLocationGroup != null)
 									{
 										location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
-										bool flag21 = location != null;
-										if (flag21)
+										if (location != null)
 										{
 											manufactureItemPickingListViewModel5.LocationName = location.LocationName;
 										}
@@ -2061,8 +2029,7 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private async void ForwardWalkRoute()
 		{
-			bool flag = !string.IsNullOrWhiteSpace(this.walkRouteGenerator.CurrentBin);
-			if (flag)
+			if (!string.IsNullOrWhiteSpace(this.walkRouteGenerator.CurrentBin))
 			{
 				bool reset = await this.ShowAlertDialog("Reset Current Bin", "Do you want to reset the current bin and start picking based upon first item to pick based upon selected walk route direction?", "Yes", "No");
 				if (reset)
@@ -2091,8 +2058,7 @@ namespace MisaVio.ViewModels
 
 		private async void ReverseWalkRoute()
 		{
-			bool flag = !string.IsNullOrWhiteSpace(this.walkRouteGenerator.CurrentBin);
-			if (flag)
+			if (!string.IsNullOrWhiteSpace(this.walkRouteGenerator.CurrentBin))
 			{
 				bool reset = await this.ShowAlertDialog("Reset Current Bin", "Do you want to reset the current bin and start picking based upon first item to pick based upon selected walk route direction?", "Yes", "No");
 				if (reset)
@@ -2159,20 +2125,17 @@ namespace MisaVio.ViewModels
 
 						ManufactureItemPickingModel item = enumerator.Current;
 						Location location;
-						bool flag = item.CanPick;
-						if (flag)
+						if (item.CanPick)
 						{
 							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel = new ManufactureItemPickingListViewModel(item);
 							manufactureItemPickingListViewModel.LocationID = item.LocationID;
 							manufactureItemPickingListViewModel.Bin = this.walkRouteGenerator.GetLocationForItem(item.InventoryItem.Name, item.LocationID);
 							manufactureItemPickingListViewModel.Tote = manufacturePickingModel.ToteNumber;
 							manufactureItemPickingListViewModel.SortKey = this.walkRouteGenerator.GetSortKeyForBin(item.LocationID, manufactureItemPickingListViewModel.Bin);
-							bool flag2 = ApplicationCommon.WorkingLocationGroup != null;
-							if (flag2)
+							if (ApplicationCommon.WorkingLocationGroup != null)
 							{
 								location = ApplicationCommon.WorkingLocationGroup.Locations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
-								bool flag3 = location != null;
-								if (flag3)
+								if (location != null)
 								{
 									manufactureItemPickingListViewModel.LocationName = location.LocationName;
 								}
@@ -2181,8 +2144,7 @@ namespace MisaVio.ViewModels
 						}
 					}
 				}
-				bool flag4 = manufactureItemPickingModelGroup.Count > 0;
-				if (flag4)
+				if (manufactureItemPickingModelGroup.Count > 0)
 				{
 					ApplicationCommon.WalkRouteDirection walkRouteDirection = this.walkRouteDirection;
 					ApplicationCommon.WalkRouteDirection walkRouteDirection2 = walkRouteDirection;
@@ -2218,16 +2180,14 @@ namespace MisaVio.ViewModels
 				foreach (ManufacturePickingModel orderModel in this.manufacturePickingModels)
 				{
 					TransactionPrintData transactionPrintData = allOrderPrintData.FirstOrDefault((TransactionPrintData x) => x.TransactionNumber.Equals(orderModel.OrderNumber));
-					bool flag = transactionPrintData == null;
-					if (flag)
+					if (transactionPrintData == null)
 					{
 						transactionPrintData = new TransactionPrintData();
 						transactionPrintData.TransactionNumber = orderModel.OrderNumber;
 						transactionPrintData.ToteNumber = orderModel.ToteNumber;
 						transactionPrintData.Company = orderModel.Company;
 						transactionPrintData.CustomFields = orderModel.OrderCustomFields;
-						bool flag2 = orderModel.OrderType == ManufactureOrder.ManufacturingOrderType.WorkOrder;
-						if (flag2)
+						if (orderModel.OrderType == ManufactureOrder.ManufacturingOrderType.WorkOrder)
 						{
 							transactionPrintData.TransactionType = "Work Order";
 						}
@@ -2256,8 +2216,7 @@ namespace MisaVio.ViewModels
 										// A name missing from the location's bins gives a null bin
 										// here.
 										bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.BinName.Equals(operationModel.Bin));
-										bool flag3 = !binPrintData.Any((BinPrintData x) => x.Name.Equals(operationModel.Bin));
-										if (flag3)
+										if (!binPrintData.Any((BinPrintData x) => x.Name.Equals(operationModel.Bin)))
 										{
 											binPrintData.Add(new BinPrintData
 											{
@@ -2273,8 +2232,7 @@ namespace MisaVio.ViewModels
 										// location's bin for non-binned items.
 										bin = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems);
 									}
-									bool flag4 = itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem;
-									if (flag4)
+									if (itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem)
 									{
 										InventoryNumberPrintData inventoryNumberPrintData = null;
 										bool isLotItem = itemModel.InventoryItem.IsLotItem;
@@ -2284,8 +2242,7 @@ namespace MisaVio.ViewModels
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
 												where x.Name.Equals(operationModel.LotNumber)
 												select x).FirstOrDefault<InventoryNumber>();
-											bool flag5 = inventoryNumberPrintData == null;
-											if (flag5)
+											if (inventoryNumberPrintData == null)
 											{
 												inventoryNumberPrintData = new InventoryNumberPrintData();
 												inventoryNumberPrintData.ItemName = itemModel.InventoryItem.Name;
@@ -2293,8 +2250,7 @@ namespace MisaVio.ViewModels
 												inventoryNumberPrintData.UnitOfMeasure = operationModel.UnitOfMeasureName;
 												inventoryNumberPrintData.InventoryStatus = operationModel.StatusName;
 												inventoryNumberPrintData.Quantity = operationModel.Quantity;
-												bool flag6 = inventoryNumber != null;
-												if (flag6)
+												if (inventoryNumber != null)
 												{
 													inventoryNumberPrintData.ExpirationDate = inventoryNumber.ExpirationDate.ToShortDateString();
 													inventoryNumberPrintData.ReceiptDate = inventoryNumber.ReceiptDate.ToShortDateString();
@@ -2322,8 +2278,7 @@ namespace MisaVio.ViewModels
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
 												where x.Name.Equals(operationModel.SerialNumber)
 												select x).FirstOrDefault<InventoryNumber>();
-											bool flag7 = inventoryNumberPrintData == null;
-											if (flag7)
+											if (inventoryNumberPrintData == null)
 											{
 												inventoryNumberPrintData = new InventoryNumberPrintData();
 												inventoryNumberPrintData.ItemName = itemModel.InventoryItem.Name;
@@ -2331,8 +2286,7 @@ namespace MisaVio.ViewModels
 												inventoryNumberPrintData.UnitOfMeasure = operationModel.UnitOfMeasureName;
 												inventoryNumberPrintData.InventoryStatus = operationModel.StatusName;
 												inventoryNumberPrintData.Quantity = operationModel.Quantity;
-												bool flag8 = inventoryNumber != null;
-												if (flag8)
+												if (inventoryNumber != null)
 												{
 													inventoryNumberPrintData.ReceiptDate = inventoryNumber.ReceiptDate.ToShortDateString();
 													inventoryNumberPrintData.CustomFields = inventoryNumber.CustomFields;
@@ -2365,8 +2319,7 @@ namespace MisaVio.ViewModels
 		private void SkipPickingSuggestion()
 		{
 			string[] array = new string[4];
-			bool flag = this.configurationService.CompanyConfiguration.ManufactureConfiguration.MustProvideReasonForSkip;
-			if (flag)
+			if (this.configurationService.CompanyConfiguration.ManufactureConfiguration.MustProvideReasonForSkip)
 			{
 				DialogParameters dialogParameters = new DialogParameters();
 				dialogParameters.Add("PreDefinedSkipReasons", this.configurationService.CompanyConfiguration.ManufactureConfiguration.SkipSuggestionReasons);
@@ -2377,22 +2330,19 @@ namespace MisaVio.ViewModels
 			}
 			array[1] = this.suggestedBin;
 			array[0] = this.suggestedItem;
-			bool flag2 = !string.IsNullOrWhiteSpace(this.suggestedLocation);
-			if (flag2)
+			if (!string.IsNullOrWhiteSpace(this.suggestedLocation))
 			{
 				// The location is found by name, because the suggestion stores only the display
 				// name.
 				Location location = this.itemLocations.FirstOrDefault((Location x) => x.LocationName.Equals(this.suggestedLocation));
-				bool flag3 = location != null;
-				if (flag3)
+				if (location != null)
 				{
 					array[2] = location.InternalID.ToString();
 				}
 			}
 			else
 			{
-				bool flag4 = ApplicationCommon.WorkingLocation != null;
-				if (flag4)
+				if (ApplicationCommon.WorkingLocation != null)
 				{
 					array[2] = ApplicationCommon.WorkingLocation.InternalID.ToString();
 				}
@@ -2401,8 +2351,7 @@ namespace MisaVio.ViewModels
 			bool arrivalScanMode = this.ArrivalScanMode;
 			if (arrivalScanMode)
 			{
-				bool flag5 = !string.IsNullOrWhiteSpace(this.currentBin);
-				if (flag5)
+				if (!string.IsNullOrWhiteSpace(this.currentBin))
 				{
 					this.PopulateBinItems(this.currentBin);
 				}
@@ -2445,28 +2394,24 @@ namespace MisaVio.ViewModels
 			this.suggestedBin = "";
 			this.suggestedItem = "";
 			bool allowOverPicking = this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowOverPicking;
-			bool flag2 = allowOverPicking;
-			if (flag2)
+			if (allowOverPicking)
 			{
 				// With overpicking allowed, a row marked for overpick keeps its item open even
 				// when nothing remains on it.
 				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in this.OrderItemGroups[0])
 				{
-					bool flag3 = itemsComplete.ContainsKey(manufactureItemPickingListViewModel.ItemName);
-					if (flag3)
+					if (itemsComplete.ContainsKey(manufactureItemPickingListViewModel.ItemName))
 					{
 						// An item stays complete only if all of its rows are complete. One open
 						// row sets it back to false.
-						bool flag4 = (manufactureItemPickingListViewModel.Remaining > 0.0 || manufactureItemPickingListViewModel.OverpickItem) && itemsComplete[manufactureItemPickingListViewModel.ItemName];
-						if (flag4)
+						if ((manufactureItemPickingListViewModel.Remaining > 0.0 || manufactureItemPickingListViewModel.OverpickItem) && itemsComplete[manufactureItemPickingListViewModel.ItemName])
 						{
 							itemsComplete[manufactureItemPickingListViewModel.ItemName] = false;
 						}
 					}
 					else
 					{
-						bool flag5 = manufactureItemPickingListViewModel.Remaining > 0.0;
-						if (flag5)
+						if (manufactureItemPickingListViewModel.Remaining > 0.0)
 						{
 							itemsComplete.Add(manufactureItemPickingListViewModel.ItemName, false);
 						}
@@ -2489,19 +2434,16 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 in this.OrderItemGroups[0])
 				{
-					bool flag6 = itemsComplete.ContainsKey(manufactureItemPickingListViewModel2.ItemName);
-					if (flag6)
+					if (itemsComplete.ContainsKey(manufactureItemPickingListViewModel2.ItemName))
 					{
-						bool flag7 = manufactureItemPickingListViewModel2.Remaining > 0.0 && itemsComplete[manufactureItemPickingListViewModel2.ItemName];
-						if (flag7)
+						if (manufactureItemPickingListViewModel2.Remaining > 0.0 && itemsComplete[manufactureItemPickingListViewModel2.ItemName])
 						{
 							itemsComplete[manufactureItemPickingListViewModel2.ItemName] = false;
 						}
 					}
 					else
 					{
-						bool flag8 = manufactureItemPickingListViewModel2.Remaining > 0.0;
-						if (flag8)
+						if (manufactureItemPickingListViewModel2.Remaining > 0.0)
 						{
 							itemsComplete.Add(manufactureItemPickingListViewModel2.ItemName, false);
 						}
@@ -2519,17 +2461,15 @@ namespace MisaVio.ViewModels
 			ValueTuple<string, string> nextBin = this.walkRouteGenerator.GetCurrentBinToPick();
 			string item = nextBin.Item1;
 			string item2 = nextBin.Item2;
-			bool flag9 = !string.IsNullOrWhiteSpace(item);
 			// A next bin exists, so the list is cleared and the bin field is unlocked for the user
 			// to scan it.
-			if (flag9)
+			if (!string.IsNullOrWhiteSpace(item))
 			{
 				this.OrderItemGroups.Clear();
 				flag = false;
 				this.EnableCurrentBin = true;
 				this.SkipEnabled = false;
-				bool flag10 = string.IsNullOrWhiteSpace(item2);
-				if (flag10)
+				if (string.IsNullOrWhiteSpace(item2))
 				{
 					this.NextItemToPick = "Go To Bin: " + item;
 				}
@@ -2541,8 +2481,7 @@ namespace MisaVio.ViewModels
 				base.RaisePropertyChanged("EnableCurrentBin");
 				base.RaisePropertyChanged("NextItemToPick");
 			}
-			bool flag11 = flag;
-			if (flag11)
+			if (flag)
 			{
 				ManufactureItemPickingModelGroup manufactureItemPickingModelGroup = new ManufactureItemPickingModelGroup("Non-Binned Items", "Non-Binned Items");
 				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
@@ -2552,12 +2491,10 @@ namespace MisaVio.ViewModels
 						while (enumerator.MoveNext())
 						{
 							ManufactureItemPickingModel item3 = enumerator.Current;
-							bool flag12 = !item3.InventoryItem.IsBinnedItem && item3.CanPick;
-							if (flag12)
+							if (!item3.InventoryItem.IsBinnedItem && item3.CanPick)
 							{
 								ManufactureItemPickingListViewModel manufactureItemPickingListViewModel3 = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item3.InventoryItem.Name));
-								bool flag13 = manufactureItemPickingListViewModel3 == null;
-								if (flag13)
+								if (manufactureItemPickingListViewModel3 == null)
 								{
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4 = new ManufactureItemPickingListViewModel(item3);
 									manufactureItemPickingModelGroup.Add(manufactureItemPickingListViewModel4);
@@ -2566,8 +2503,7 @@ namespace MisaVio.ViewModels
 								{
 									manufactureItemPickingListViewModel3.Picked += item3.Picked;
 									manufactureItemPickingListViewModel3.Remaining += item3.Remaining;
-									bool flag14 = item3.LineItemUnitOfMeasure == null;
-									if (flag14)
+									if (item3.LineItemUnitOfMeasure == null)
 									{
 										manufactureItemPickingListViewModel3.PickedDisplayText = manufactureItemPickingListViewModel3.Picked.ToString();
 										manufactureItemPickingListViewModel3.RemainingDisplayText = manufactureItemPickingListViewModel3.Remaining.ToString();
