@@ -2525,8 +2525,7 @@ namespace MisaVio.ViewModels
 				this.OrderItemGroups.Add(manufactureItemPickingModelGroup);
 				base.RaisePropertyChanged("EnableCurrentBin");
 				base.RaisePropertyChanged("SkipEnabled");
-				bool flag15 = manufactureItemPickingModelGroup.Count == 0;
-				if (flag15)
+				if (manufactureItemPickingModelGroup.Count == 0)
 				{
 					this.suggestedBin = "";
 					this.suggestedItem = "";
@@ -2565,23 +2564,19 @@ namespace MisaVio.ViewModels
 				return;
 			}
 			ManufacturePickingModel pickingModel = this.manufacturePickingModels.FirstOrDefault<ManufacturePickingModel>();
-			bool flag = workflowPrintingSettings.OrderEventPrintOptions.ContainsKey("WorkOrderWIP");
-			if (flag)
+			if (workflowPrintingSettings.OrderEventPrintOptions.ContainsKey("WorkOrderWIP"))
 			{
 				workflowPrintingSettings.OrderEventPrintOptions["WorkOrderWIP"].TryGetValue("Work Order Issue Submit", out orderWorkflowPrintingSetting);
 			}
-			bool flag2 = orderWorkflowPrintingSetting != null && orderWorkflowPrintingSetting.LabelPrintEnabled;
-			if (flag2)
+			if (orderWorkflowPrintingSetting != null && orderWorkflowPrintingSetting.LabelPrintEnabled)
 			{
 				List<InventoryItemPrintData> allInventoryItemPrintData = new List<InventoryItemPrintData>();
 				List<InventoryNumberPrintData> allInventoryNumberPrintData = new List<InventoryNumberPrintData>();
 				WorkflowPrintingOption printingOption = this.configurationService.CompanyConfiguration.ManufactureConfiguration.WorkflowPrintingOptions.FirstOrDefault((WorkflowPrintingOption x) => x.OptionName.Equals(orderWorkflowPrintingSetting.WorkflowOptionToPrint));
-				bool flag3 = printingOption != null;
-				if (flag3)
+				if (printingOption != null)
 				{
 					LabelTemplate labelTemplate;
-					bool flag4 = this.configurationService.CompanyConfiguration.PrintingConfiguration.LabelTemplates.TryGetValue(printingOption.Label, out labelTemplate);
-					if (flag4)
+					if (this.configurationService.CompanyConfiguration.PrintingConfiguration.LabelTemplates.TryGetValue(printingOption.Label, out labelTemplate))
 					{
 						List<SubmitResultPrintData> allSubmitResults = new List<SubmitResultPrintData>();
 						SubmitResultPrintData submitResultPrintData = new SubmitResultPrintData
@@ -2591,8 +2586,7 @@ namespace MisaVio.ViewModels
 							SubmitType = "Work Order Issue"
 						};
 						IEnumerable<CustomFieldData> customFields;
-						bool flag5 = responseMessage.CustomFields.TryGetValue(resultingRecord.InternalID, out customFields);
-						if (flag5)
+						if (responseMessage.CustomFields.TryGetValue(resultingRecord.InternalID, out customFields))
 						{
 							submitResultPrintData.CustomFields = customFields;
 						}
@@ -2604,8 +2598,7 @@ namespace MisaVio.ViewModels
 						transactionPrintData.TransactionType = "Work Order";
 						// Item and inventory number data are added only when the option prints
 						// item data. Otherwise only the order and the submit result are printed.
-						bool flag6 = printingOption.DataToPrint.Equals("Item Data");
-						if (flag6)
+						if (printingOption.DataToPrint.Equals("Item Data"))
 						{
 							foreach (ManufactureItemPickingModel itemModel in pickingModel.ItemPickingModels)
 							{
@@ -2627,8 +2620,7 @@ namespace MisaVio.ViewModels
 										bool printItemInventoryNumbers = printingOption.PrintItemInventoryNumbers;
 										if (printItemInventoryNumbers)
 										{
-											bool flag7 = itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem;
-											if (flag7)
+											if (itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem)
 											{
 												InventoryNumber inventoryNumber = null;
 												// Searches every location and bin for the lot or
@@ -2653,14 +2645,12 @@ namespace MisaVio.ViewModels
 																{
 																	inventoryNumber = itemBin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault((InventoryNumber x) => x.Name.Equals(operationModel.SerialNumber));
 																}
-																bool flag8 = inventoryNumber != null;
-																if (flag8)
+																if (inventoryNumber != null)
 																{
 																	break;
 																}
 															}
-															bool flag9 = inventoryNumber != null;
-															if (flag9)
+															if (inventoryNumber != null)
 															{
 																break;
 															}
@@ -2681,8 +2671,7 @@ namespace MisaVio.ViewModels
 													inventoryNumberPrintData.Number = operationModel.SerialNumber;
 												}
 												inventoryNumberPrintData.Quantity = operationModel.Quantity;
-												bool flag10 = inventoryNumber != null;
-												if (flag10)
+												if (inventoryNumber != null)
 												{
 													inventoryNumberPrintData.ExpirationDate = inventoryNumber.ExpirationDate.ToShortDateString();
 													inventoryNumberPrintData.ReceiptDate = inventoryNumber.ReceiptDate.ToShortDateString();
@@ -2705,14 +2694,11 @@ namespace MisaVio.ViewModels
 						foreach (InventoryItemPrintData itemPrintData in allInventoryItemPrintData)
 						{
 							ManufactureItemPickingModel manufactureItemPickingModel = pickingModel.ItemPickingModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(itemPrintData.Name));
-							bool flag11 = manufactureItemPickingModel != null;
-							if (flag11)
+							if (manufactureItemPickingModel != null)
 							{
-								bool flag12 = !workflowDrivenPrintData.IsInventoryNumberControlled.ContainsKey(manufactureItemPickingModel.InventoryItem.Name);
-								if (flag12)
+								if (!workflowDrivenPrintData.IsInventoryNumberControlled.ContainsKey(manufactureItemPickingModel.InventoryItem.Name))
 								{
-									bool flag13 = manufactureItemPickingModel.InventoryItem.IsLotItem || manufactureItemPickingModel.InventoryItem.IsSerialItem;
-									if (flag13)
+									if (manufactureItemPickingModel.InventoryItem.IsLotItem || manufactureItemPickingModel.InventoryItem.IsSerialItem)
 									{
 										workflowDrivenPrintData.IsInventoryNumberControlled.Add(manufactureItemPickingModel.InventoryItem.Name, true);
 									}
@@ -2741,13 +2727,11 @@ namespace MisaVio.ViewModels
 			Location location = null;
 			WorkOrderIssue workOrderIssue = null;
 			// With partial picking off, any line with quantity remaining blocks the submit.
-			bool flag = !this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowPartialPicking;
-			if (flag)
+			if (!this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowPartialPicking)
 			{
 				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
-					bool flag2 = manufacturePickingModel.GetAllItemsToPick().Any((ManufactureItemPickingModel x) => x.Remaining > 0.0);
-					if (flag2)
+					if (manufacturePickingModel.GetAllItemsToPick().Any((ManufactureItemPickingModel x) => x.Remaining > 0.0))
 					{
 						await this.ShowAlertDialog("Cannot Submit", "Partial picking isn’t allowed. All items must be picked to completion to submit pick.", "OK");
 						return;
@@ -2756,17 +2740,14 @@ namespace MisaVio.ViewModels
 			}
 			// Serial numbers that were queued while offline have to be validated first. Picks of
 			// serials that fail are removed before the issue is built.
-			bool flag3 = ManufactureWorkflowCommon.QueuedInventoryNumberValidations.Count > 0;
-			if (flag3)
+			if (ManufactureWorkflowCommon.QueuedInventoryNumberValidations.Count > 0)
 			{
 				var result = await this.CheckQueuedSerialNumberValidation(true);
 				bool item = result.Item1;
 				bool item2 = result.Item2;
-				bool flag4 = !item;
-				if (flag4)
+				if (!item)
 				{
-					bool flag5 = await this.ShowAlertDialog("Cannot Submit", "Unable to process serial numbers that needed validation, issue submit cannot be performed. Do you want to view the connection status page to verify the connection with the server?", "Yes", "No");
-					if (flag5)
+					if (await this.ShowAlertDialog("Cannot Submit", "Unable to process serial numbers that needed validation, issue submit cannot be performed. Do you want to view the connection status page to verify the connection with the server?", "Yes", "No"))
 					{
 						await this.NavigateToNewPage("ConnectionStatusPage", null);
 					}
@@ -2774,8 +2755,7 @@ namespace MisaVio.ViewModels
 				}
 				// The user chose not to continue after failed serials were removed, so the list is
 				// refreshed to show the removed picks.
-				bool flag6 = !item2;
-				if (flag6)
+				if (!item2)
 				{
 					ApplicationCommon.PickingItemGrouping pickingItemGrouping = this.itemGrouping;
 					ApplicationCommon.PickingItemGrouping pickingItemGrouping2 = pickingItemGrouping;
@@ -2797,13 +2777,11 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingModel itemPickingModel in manufacturePickingModel2.GetAllItemsToPick())
 				{
-					bool flag7 = itemPickingModel.Picked <= 0.0;
-					if (!flag7)
+					if (!(itemPickingModel.Picked <= 0.0))
 					{
 						// Header fields come from the first order with a picked line. Every later
 						// picked line is added to this same issue.
-						bool flag8 = workOrderIssue == null;
-						if (flag8)
+						if (workOrderIssue == null)
 						{
 							workOrderIssue = new WorkOrderIssue();
 							workOrderIssue.PickedItems = new List<ManufacturedInventoryItem>();
@@ -2819,16 +2797,14 @@ namespace MisaVio.ViewModels
 						// Lines are merged by item name, so two lines of one item send one item,
 						// with the pick data of both and the first line's number.
 						ManufacturedInventoryItem manufacturedInventoryItem = workOrderIssue.PickedItems.FirstOrDefault((ManufacturedInventoryItem x) => x.ItemName.Equals(itemPickingModel.InventoryItem.Name));
-						bool flag9 = manufacturedInventoryItem == null;
-						if (flag9)
+						if (manufacturedInventoryItem == null)
 						{
 							manufacturedInventoryItem = new ManufacturedInventoryItem();
 							manufacturedInventoryItem.InternalID = itemPickingModel.InventoryItem.InternalID;
 							manufacturedInventoryItem.ItemName = itemPickingModel.InventoryItem.Name;
 							manufacturedInventoryItem.ItemPickData = new List<InventoryItemPickData>();
 							manufacturedInventoryItem.LineNumber = itemPickingModel.LineNumber;
-							bool flag10 = this.skipReasonList.Count > 0;
-							if (flag10)
+							if (this.skipReasonList.Count > 0)
 							{
 								foreach ((string, string, string) item3 in this.skipReasonList.FindAll((ValueTuple<string, string, string> x) => x.Item1.Equals(manufacturedInventoryItem.ItemName)))
 								{
@@ -2852,18 +2828,15 @@ namespace MisaVio.ViewModels
 							// With a location group the location is found by the operation's name.
 							// A working location, when set, takes priority and uses the line's
 							// location id.
-							bool flag11 = ApplicationCommon.WorkingLocationGroup != null;
-							if (flag11)
+							if (ApplicationCommon.WorkingLocationGroup != null)
 							{
 								location = this.itemLocations.FirstOrDefault((Location x) => x.LocationName.Equals(pickOperation.LocationName));
 							}
-							bool flag12 = ApplicationCommon.WorkingLocation != null;
-							if (flag12)
+							if (ApplicationCommon.WorkingLocation != null)
 							{
 								location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemPickingModel.LocationID);
 							}
-							bool flag13 = location != null;
-							if (flag13)
+							if (location != null)
 							{
 								InventoryItemPickData inventoryItemPickData = new InventoryItemPickData();
 								inventoryItemPickData.PickedUnitOfMeasure = pickOperation.PickedUnitOfMeasure;
@@ -2872,8 +2845,7 @@ namespace MisaVio.ViewModels
 								bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
 								if (isBinnedItem)
 								{
-									bool flag14 = pickOperation.Status != null;
-									if (flag14)
+									if (pickOperation.Status != null)
 									{
 										bin = location.Bins.FirstOrDefault((Bin x) => x.BinName.Equals(pickOperation.Bin) && x.InventoryStatus.InternalID == pickOperation.Status.InternalID);
 									}
@@ -2886,8 +2858,7 @@ namespace MisaVio.ViewModels
 								}
 								else
 								{
-									bool flag15 = pickOperation.Status != null;
-									if (flag15)
+									if (pickOperation.Status != null)
 									{
 										bin = location.Bins.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == pickOperation.Status.InternalID);
 									}
@@ -2896,8 +2867,7 @@ namespace MisaVio.ViewModels
 										bin = location.Bins.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems);
 									}
 								}
-								bool flag16 = !string.IsNullOrWhiteSpace(pickOperation.LotNumber);
-								if (flag16)
+								if (!string.IsNullOrWhiteSpace(pickOperation.LotNumber))
 								{
 									InventoryNumber inventoryNumber = bin.BinData[itemPickingModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault((InventoryNumber x) => x.Name.Equals(pickOperation.LotNumber));
 									inventoryItemPickData.PickedInventoryNumberInternalId = inventoryNumber.InternalID;
@@ -2906,8 +2876,7 @@ namespace MisaVio.ViewModels
 								}
 								else
 								{
-									bool flag17 = !string.IsNullOrWhiteSpace(pickOperation.SerialNumber);
-									if (flag17)
+									if (!string.IsNullOrWhiteSpace(pickOperation.SerialNumber))
 									{
 										InventoryNumber inventoryNumber = bin.BinData[itemPickingModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault((InventoryNumber x) => x.Name.Equals(pickOperation.SerialNumber));
 										inventoryItemPickData.PickedInventoryNumberInternalId = inventoryNumber.InternalID;
@@ -2928,19 +2897,16 @@ namespace MisaVio.ViewModels
 								this.loggingService.LogEvent(GetType().Name, "SubmitIssue(...) - Location object not found for picked item " + itemPickingModel.InventoryItem.Name + " for order " + workOrderIssue.OrderNumber + ", details for pick operations on item not able to be submitted.", 1);
 							}
 						}
-						bool flag18 = !workOrderIssue.PickedItems.Contains(manufacturedInventoryItem);
-						if (flag18)
+						if (!workOrderIssue.PickedItems.Contains(manufacturedInventoryItem))
 						{
 							workOrderIssue.PickedItems.Add(manufacturedInventoryItem);
 						}
 					}
 				}
 			}
-			bool flag19 = workOrderIssue != null;
-			if (flag19)
+			if (workOrderIssue != null)
 			{
-				bool flag20 = this.CanSendNetworkRequest();
-				if (flag20)
+				if (this.CanSendNetworkRequest())
 				{
 					// The selection is cleared before the status dialog opens, so a stale row
 					// cannot start a pick while the submit runs.
@@ -2968,15 +2934,13 @@ namespace MisaVio.ViewModels
 						responseMessage = null;
 					}
 					this.eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
-					bool flag21 = responseMessage != null;
-					if (flag21)
+					if (responseMessage != null)
 					{
 						this.IssueSubmitResult(responseMessage);
 					}
 					else
 					{
-						bool flag22 = !taskError;
-						if (flag22)
+						if (!taskError)
 						{
 							await this.ShowAlertDialog("Submit Error", "No response received from server for the issue submit.", "OK");
 						}
@@ -3004,8 +2968,7 @@ namespace MisaVio.ViewModels
 			foreach (Location location in this.itemLocations)
 			{
 				Bin bin = location.Bins.FirstOrDefault((Bin x) => x.BinName.Equals(binName));
-				bool flag = bin != null;
-				if (flag)
+				if (bin != null)
 				{
 					result = bin.InternalID;
 					break;
@@ -3029,18 +2992,15 @@ namespace MisaVio.ViewModels
 			else
 			{
 				WorkflowPrintingSettings workflowPrintingSettings;
-				bool flag2 = this.configurationService.AppSettings.WorkflowDrivenPrinting.TryGetValue("Manufacture", out workflowPrintingSettings) && workflowPrintingSettings.WorkflowPrintingEnabled;
-				if (flag2)
+				if (this.configurationService.AppSettings.WorkflowDrivenPrinting.TryGetValue("Manufacture", out workflowPrintingSettings) && workflowPrintingSettings.WorkflowPrintingEnabled)
 				{
 					// Workflow printing runs only when the current user has a selected printer.
-					bool flag3 = this.configurationService.AppSettings.UserSelectedPrinters.ContainsKey(ApplicationCommon.CurrentUser);
-					if (flag3)
+					if (this.configurationService.AppSettings.UserSelectedPrinters.ContainsKey(ApplicationCommon.CurrentUser))
 					{
 						this.CreateWorkflowDrivenPrintingData(responseMessage, workflowPrintingSettings);
 					}
 				}
-				bool flag4 = responseMessage.OrderSubmitErrors.Count > 0;
-				if (flag4)
+				if (responseMessage.OrderSubmitErrors.Count > 0)
 				{
 					string errorText = "";
 					foreach (KeyValuePair<string, List<RequestErrorData>> error2 in responseMessage.OrderSubmitErrors)
@@ -3055,8 +3015,7 @@ namespace MisaVio.ViewModels
 					for (int i = this.manufacturePickingModels.Count - 1; i > -1; i--)
 					{
 						ManufacturePickingModel pickingModel = this.manufacturePickingModels[i];
-						bool flag5 = !responseMessage.OrderSubmitErrors.ContainsKey(pickingModel.OrderNumber);
-						if (flag5)
+						if (!responseMessage.OrderSubmitErrors.ContainsKey(pickingModel.OrderNumber))
 						{
 							this.manufacturePickingModels.Remove(pickingModel);
 						}
@@ -3075,15 +3034,13 @@ namespace MisaVio.ViewModels
 					{
 						this.GroupByBinWalkRoute();
 					}
-					bool flag6 = workflowPrintingSettings != null && workflowPrintingSettings.WorkflowPrintingEnabled && this.workflowDrivenPrintData.Count > 0;
-					if (flag6)
+					if (workflowPrintingSettings != null && workflowPrintingSettings.WorkflowPrintingEnabled && this.workflowDrivenPrintData.Count > 0)
 					{
 						// After a partial failure the page stays open once printing finishes, so
 						// the failed orders can still be picked.
 						this.navigateToRootPage = false;
 						this.processingWorkflowDrivenPrintData = true;
-						bool flag7 = await this.GetUserDataForWorkflowDrivenPrint();
-						if (!flag7)
+						if (!await this.GetUserDataForWorkflowDrivenPrint())
 						{
 							this.ExecuteWorkflowDrivenPrint();
 						}
@@ -3108,15 +3065,13 @@ namespace MisaVio.ViewModels
 						}
 					});
 					await this.ShowAlertDialog("Issue Submitted", "Issue was successfully submitted.", "OK");
-					bool flag8 = workflowPrintingSettings != null && workflowPrintingSettings.WorkflowPrintingEnabled && this.workflowDrivenPrintData.Count > 0;
-					if (flag8)
+					if (workflowPrintingSettings != null && workflowPrintingSettings.WorkflowPrintingEnabled && this.workflowDrivenPrintData.Count > 0)
 					{
 						// After full success, printing ends by going back to the root page, which
 						// is what the else branch does directly.
 						this.navigateToRootPage = true;
 						this.processingWorkflowDrivenPrintData = true;
-						bool flag10 = await this.GetUserDataForWorkflowDrivenPrint();
-						if (!flag10)
+						if (!await this.GetUserDataForWorkflowDrivenPrint())
 						{
 							this.ExecuteWorkflowDrivenPrint();
 						}
@@ -3131,8 +3086,7 @@ namespace MisaVio.ViewModels
 
 		private async void CancelIssue()
 		{
-			bool flag = await this.ShowAlertDialog("Discard Issue", "Do you want to discard your current issuing session and return to the work order page?", "Yes", "No");
-			if (flag)
+			if (await this.ShowAlertDialog("Discard Issue", "Do you want to discard your current issuing session and return to the work order page?", "Yes", "No"))
 			{
 				await this.NavigateToPreviousPage(null);
 				ApplicationCommon.LogAppCenterEvent("ManufacturingSessionResults", new Dictionary<string, string>
@@ -3178,8 +3132,7 @@ namespace MisaVio.ViewModels
 		private void ServerReconnect()
 		{
 			this.eventAggregator.GetEvent<CloseStatusDialogEvent>().Publish();
-			bool flag = this.lastServerOperation == ServerOperation.SubmitIssue;
-			if (flag)
+			if (this.lastServerOperation == ServerOperation.SubmitIssue)
 			{
 				this.SubmitIssue();
 				this.lastServerOperation = ServerOperation.None;
@@ -3192,11 +3145,9 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private void LogCurrentPickingModelInfo()
 		{
-			bool flag = this.loggingService.DebugLogging || this.loggingService.LiveLogging;
-			if (flag)
+			if (this.loggingService.DebugLogging || this.loggingService.LiveLogging)
 			{
-				bool flag2 = this.loggingService.DebugLevel >= 2;
-				if (flag2)
+				if (this.loggingService.DebugLevel >= 2)
 				{
 					Task.Run(delegate()
 					{
@@ -3218,19 +3169,16 @@ namespace MisaVio.ViewModels
 		{
 			base.DialogClosed(result);
 			string suggestedBinChange;
-			bool flag = result.Parameters.TryGetValue<string>("SelectedReason", out suggestedBinChange);
-			if (flag)
+			if (result.Parameters.TryGetValue<string>("SelectedReason", out suggestedBinChange))
 			{
 				// The reason is stored against the suggestion that is current when the dialog
 				// closes.
 				this.skipReasonList.Add((this.suggestedItem, this.suggestedBin, suggestedBinChange));
 			}
-			bool flag2 = result.Parameters.ContainsKey("ScanComplete");
-			if (flag2)
+			if (result.Parameters.ContainsKey("ScanComplete"))
 			{
 				BarcodeScanData barcodeScanData = base.GetCameraScanResults(result);
-				bool flag3 = barcodeScanData != null;
-				if (flag3)
+				if (barcodeScanData != null)
 				{
 					this.BarcodeScanned(barcodeScanData);
 				}
@@ -3248,12 +3196,10 @@ namespace MisaVio.ViewModels
 			// The defaults mean "not processed", with continue allowed. Nothing queued, or no
 			// responses, returns these defaults.
 			ValueTuple<bool, bool> result = new ValueTuple<bool, bool>(false, true);
-			bool flag = ManufactureWorkflowCommon.QueuedInventoryNumberValidations.Count > 0;
-			if (flag)
+			if (ManufactureWorkflowCommon.QueuedInventoryNumberValidations.Count > 0)
 			{
 				IEnumerable<ValueTuple<string, ValidateInventoryNumberResponseMessage>> responses = await this.ProcessQueuedSerialNumberValidationRequest(ManufactureWorkflowCommon.QueuedInventoryNumberValidations);
-				bool flag2 = responses != null && responses.Any<ValueTuple<string, ValidateInventoryNumberResponseMessage>>();
-				if (flag2)
+				if (responses != null && responses.Any<ValueTuple<string, ValidateInventoryNumberResponseMessage>>())
 				{
 					List<string> removedReasons = new List<string>();
 					foreach (ValueTuple<string, ValidateInventoryNumberResponseMessage> item in responses)
@@ -3269,12 +3215,10 @@ namespace MisaVio.ViewModels
 								// operation at this index.
 								for (int index = itemModel.PickingOperations.Count - 1; index >= 0; index--)
 								{
-									bool flag3 = itemModel.InventoryItem.IsSerialItem && itemModel.PickingOperations[index].SerialNumber == serialNumber;
-									if (flag3)
+									if (itemModel.InventoryItem.IsSerialItem && itemModel.PickingOperations[index].SerialNumber == serialNumber)
 									{
 										Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-										bool flag4 = response.Error || !response.IsValid;
-										if (flag4)
+										if (response.Error || !response.IsValid)
 										{
 											removedReasons.Add(serialNumber);
 											ManufactureWorkflowCommon.RemoveIssueOperation(serialNumber, location, itemModel, itemModel.PickingOperations[index], this.configurationService, this.loggingService);
@@ -3287,8 +3231,7 @@ namespace MisaVio.ViewModels
 												Bin bin;
 												// The status id is compared only when statuses are
 												// enabled, and not when they are disabled.
-												bool flag5 = !this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
-												if (flag5)
+												if (!this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
 												{
 													bin = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.InternalID == response.Bins.First<InventoryNumberValidationBinData>().BinInternalId);
 												}
@@ -3296,8 +3239,7 @@ namespace MisaVio.ViewModels
 												{
 													bin = location.GetBinsForItem(itemModel.InventoryItem.InternalID).FirstOrDefault((Bin x) => x.InternalID == response.Bins.First<InventoryNumberValidationBinData>().BinInternalId && x.InventoryStatus.InternalID == response.Bins.First<InventoryNumberValidationBinData>().StatusId);
 												}
-												bool flag6 = bin != null;
-												if (flag6)
+												if (bin != null)
 												{
 													bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.Add(new InventoryNumber
 													{
@@ -3314,16 +3256,14 @@ namespace MisaVio.ViewModels
 							}
 						}
 					}
-					bool flag7 = removedReasons.Count > 0;
-					if (flag7)
+					if (removedReasons.Count > 0)
 					{
 						string displayMessage = "Validation of the following inventory numbers failed, picking operations in relation to these inventory numbers have been removed." + Environment.NewLine;
 						foreach (string removeReason in removedReasons)
 						{
 							displayMessage = displayMessage + Environment.NewLine + removeReason;
 						}
-						bool flag8 = !promptForContinue;
-						if (flag8)
+						if (!promptForContinue)
 						{
 							await this.ShowAlertDialog("Operations Removed", displayMessage, "OK");
 						}
@@ -3349,11 +3289,9 @@ namespace MisaVio.ViewModels
 			bool flag = parameters.TryGetValue<IEnumerable<AlternateLookup>>("AlternateLookupsList", out this.allAlternateLookups);
 
 			ManufactureOrder order;
-			bool flag2 = parameters.TryGetValue<ManufactureOrder>("ManufacturingOrder", out order);
-			if (flag2)
+			if (parameters.TryGetValue<ManufactureOrder>("ManufacturingOrder", out order))
 			{
-				bool flag3 = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled && this.defaultInventoryStatus == null;
-				if (flag3)
+				if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled && this.defaultInventoryStatus == null)
 				{
 					this.defaultInventoryStatus = ApplicationCommon.InventoryStatuses.FirstOrDefault((InventoryStatus x) => x.IsDefault);
 				}
@@ -3369,13 +3307,11 @@ namespace MisaVio.ViewModels
 				// With partial picking, lines without inventory data in the working locations or
 				// zones are marked not pickable instead of blocking the session.
 				bool allowPartialPicking = this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowPartialPicking;
-				bool flag4 = allowPartialPicking;
-				if (flag4)
+				if (allowPartialPicking)
 				{
 					List<int> listOfLocationIds;
 					List<int> listOfZoneIds = null;
-					bool flag5 = ApplicationCommon.WorkingLocationGroup != null;
-					if (flag5)
+					if (ApplicationCommon.WorkingLocationGroup != null)
 					{
 						listOfLocationIds = new List<int>(ApplicationCommon.WorkingLocationGroup.GetLocationInternalIDs());
 						bool zones = this.configurationService.CompanyConfiguration.EnabledFeatures.Zones;
@@ -3401,8 +3337,7 @@ namespace MisaVio.ViewModels
 						bool zones = this.configurationService.CompanyConfiguration.EnabledFeatures.Zones;
 						if (zones)
 						{
-							bool flag8 = ApplicationCommon.WorkingLocation.Zones != null;
-							if (flag8)
+							if (ApplicationCommon.WorkingLocation.Zones != null)
 							{
 								listOfZoneIds = new List<int>();
 								foreach (Zone zone in ApplicationCommon.WorkingLocation.Zones)
@@ -3421,12 +3356,10 @@ namespace MisaVio.ViewModels
 						}
 						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel.GetAllItemsToPick())
 						{
-							bool flag7 = ApplicationCommon.ValidateItemInventoryData(this.itemLocations, listOfLocationIds, listOfZoneIds, itemModel.InventoryItem);
-							if (flag7)
+							if (ApplicationCommon.ValidateItemInventoryData(this.itemLocations, listOfLocationIds, listOfZoneIds, itemModel.InventoryItem))
 							{
 								Location location2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-								bool flag8 = location2 != null;
-								if (flag8)
+								if (location2 != null)
 								{
 									bool isBinnedItem = itemModel.InventoryItem.IsBinnedItem;
 									if (isBinnedItem)
@@ -3456,8 +3389,7 @@ namespace MisaVio.ViewModels
 						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel2.GetAllItemsToPick())
 						{
 							Location location3 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-							bool flag5 = location3 != null;
-							if (flag5)
+							if (location3 != null)
 							{
 								bool isBinnedItem2 = itemModel.InventoryItem.IsBinnedItem;
 								if (isBinnedItem2)
@@ -3475,13 +3407,11 @@ namespace MisaVio.ViewModels
 			}
 
 			ManufacturingOperations manufOperation;
-			bool flag9 = parameters.TryGetValue<ManufacturingOperations>("StartOperation", out manufOperation);
-			if (flag9)
+			if (parameters.TryGetValue<ManufacturingOperations>("StartOperation", out manufOperation))
 			{
 				this.selectedStartOperation = manufOperation;
 			}
-			bool flag10 = parameters.TryGetValue<ManufacturingOperations>("EndOperation", out manufOperation);
-            if (flag10)
+            if (parameters.TryGetValue<ManufacturingOperations>("EndOperation", out manufOperation))
             {
 				this.selectedEndOperation = manufOperation;
             }
@@ -3522,11 +3452,9 @@ namespace MisaVio.ViewModels
 		{
 			base.OnNavigatedTo(parameters);
 			this.itemListFiltered = false;
-			bool flag = parameters.ContainsKey("ForwardNav") || parameters.ContainsKey("BackNav");
-            if (flag)
+            if (parameters.ContainsKey("ForwardNav") || parameters.ContainsKey("BackNav"))
             {
-				bool flag2 = !this.CameraScannerEnabled;
-                if (flag2)
+                if (!this.CameraScannerEnabled)
                 {
 					// Hardware scan events are subscribed only when the camera scanner is off.
 					// Camera results arrive through DialogClosed.
@@ -3552,8 +3480,7 @@ namespace MisaVio.ViewModels
 				this.GroupByBinWalkRoute();
 			}
 			// A return carrying ExecutePrint continues the pending workflow print.
-			bool flag3 = parameters.ContainsKey("ExecutePrint");
-            if (flag3)
+            if (parameters.ContainsKey("ExecutePrint"))
             {
 				this.ExecuteWorkflowDrivenPrint();
 			}
