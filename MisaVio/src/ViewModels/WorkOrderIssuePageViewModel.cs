@@ -463,10 +463,9 @@ namespace MisaVio.ViewModels
 				foreach (ManufacturePickingModel manufacturePickingModel3 in this.manufacturePickingModels)
 				{
 					bool flag16 = false;
-					bool hasTote = this.selectedItemToPick.HasTote;
 					// When the row carries a tote, orders are matched by tote number rather than
 					// order number.
-					if (hasTote)
+					if (this.selectedItemToPick.HasTote)
 					{
 						flag16 = manufacturePickingModel3.ToteNumber.Equals(this.selectedItemToPick.Tote);
 					}
@@ -538,8 +537,7 @@ namespace MisaVio.ViewModels
 						if (location != null)
 						{
 							// Each location is passed once, even when several lines share it.
-							bool isNewLocation = itemsToPickLocations.FirstOrDefault((Location x) => x.InternalID == location.InternalID) == null;
-							if (isNewLocation)
+							if (itemsToPickLocations.FirstOrDefault((Location x) => x.InternalID == location.InternalID) == null)
 							{
 								itemsToPickLocations.Add(location);
 							}
@@ -568,8 +566,7 @@ namespace MisaVio.ViewModels
 					}
 					// Rows entered from the paper tape view are allowed to pick even if the item
 					// page would otherwise block it.
-					bool paperTapeViewEntry = this.selectedItemToPick.PaperTapeViewEntry;
-						if (paperTapeViewEntry)
+						if (this.selectedItemToPick.PaperTapeViewEntry)
 					{
 							parameters.Add("CanPickItem", true);
 						}
@@ -603,8 +600,7 @@ namespace MisaVio.ViewModels
 					{
 						if (manufactureItemPickingListViewModel.Remaining > 0.0)
 						{
-							bool hasBin = manufactureItemPickingListViewModel.HasBin;
-							if (hasBin)
+							if (manufactureItemPickingListViewModel.HasBin)
 							{
 								// This is a marker bin value that moves on to the next line in
 								// this group. When no line is found, the outer loop keeps looking
@@ -693,8 +689,7 @@ namespace MisaVio.ViewModels
 				if (manufactureItemPickingListViewModel == null)
 				{
 					manufactureItemPickingListViewModel = new ManufactureItemPickingListViewModel(itemPickingModel);
-					bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
-					if (isBinnedItem)
+					if (itemPickingModel.InventoryItem.IsBinnedItem)
 					{
 						manufactureItemPickingListViewModel.Bin = this.walkRouteGenerator.GetLocationForItem(itemPickingModel.InventoryItem.Name, itemPickingModel.LocationID);
 						manufactureItemPickingListViewModel.SortKey = this.walkRouteGenerator.GetSortKeyForBin(itemPickingModel.LocationID, manufactureItemPickingListViewModel.Bin);
@@ -848,8 +843,7 @@ namespace MisaVio.ViewModels
 			{
 				// A scan that names its source control moves the focus there before the scan is
 				// routed.
-				bool useSourceControlID = barcodeScanData.UseSourceControlID;
-				if (useSourceControlID)
+				if (barcodeScanData.UseSourceControlID)
 				{
 					this.controlWithFocus = barcodeScanData.SourceControlID;
 				}
@@ -966,8 +960,7 @@ namespace MisaVio.ViewModels
 							{
 								item = itemModels.FirstOrDefault<ManufactureItemPickingModel>();
 							}
-							bool itemFound = item != null;
-							if (itemFound)
+							if (item != null)
 							{
 								// Keeps only the lookup whose name is exactly the scanned text.
 								// Any lookup chosen above is replaced by this one.
@@ -1097,11 +1090,9 @@ namespace MisaVio.ViewModels
 				// unit can merge.
 				if (unitOfMeasure != null)
 				{
-					bool isLotItem = itemPickingModel.InventoryItem.IsLotItem;
-					if (isLotItem)
+					if (itemPickingModel.InventoryItem.IsLotItem)
 					{
-						bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
-						if (isBinnedItem)
+						if (itemPickingModel.InventoryItem.IsBinnedItem)
 						{
 							if (inventoryStatus != null)
 							{
@@ -1132,8 +1123,7 @@ namespace MisaVio.ViewModels
 						// with quantity taken as given.
 						if (!itemPickingModel.InventoryItem.IsSerialItem)
 						{
-							bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
-							if (isBinnedItem)
+							if (itemPickingModel.InventoryItem.IsBinnedItem)
 							{
 								if (inventoryStatus != null)
 								{
@@ -1160,11 +1150,9 @@ namespace MisaVio.ViewModels
 				}
 				else
 				{
-					bool isLotItem2 = itemPickingModel.InventoryItem.IsLotItem;
-					if (isLotItem2)
+					if (itemPickingModel.InventoryItem.IsLotItem)
 					{
-						bool isBinnedItem2 = itemPickingModel.InventoryItem.IsBinnedItem;
-						if (isBinnedItem2)
+						if (itemPickingModel.InventoryItem.IsBinnedItem)
 						{
 							if (inventoryStatus != null)
 							{
@@ -1191,8 +1179,7 @@ namespace MisaVio.ViewModels
 					{
 						if (!itemPickingModel.InventoryItem.IsSerialItem)
 						{
-							bool isBinnedItem3 = itemPickingModel.InventoryItem.IsBinnedItem;
-							if (isBinnedItem3)
+							if (itemPickingModel.InventoryItem.IsBinnedItem)
 							{
 								if (inventoryStatus != null)
 								{
@@ -1324,8 +1311,7 @@ namespace MisaVio.ViewModels
 										Bin bin;
 										if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
 										{
-											bool isBinnedItem = item.InventoryItem.IsBinnedItem;
-											if (isBinnedItem)
+											if (item.InventoryItem.IsBinnedItem)
 											{
 												bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == this.selectedItemToPick.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == this.selectedItemToPick.Bin && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
 											}
@@ -1336,8 +1322,7 @@ namespace MisaVio.ViewModels
 										}
 										else
 										{
-											bool isBinnedItem2 = item.InventoryItem.IsBinnedItem;
-											if (isBinnedItem2)
+											if (item.InventoryItem.IsBinnedItem)
 											{
 												bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == this.selectedItemToPick.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == this.selectedItemToPick.Bin);
 											}
@@ -1347,11 +1332,9 @@ namespace MisaVio.ViewModels
 											}
 										}
 										var result = await this.ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
-										bool item2 = result.Item1;
-										if (item2)
+										if (result.Item1)
 										{
-											bool hasBin = result.Item2;
-											if (hasBin)
+											if (result.Item2)
 											{
 												// A found serial is added to the cached bin data so
 												// the later quantity check and the submit can
@@ -1399,8 +1382,7 @@ namespace MisaVio.ViewModels
 									}
 									// On failure the parsed lot and serial are cleared so the item
 									// page does not prefill them.
-									bool hasParsedData = parsedBarcodeData != null;
-									if (hasParsedData)
+									if (parsedBarcodeData != null)
 									{
 										parsedBarcodeData.LotNumber = "";
 										parsedBarcodeData.SerialNumber = "";
@@ -1415,8 +1397,7 @@ namespace MisaVio.ViewModels
 							if (item.Remaining > 0.0)
 							{
 								string binName = "";
-								bool isBinnedItem3 = item.InventoryItem.IsBinnedItem;
-								if (isBinnedItem3)
+								if (item.InventoryItem.IsBinnedItem)
 								{
 									// With no row selected, the bin is the walk route's current
 									// location for the item.
@@ -1425,11 +1406,9 @@ namespace MisaVio.ViewModels
 								if (this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber))
 								{
 									Bin bin2;
-									bool inventoryStatusEnabled = this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled;
-									if (inventoryStatusEnabled)
+									if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
 									{
-										bool isBinnedItem4 = item.InventoryItem.IsBinnedItem;
-										if (isBinnedItem4)
+										if (item.InventoryItem.IsBinnedItem)
 										{
 											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
 										}
@@ -1440,8 +1419,7 @@ namespace MisaVio.ViewModels
 									}
 									else
 									{
-										bool isBinnedItem5 = item.InventoryItem.IsBinnedItem;
-										if (isBinnedItem5)
+										if (item.InventoryItem.IsBinnedItem)
 										{
 											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName);
 										}
@@ -1451,11 +1429,9 @@ namespace MisaVio.ViewModels
 										}
 									}
 									var result = await this.ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin2.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
-									bool item2 = result.Item1;
-									if (item2)
+									if (result.Item1)
 									{
-										bool hasBin2 = result.Item2;
-										if (hasBin2)
+										if (result.Item2)
 										{
 											bin2.BinData[item.InventoryItem.InternalID].InventoryNumbers.Add(result.Item4);
 										}
@@ -1473,8 +1449,7 @@ namespace MisaVio.ViewModels
 								string validationErrorMessage2;
 								if (this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, binName, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage2))
 								{
-									bool workingLocationGroup = ApplicationCommon.WorkingLocationGroup != null;
-									if (workingLocationGroup)
+									if (ApplicationCommon.WorkingLocationGroup != null)
 									{
 										Location location2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
 										WorkOrderIssuePageViewModel.CreateOrUpdatePickOperation(item, this.defaultInventoryStatus, item.LineItemUnitOfMeasure, (location2 != null) ? location2.LocationName : null, "", binName, lotNumber, serialNumber, 1.0);
@@ -1490,8 +1465,7 @@ namespace MisaVio.ViewModels
 									retVal = true;
 									break;
 								}
-								bool hasParsedData2 = parsedBarcodeData != null;
-								if (hasParsedData2)
+								if (parsedBarcodeData != null)
 								{
 									parsedBarcodeData.LotNumber = "";
 									parsedBarcodeData.SerialNumber = "";
@@ -1528,8 +1502,7 @@ namespace MisaVio.ViewModels
 							Bin bin3 = null;
 							if (location3 != null)
 							{
-								bool isBinnedItem6 = pickingModel.InventoryItem.IsBinnedItem;
-								if (isBinnedItem6)
+								if (pickingModel.InventoryItem.IsBinnedItem)
 								{
 									if (this.defaultInventoryStatus != null)
 									{
