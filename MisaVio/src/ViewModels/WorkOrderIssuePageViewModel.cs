@@ -1806,8 +1806,7 @@ namespace MisaVio.ViewModels
 			{
 				foreach (ManufactureItemPickingModel manufactureItemPickingModel in manufacturePickingModel.GetAllItemsToPick())
 				{
-					bool isBinnedItem = manufactureItemPickingModel.InventoryItem.IsBinnedItem;
-					if (isBinnedItem)
+					if (manufactureItemPickingModel.InventoryItem.IsBinnedItem)
 					{
 						if (itemsComplete.ContainsKey(manufactureItemPickingModel.InventoryItem.Name))
 						{
@@ -1915,8 +1914,7 @@ namespace MisaVio.ViewModels
 					while (enumerator6.MoveNext())
 					{
 						ManufactureItemPickingModel item = enumerator6.Current;
-						bool canPick = item.CanPick;
-						if (canPick)
+						if (item.CanPick)
 						{
 							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4;
 							if (item.LineItemUnitOfMeasure != null)
@@ -1964,8 +1962,7 @@ namespace MisaVio.ViewModels
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 = new ManufactureItemPickingListViewModel(item);
 									manufactureItemPickingListViewModel5.Bin = this.walkRouteGenerator.GetLocationForItem(item.InventoryItem.Name, item.LocationID);
 									manufactureItemPickingListViewModel5.SortKey = this.walkRouteGenerator.GetSortKeyForBin(item.LocationID, manufactureItemPickingListViewModel5.Bin);
-									bool isSerialItem = item.InventoryItem.IsSerialItem;
-									if (isSerialItem)
+									if (item.InventoryItem.IsSerialItem)
 									{
 										manufactureItemPickingListViewModel5.RemainingDisplayText = manufactureItemPickingListViewModel5.Remaining.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
 										manufactureItemPickingListViewModel5.PickedDisplayText = manufactureItemPickingListViewModel5.Picked.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
@@ -2181,8 +2178,7 @@ namespace MisaVio.ViewModels
 									inventoryItemPrintData.Quantity = operationModel.Quantity;
 									inventoryItemPrintData.CustomFields = itemModel.InventoryItem.CustomFields;
 									allInventoryItemPrintData.Add(inventoryItemPrintData);
-									bool isBinnedItem = itemModel.InventoryItem.IsBinnedItem;
-									if (isBinnedItem)
+									if (itemModel.InventoryItem.IsBinnedItem)
 									{
 										// Takes the cached bin with the operation's name, for every
 										// operation, since the lot and serial lookups below read it.
@@ -2208,8 +2204,7 @@ namespace MisaVio.ViewModels
 									if (itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem)
 									{
 										InventoryNumberPrintData inventoryNumberPrintData = null;
-										bool isLotItem = itemModel.InventoryItem.IsLotItem;
-										if (isLotItem)
+										if (itemModel.InventoryItem.IsLotItem)
 										{
 											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.LotNumber) && x.ItemName.Equals(itemModel.InventoryItem.Name));
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
@@ -2229,8 +2224,7 @@ namespace MisaVio.ViewModels
 													inventoryNumberPrintData.ReceiptDate = inventoryNumber.ReceiptDate.ToShortDateString();
 													inventoryNumberPrintData.CustomFields = inventoryNumber.CustomFields;
 												}
-												bool isBinnedItem2 = itemModel.InventoryItem.IsBinnedItem;
-												if (isBinnedItem2)
+												if (itemModel.InventoryItem.IsBinnedItem)
 												{
 													inventoryNumberPrintData.BinName = operationModel.Bin;
 												}
@@ -2244,8 +2238,7 @@ namespace MisaVio.ViewModels
 												inventoryNumberPrintData.Quantity += operationModel.Quantity;
 											}
 										}
-										bool isSerialItem = itemModel.InventoryItem.IsSerialItem;
-										if (isSerialItem)
+										if (itemModel.InventoryItem.IsSerialItem)
 										{
 											inventoryNumberPrintData = allInventoryNumberPrintData.FirstOrDefault((InventoryNumberPrintData x) => x.Number.Equals(operationModel.SerialNumber));
 											InventoryNumber inventoryNumber = (from x in bin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers
@@ -2264,8 +2257,7 @@ namespace MisaVio.ViewModels
 													inventoryNumberPrintData.ReceiptDate = inventoryNumber.ReceiptDate.ToShortDateString();
 													inventoryNumberPrintData.CustomFields = inventoryNumber.CustomFields;
 												}
-												bool isBinnedItem3 = itemModel.InventoryItem.IsBinnedItem;
-												if (isBinnedItem3)
+												if (itemModel.InventoryItem.IsBinnedItem)
 												{
 													inventoryNumberPrintData.BinName = operationModel.Bin;
 												}
@@ -2321,8 +2313,7 @@ namespace MisaVio.ViewModels
 				}
 			}
 			this.walkRouteGenerator.SkipWalkRouteLocation(array);
-			bool arrivalScanMode = this.ArrivalScanMode;
-			if (arrivalScanMode)
+			if (this.ArrivalScanMode)
 			{
 				if (!string.IsNullOrWhiteSpace(this.currentBin))
 				{
@@ -2366,8 +2357,7 @@ namespace MisaVio.ViewModels
 			Dictionary<string, bool> itemsComplete = new Dictionary<string, bool>();
 			this.suggestedBin = "";
 			this.suggestedItem = "";
-			bool allowOverPicking = this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowOverPicking;
-			if (allowOverPicking)
+			if (this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowOverPicking)
 			{
 				// With overpicking allowed, a row marked for overpick keeps its item open even
 				// when nothing remains on it.
@@ -2390,8 +2380,7 @@ namespace MisaVio.ViewModels
 						}
 						else
 						{
-							bool overpickItem = manufactureItemPickingListViewModel.OverpickItem;
-							if (overpickItem)
+							if (manufactureItemPickingListViewModel.OverpickItem)
 							{
 								itemsComplete.Add(manufactureItemPickingListViewModel.ItemName, false);
 							}
@@ -2531,8 +2520,7 @@ namespace MisaVio.ViewModels
 			OrderPrintOption orderWorkflowPrintingSetting = null;
 			List<ResultingRecordData> resultingRecords = responseMessage.ResultingRecordData.Values.FirstOrDefault<List<ResultingRecordData>>();
 			ResultingRecordData resultingRecord = resultingRecords?.FirstOrDefault<ResultingRecordData>();
-			bool hasResultingRecord = resultingRecord != null;
-			if (!hasResultingRecord)
+			if (resultingRecord == null)
 			{
 				return;
 			}
@@ -2575,8 +2563,7 @@ namespace MisaVio.ViewModels
 						{
 							foreach (ManufactureItemPickingModel itemModel in pickingModel.ItemPickingModels)
 							{
-								bool ignoreForWorkflowDrivenPrinting = itemModel.InventoryItem.IgnoreForWorkflowDrivenPrinting;
-								if (!ignoreForWorkflowDrivenPrinting)
+								if (!itemModel.InventoryItem.IgnoreForWorkflowDrivenPrinting)
 								{
 									foreach (ManufacturePickOperationModel operationModel in itemModel.PickingOperations)
 									{
@@ -2590,8 +2577,7 @@ namespace MisaVio.ViewModels
 										inventoryItemPrintData.Quantity = operationModel.Quantity;
 										inventoryItemPrintData.CustomFields = itemModel.InventoryItem.CustomFields;
 										allInventoryItemPrintData.Add(inventoryItemPrintData);
-										bool printItemInventoryNumbers = printingOption.PrintItemInventoryNumbers;
-										if (printItemInventoryNumbers)
+										if (printingOption.PrintItemInventoryNumbers)
 										{
 											if (itemModel.InventoryItem.IsLotItem || itemModel.InventoryItem.IsSerialItem)
 											{
@@ -2609,8 +2595,7 @@ namespace MisaVio.ViewModels
 															while (enumerator3.MoveNext())
 															{
 																Bin itemBin = enumerator3.Current;
-																bool isLotItem = itemModel.InventoryItem.IsLotItem;
-																if (isLotItem)
+																if (itemModel.InventoryItem.IsLotItem)
 																{
 																	inventoryNumber = itemBin.BinData[itemModel.InventoryItem.InternalID].InventoryNumbers.FirstOrDefault((InventoryNumber x) => x.Name.Equals(operationModel.LotNumber));
 																}
@@ -2634,8 +2619,7 @@ namespace MisaVio.ViewModels
 												inventoryNumberPrintData.ItemName = itemModel.InventoryItem.Name;
 												inventoryNumberPrintData.BinName = operationModel.Bin;
 												inventoryNumberPrintData.UnitOfMeasure = operationModel.UnitOfMeasureName;
-												bool isLotItem2 = itemModel.InventoryItem.IsLotItem;
-												if (isLotItem2)
+												if (itemModel.InventoryItem.IsLotItem)
 												{
 													inventoryNumberPrintData.Number = operationModel.LotNumber;
 												}
@@ -2787,8 +2771,7 @@ namespace MisaVio.ViewModels
 										OrderInternalID = workOrderIssue.InternalID,
 										Reason = item3.Item3
 									};
-									bool hasBinName = !string.IsNullOrWhiteSpace(item3.Item2);
-									if (hasBinName)
+									if (!string.IsNullOrWhiteSpace(item3.Item2))
 									{
 										skippedReason.BinInternalID = this.GetBinInternalID(item3.Item2);
 									}
@@ -2815,8 +2798,7 @@ namespace MisaVio.ViewModels
 								inventoryItemPickData.PickedUnitOfMeasure = pickOperation.PickedUnitOfMeasure;
 								inventoryItemPickData.PickedStatus = pickOperation.Status;
 								Bin bin;
-								bool isBinnedItem = itemPickingModel.InventoryItem.IsBinnedItem;
-								if (isBinnedItem)
+								if (itemPickingModel.InventoryItem.IsBinnedItem)
 								{
 									if (pickOperation.Status != null)
 									{
@@ -2885,8 +2867,7 @@ namespace MisaVio.ViewModels
 					// cannot start a pick while the submit runs.
 					this.selectedItemToPick = null;
 					base.ShowDialog("StatusDialog", null);
-					bool debugLevel = this.loggingService.DebugLevel >= 1;
-						if (debugLevel)
+						if (this.loggingService.DebugLevel >= 1)
 						{
 							this.loggingService.LogDebugEvent(GetType().Name, "Pick issue data: " + JsonConvert.SerializeObject(workOrderIssue), 1);
 						}
@@ -2921,8 +2902,7 @@ namespace MisaVio.ViewModels
 				}
 				else
 				{
-					bool connectionClosed = this.dataCommunicationService.ConnectionClosed;
-					if (connectionClosed)
+					if (this.dataCommunicationService.ConnectionClosed)
 					{
 						this.lastServerOperation = ServerOperation.SubmitIssue;
 					}
@@ -2957,8 +2937,7 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private async void IssueSubmitResult(OrderSubmitResponseMessage responseMessage)
 		{
-			bool error = responseMessage.Error;
-			if (error)
+			if (responseMessage.Error)
 			{
 				await this.ShowErrorDialog("Submit Error", "Error occurred while submitting the issue.", responseMessage);
 			}
@@ -3087,8 +3066,7 @@ namespace MisaVio.ViewModels
 		/// </summary>
 		private void ControlFocused((int sourceControlID, bool hasFocus) eventData)
 		{
-			bool hasFocus = eventData.hasFocus;
-			if (hasFocus)
+			if (eventData.hasFocus)
 			{
 				this.controlWithFocus = eventData.sourceControlID;
 			}
@@ -3198,8 +3176,7 @@ namespace MisaVio.ViewModels
 										}
 										else
 										{
-											bool isValid = response.IsValid;
-											if (isValid)
+											if (response.IsValid)
 											{
 												Bin bin;
 												// The status id is compared only when statuses are
@@ -3279,16 +3256,14 @@ namespace MisaVio.ViewModels
 				this.manufacturePickingModels.Add(new ManufacturePickingModel(order));
 				// With partial picking, lines without inventory data in the working locations or
 				// zones are marked not pickable instead of blocking the session.
-				bool allowPartialPicking = this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowPartialPicking;
-				if (allowPartialPicking)
+				if (this.configurationService.CompanyConfiguration.ManufactureConfiguration.AllowPartialPicking)
 				{
 					List<int> listOfLocationIds;
 					List<int> listOfZoneIds = null;
 					if (ApplicationCommon.WorkingLocationGroup != null)
 					{
 						listOfLocationIds = new List<int>(ApplicationCommon.WorkingLocationGroup.GetLocationInternalIDs());
-						bool zones = this.configurationService.CompanyConfiguration.EnabledFeatures.Zones;
-						if (zones)
+						if (this.configurationService.CompanyConfiguration.EnabledFeatures.Zones)
 						{
 							listOfZoneIds = new List<int>();
 							foreach (LocationGroup locationGroup in this.configurationService.UserConfiguration.AvailableLocationGroups)
@@ -3307,8 +3282,7 @@ namespace MisaVio.ViewModels
 						{
 							ApplicationCommon.WorkingLocation.InternalID
 						};
-						bool zones = this.configurationService.CompanyConfiguration.EnabledFeatures.Zones;
-						if (zones)
+						if (this.configurationService.CompanyConfiguration.EnabledFeatures.Zones)
 						{
 							if (ApplicationCommon.WorkingLocation.Zones != null)
 							{
@@ -3322,8 +3296,7 @@ namespace MisaVio.ViewModels
 					}
 					foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 					{
-						bool hasDebugLevel = this.loggingService.DebugLevel >= 2;
-						if (hasDebugLevel)
+						if (this.loggingService.DebugLevel >= 2)
 						{
 							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel), 2);
 						}
@@ -3334,8 +3307,7 @@ namespace MisaVio.ViewModels
 								Location location2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
 								if (location2 != null)
 								{
-									bool isBinnedItem = itemModel.InventoryItem.IsBinnedItem;
-									if (isBinnedItem)
+									if (itemModel.InventoryItem.IsBinnedItem)
 									{
 										this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location2.InternalID, location2.GetZonesForItem(itemModel.InventoryItem.InternalID), location2.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
 									}
@@ -3354,8 +3326,7 @@ namespace MisaVio.ViewModels
 				{
 					foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
 					{
-						bool hasDebugLevel2 = this.loggingService.DebugLevel >= 2;
-						if (hasDebugLevel2)
+						if (this.loggingService.DebugLevel >= 2)
 						{
 							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel2), 2);
 						}
@@ -3364,8 +3335,7 @@ namespace MisaVio.ViewModels
 							Location location3 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
 							if (location3 != null)
 							{
-								bool isBinnedItem2 = itemModel.InventoryItem.IsBinnedItem;
-								if (isBinnedItem2)
+								if (itemModel.InventoryItem.IsBinnedItem)
 								{
 									this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location3.InternalID, location3.GetZonesForItem(itemModel.InventoryItem.InternalID), location3.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
 								}
@@ -3389,8 +3359,7 @@ namespace MisaVio.ViewModels
 				this.selectedEndOperation = manufOperation;
             }
 
-			bool enableCurrentBin = this.EnableCurrentBin;
-			if (enableCurrentBin)
+			if (this.EnableCurrentBin)
 			{
 				// When the bin field is active the user is between bins, so Skip stays disabled.
 				this.SkipEnabled = false;
