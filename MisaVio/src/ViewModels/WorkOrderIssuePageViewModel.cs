@@ -413,7 +413,7 @@ namespace MisaVio.ViewModels
 			}
 			else if (this.itemGrouping == ApplicationCommon.PickingItemGrouping.Items)
 			{
-				this.loggingService.LogDebugEvent(GetType().Name, "Bin walk route grouping selected, gather item models from each order to pass to item picking page", 1);
+				this.loggingService.LogDebugEvent(GetType().Name, "Bin walk route grouping selected, gather item models from each order to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
 				foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
 				{
 					foreach (ManufactureItemPickingModel manufactureItemPickingModel2 in manufacturePickingModel2.GetAllItemsToPick())
@@ -459,7 +459,7 @@ namespace MisaVio.ViewModels
 			{
 				// In order grouping a row belongs to a single order, so the loop takes the first
 				// matching line and stops at the first order that has one.
-				this.loggingService.LogDebugEvent(GetType().Name, "Order grouping selected, gather item models from order " + this.selectedItemToPick.OrderNumber + " to pass to item picking page", 1);
+				this.loggingService.LogDebugEvent(GetType().Name, "Order grouping selected, gather item models from order " + this.selectedItemToPick.OrderNumber + " to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
 				foreach (ManufacturePickingModel manufacturePickingModel3 in this.manufacturePickingModels)
 				{
 					bool flag16 = false;
@@ -2867,9 +2867,9 @@ namespace MisaVio.ViewModels
 					// cannot start a pick while the submit runs.
 					this.selectedItemToPick = null;
 					base.ShowDialog("StatusDialog", null);
-						if (this.loggingService.DebugLevel >= 1)
+						if (this.loggingService.DebugLevel >= ApplicationCommon.MinorDebugLogEvent)
 						{
-							this.loggingService.LogDebugEvent(GetType().Name, "Pick issue data: " + JsonConvert.SerializeObject(workOrderIssue), 1);
+							this.loggingService.LogDebugEvent(GetType().Name, "Pick issue data: " + JsonConvert.SerializeObject(workOrderIssue), ApplicationCommon.MinorDebugLogEvent);
 						}
 					Task<OrderSubmitResponseMessage> task = this.dataCommunicationService.SubmitWorkOrderIssueSessionResultAsync(workOrderIssue);
 					OrderSubmitResponseMessage responseMessage = null;
@@ -3098,7 +3098,7 @@ namespace MisaVio.ViewModels
 		{
 			if (this.loggingService.DebugLogging || this.loggingService.LiveLogging)
 			{
-				if (this.loggingService.DebugLevel >= 2)
+				if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
 				{
 					Task.Run(delegate()
 					{
@@ -3107,7 +3107,7 @@ namespace MisaVio.ViewModels
 						{
 							text = text + Environment.NewLine + JsonConvert.SerializeObject(manufacturePickingModel);
 						}
-						this.loggingService.LogDebugEvent(GetType().Name, text, 2);
+						this.loggingService.LogDebugEvent(GetType().Name, text, ApplicationCommon.MajorDebugLogEvent);
 					});
 				}
 			}
@@ -3296,9 +3296,9 @@ namespace MisaVio.ViewModels
 					}
 					foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 					{
-						if (this.loggingService.DebugLevel >= 2)
+						if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
 						{
-							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel), 2);
+							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel), ApplicationCommon.MajorDebugLogEvent);
 						}
 						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel.GetAllItemsToPick())
 						{
@@ -3326,9 +3326,9 @@ namespace MisaVio.ViewModels
 				{
 					foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
 					{
-						if (this.loggingService.DebugLevel >= 2)
+						if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
 						{
-							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel2), 2);
+							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel2), ApplicationCommon.MajorDebugLogEvent);
 						}
 						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel2.GetAllItemsToPick())
 						{
