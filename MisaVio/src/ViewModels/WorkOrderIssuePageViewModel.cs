@@ -940,8 +940,7 @@ namespace MisaVio.ViewModels
 											alternateLookupsDictionary.Add(itemModels.FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.InternalID == alternateLookup.ItemID).InventoryItem.Name, alternateLookup);
 										}
 									}
-									string text2 = await this.ShowActionSheetDialog("Select Item", "Cancel", null, alternateLookupsDictionary.Keys.ToArray<string>());
-									selection = text2;
+									selection = await this.ShowActionSheetDialog("Select Item", "Cancel", null, alternateLookupsDictionary.Keys.ToArray<string>());
 									// Cancel leaves no chosen item, so nothing further happens and
 									// no alert is shown.
 									if (alternateLookupsDictionary.TryGetValue(selection, out lookup))
@@ -974,8 +973,7 @@ namespace MisaVio.ViewModels
 										{
 											if (manufactureItemPickingListViewModel.ItemName.Equals(item.InventoryItem.Name))
 											{
-												int num2 = listViewCount;
-												listViewCount = num2 + 1;
+												listViewCount++;
 											}
 										}
 									}
