@@ -414,39 +414,39 @@ namespace MisaVio.ViewModels
 			else if (this.itemGrouping == ApplicationCommon.PickingItemGrouping.Items)
 			{
 				this.loggingService.LogDebugEvent(GetType().Name, "Bin walk route grouping selected, gather item models from each order to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
-				foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
+				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
-					foreach (ManufactureItemPickingModel manufactureItemPickingModel2 in manufacturePickingModel2.GetAllItemsToPick())
+					foreach (ManufactureItemPickingModel manufactureItemPickingModel in manufacturePickingModel.GetAllItemsToPick())
 					{
-						if (manufactureItemPickingModel2.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName))
+						if (manufactureItemPickingModel.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName))
 						{
 							if (this.selectedItemToPick.UnitOfMeasureInternalID == 0 && this.selectedItemToPick.LocationID == 0)
 							{
-								list.Add(manufactureItemPickingModel2);
+								list.Add(manufactureItemPickingModel);
 							}
 							else
 							{
 								if (this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0)
 								{
-									if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID)
+									if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID)
 									{
-										list.Add(manufactureItemPickingModel2);
+										list.Add(manufactureItemPickingModel);
 									}
 								}
 								else
 								{
 									if (this.selectedItemToPick.UnitOfMeasureInternalID != 0)
 									{
-										if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel2.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel2.LineItemUnitOfMeasure.ParentUnitType)
+										if (this.selectedItemToPick.UnitOfMeasureInternalID == manufactureItemPickingModel.LineItemUnitOfMeasure.InternalID && this.selectedItemToPick.ParentUnitOfMeasureType == manufactureItemPickingModel.LineItemUnitOfMeasure.ParentUnitType)
 										{
-											list.Add(manufactureItemPickingModel2);
+											list.Add(manufactureItemPickingModel);
 										}
 									}
 									else
 									{
-										if (this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel2.LocationID == this.selectedItemToPick.LocationID)
+										if (this.selectedItemToPick.LocationID != 0 && manufactureItemPickingModel.LocationID == this.selectedItemToPick.LocationID)
 										{
-											list.Add(manufactureItemPickingModel2);
+											list.Add(manufactureItemPickingModel);
 										}
 									}
 								}
@@ -460,47 +460,47 @@ namespace MisaVio.ViewModels
 				// In order grouping a row belongs to a single order, so the loop takes the first
 				// matching line and stops at the first order that has one.
 				this.loggingService.LogDebugEvent(GetType().Name, "Order grouping selected, gather item models from order " + this.selectedItemToPick.OrderNumber + " to pass to item picking page", ApplicationCommon.MinorDebugLogEvent);
-				foreach (ManufacturePickingModel manufacturePickingModel3 in this.manufacturePickingModels)
+				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
-					bool flag16 = false;
+					bool orderMatches = false;
 					// When the row carries a tote, orders are matched by tote number rather than
 					// order number.
 					if (this.selectedItemToPick.HasTote)
 					{
-						flag16 = manufacturePickingModel3.ToteNumber.Equals(this.selectedItemToPick.Tote);
+						orderMatches = manufacturePickingModel.ToteNumber.Equals(this.selectedItemToPick.Tote);
 					}
 					else
 					{
-						flag16 = manufacturePickingModel3.OrderNumber.Equals(this.selectedItemToPick.OrderNumber);
+						orderMatches = manufacturePickingModel.OrderNumber.Equals(this.selectedItemToPick.OrderNumber);
 					}
-					if (flag16)
+					if (orderMatches)
 					{
-						ManufactureItemPickingModel manufactureItemPickingModel3;
+						ManufactureItemPickingModel manufactureItemPickingModel;
 						if (this.selectedItemToPick.UnitOfMeasureInternalID != 0 && this.selectedItemToPick.LocationID != 0)
 						{
-							manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType && x.LocationID == this.selectedItemToPick.LocationID);
+							manufactureItemPickingModel = manufacturePickingModel.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType && x.LocationID == this.selectedItemToPick.LocationID);
 						}
 						else
 						{
 							if (this.selectedItemToPick.UnitOfMeasureInternalID != 0)
 							{
-								manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType);
+								manufactureItemPickingModel = manufacturePickingModel.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LineItemUnitOfMeasure.InternalID == this.selectedItemToPick.UnitOfMeasureInternalID && x.LineItemUnitOfMeasure.ParentUnitType == this.selectedItemToPick.ParentUnitOfMeasureType);
 							}
 							else
 							{
 								if (this.selectedItemToPick.LocationID != 0)
 								{
-									manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LocationID == this.selectedItemToPick.LocationID);
+									manufactureItemPickingModel = manufacturePickingModel.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName) && x.LocationID == this.selectedItemToPick.LocationID);
 								}
 								else
 								{
-									manufactureItemPickingModel3 = manufacturePickingModel3.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName));
+									manufactureItemPickingModel = manufacturePickingModel.GetAllItemsToPick().FirstOrDefault((ManufactureItemPickingModel x) => x.InventoryItem.Name.Equals(this.selectedItemToPick.ItemName));
 								}
 							}
 						}
-						if (manufactureItemPickingModel3 != null)
+						if (manufactureItemPickingModel != null)
 						{
-							list.Add(manufactureItemPickingModel3);
+							list.Add(manufactureItemPickingModel);
 							break;
 						}
 					}
@@ -522,17 +522,17 @@ namespace MisaVio.ViewModels
 					// them rather than fetched again.
 					if (!string.IsNullOrWhiteSpace(list.First().InventoryItem.EncodedStoreDisplayImage))
 					{
-						foreach (ManufactureItemPickingModel manufactureItemPickingModel4 in list)
+						foreach (ManufactureItemPickingModel manufactureItemPickingModel in list)
 						{
-							manufactureItemPickingModel4.InventoryItem.EncodedStoreDisplayImage = list.First().InventoryItem.EncodedStoreDisplayImage;
+							manufactureItemPickingModel.InventoryItem.EncodedStoreDisplayImage = list.First().InventoryItem.EncodedStoreDisplayImage;
 						}
 					}
 				}
-				using (List<ManufactureItemPickingModel>.Enumerator enumerator4 = list.GetEnumerator())
+				using (List<ManufactureItemPickingModel>.Enumerator enumerator = list.GetEnumerator())
 				{
-					while (enumerator4.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						ManufactureItemPickingModel item = enumerator4.Current;
+						ManufactureItemPickingModel item = enumerator.Current;
 						Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
 						if (location != null)
 						{
@@ -1021,11 +1021,11 @@ namespace MisaVio.ViewModels
 										{
 											while (enumerator2.MoveNext())
 											{
-												foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 in enumerator2.Current)
+												foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in enumerator2.Current)
 												{
-													if (manufactureItemPickingListViewModel2.ItemName.Equals(item.InventoryItem.Name))
+													if (manufactureItemPickingListViewModel.ItemName.Equals(item.InventoryItem.Name))
 													{
-														item2 = manufactureItemPickingListViewModel2;
+														item2 = manufactureItemPickingListViewModel;
 														break;
 													}
 												}
@@ -1403,35 +1403,35 @@ namespace MisaVio.ViewModels
 								}
 								if (this.configurationService.CompanyConfiguration.GeneralConfiguration.RealTimeSerialNumberValidation && item.InventoryItem.IsSerialItem && !string.IsNullOrWhiteSpace(serialNumber))
 								{
-									Bin bin2;
+									Bin bin;
 									if (this.configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
 									{
 										if (item.InventoryItem.IsBinnedItem)
 										{
-											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
+											bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
 										}
 										else
 										{
-											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
+											bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems && x.InventoryStatus.InternalID == this.defaultInventoryStatus.InternalID);
 										}
 									}
 									else
 									{
 										if (item.InventoryItem.IsBinnedItem)
 										{
-											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName);
+											bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.BinName == binName);
 										}
 										else
 										{
-											bin2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems);
+											bin = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID).GetBinsForItem(item.InventoryItem.InternalID)?.FirstOrDefault((Bin x) => x.IsBinForNonBinnedItems);
 										}
 									}
-									var result = await this.ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin2.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
+									var result = await this.ValidateSerialNumberExists(item.InventoryItem.InternalID, item.InventoryItem.ItemType, bin.InternalID, serialNumber, item.InventoryItem.IsBinnedItem, PickingWorkflowCommon.QueuedInventoryNumberValidations);
 									if (result.Item1)
 									{
 										if (result.Item2)
 										{
-											bin2.BinData[item.InventoryItem.InternalID].InventoryNumbers.Add(result.Item4);
+											bin.BinData[item.InventoryItem.InternalID].InventoryNumbers.Add(result.Item4);
 										}
 										else
 										{
@@ -1444,13 +1444,13 @@ namespace MisaVio.ViewModels
 								{
 									break;
 								}
-								string validationErrorMessage2;
-								if (this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, binName, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage2))
+								string validationErrorMessage;
+								if (this.validationService.ValidateQuantityAvailable(item.LocationID, itemName, binName, inventoryNumber, item.LineItemUnitOfMeasure, defaultInventoryStatus, 1.0, out validationErrorMessage))
 								{
 									if (ApplicationCommon.WorkingLocationGroup != null)
 									{
-										Location location2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
-										WorkOrderIssuePageViewModel.CreateOrUpdatePickOperation(item, this.defaultInventoryStatus, item.LineItemUnitOfMeasure, (location2 != null) ? location2.LocationName : null, "", binName, lotNumber, serialNumber, 1.0);
+										Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == item.LocationID);
+										WorkOrderIssuePageViewModel.CreateOrUpdatePickOperation(item, this.defaultInventoryStatus, item.LineItemUnitOfMeasure, (location != null) ? location.LocationName : null, "", binName, lotNumber, serialNumber, 1.0);
 									}
 									else
 									{
@@ -1468,7 +1468,7 @@ namespace MisaVio.ViewModels
 									parsedBarcodeData.LotNumber = "";
 									parsedBarcodeData.SerialNumber = "";
 								}
-								await this.ShowAlertDialog("Validation Error", validationErrorMessage2, "OK");
+								await this.ShowAlertDialog("Validation Error", validationErrorMessage, "OK");
 								break;
 							}
 						}
@@ -1490,9 +1490,9 @@ namespace MisaVio.ViewModels
 				this.LogCurrentPickingModelInfo();
 				// Lowers the cached availability in the bin the pick came from, so later
 				// validations on this screen take the pick into account.
-				foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
+				foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 				{
-					foreach (ManufactureItemPickingModel pickingModel in manufacturePickingModel2.GetAllItemsToPick())
+					foreach (ManufactureItemPickingModel pickingModel in manufacturePickingModel.GetAllItemsToPick())
 					{
 						if (pickingModel.InventoryItem.Name.Equals(itemName))
 						{
@@ -1686,13 +1686,13 @@ namespace MisaVio.ViewModels
 			this.OrderItemGroups.Add(manufactureItemPickingModelGroup);
 			if (manufactureItemPickingModelGroup.Count > 0)
 			{
-				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 in manufactureItemPickingModelGroup)
+				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in manufactureItemPickingModelGroup)
 				{
-					if (manufactureItemPickingListViewModel5.Remaining > 0.0)
+					if (manufactureItemPickingListViewModel.Remaining > 0.0)
 					{
-						this.suggestedBin = manufactureItemPickingListViewModel5.Bin;
-						this.suggestedItem = manufactureItemPickingListViewModel5.ItemName;
-						this.NextItemToPick = "Pick item: " + manufactureItemPickingListViewModel5.ItemName + " from bin: " + bin;
+						this.suggestedBin = manufactureItemPickingListViewModel.Bin;
+						this.suggestedItem = manufactureItemPickingListViewModel.ItemName;
+						this.NextItemToPick = "Pick item: " + manufactureItemPickingListViewModel.ItemName + " from bin: " + bin;
 						break;
 					}
 					// This is overwritten by the first row that still has quantity remaining. It
