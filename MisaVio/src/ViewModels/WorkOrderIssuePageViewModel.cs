@@ -1773,11 +1773,11 @@ namespace MisaVio.ViewModels
 			this.OrderItemGroups.Add(manufactureItemPickingModelGroup);
 			if (manufactureItemPickingModelGroup.Count > 0)
 			{
-				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel5 in manufactureItemPickingModelGroup)
+				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in manufactureItemPickingModelGroup)
 				{
-					if (manufactureItemPickingListViewModel5.Remaining > 0.0)
+					if (manufactureItemPickingListViewModel.Remaining > 0.0)
 					{
-						this.NextItemToPick = "Pick item: " + manufactureItemPickingListViewModel5.ItemName;
+						this.NextItemToPick = "Pick item: " + manufactureItemPickingListViewModel.ItemName;
 						break;
 					}
 					this.NextItemToPick = "Picking Complete";
@@ -1833,14 +1833,14 @@ namespace MisaVio.ViewModels
 			{
 				this.walkRouteGenerator.CurrentBin = "";
 			}
-			using (IEnumerator<WalkRouteLocation> enumerator4 = this.walkRouteGenerator.GenerateItemGatherWalkRoute().GetEnumerator())
+			using (IEnumerator<WalkRouteLocation> enumerator = this.walkRouteGenerator.GenerateItemGatherWalkRoute().GetEnumerator())
 			{
-				while (enumerator4.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					WalkRouteLocation itemLocation = enumerator4.Current;
-					foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
+					WalkRouteLocation itemLocation = enumerator.Current;
+					foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 					{
-						using (IEnumerator<ManufactureItemPickingModel> enumerator6 = (from x in manufacturePickingModel2.GetAllItemsToPick()
+						using (IEnumerator<ManufactureItemPickingModel> enumerator6 = (from x in manufacturePickingModel.GetAllItemsToPick()
 						where x.InventoryItem.Name.Equals(itemLocation.InventoryItem.Name) && x.LocationID == itemLocation.LocationID
 						select x).GetEnumerator())
 						{
@@ -1905,52 +1905,52 @@ namespace MisaVio.ViewModels
 					}
 				}
 			}
-			foreach (ManufacturePickingModel manufacturePickingModel3 in this.manufacturePickingModels)
+			foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 			{
-				using (IEnumerator<ManufactureItemPickingModel> enumerator6 = manufacturePickingModel3.GetAllItemsToPick().GetEnumerator())
+				using (IEnumerator<ManufactureItemPickingModel> enumerator = manufacturePickingModel.GetAllItemsToPick().GetEnumerator())
 				{
-					while (enumerator6.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						ManufactureItemPickingModel item = enumerator6.Current;
+						ManufactureItemPickingModel item = enumerator.Current;
 						if (item.CanPick)
 						{
-							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4;
+							ManufactureItemPickingListViewModel manufactureItemPickingListViewModel;
 							if (item.LineItemUnitOfMeasure != null)
 							{
 								// The parent unit type is compared here but not in the first pass.
 								// A row made in the first pass with another parent type is not
 								// matched, so a second row is added.
-								manufactureItemPickingListViewModel4 = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name) && x.LocationID == item.LocationID && x.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && x.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID);
+								manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name) && x.LocationID == item.LocationID && x.ParentUnitOfMeasureType == item.LineItemUnitOfMeasure.ParentUnitType && x.UnitOfMeasureInternalID == item.LineItemUnitOfMeasure.InternalID);
 							}
 							else
 							{
-								manufactureItemPickingListViewModel4 = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name) && x.LocationID == item.LocationID);
+								manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item.InventoryItem.Name) && x.LocationID == item.LocationID);
 							}
-							if (manufactureItemPickingListViewModel4 != null)
+							if (manufactureItemPickingListViewModel != null)
 							{
 								if (item.LineItemUnitOfMeasure != null)
 								{
-									manufactureItemPickingListViewModel4.Remaining += item.Remaining;
-									manufactureItemPickingListViewModel4.Picked += item.Picked;
-									manufactureItemPickingListViewModel4.Quantity += item.Quantity;
+									manufactureItemPickingListViewModel.Remaining += item.Remaining;
+									manufactureItemPickingListViewModel.Picked += item.Picked;
+									manufactureItemPickingListViewModel.Quantity += item.Quantity;
 									if (!item.InventoryItem.IsSerialItem)
 									{
-										manufactureItemPickingListViewModel4.RemainingDisplayText = manufactureItemPickingListViewModel4.Remaining.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
-										manufactureItemPickingListViewModel4.PickedDisplayText = manufactureItemPickingListViewModel4.Picked.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString() + " " + item.LineItemUnitOfMeasure.UnitName;
 									}
 									else
 									{
-										manufactureItemPickingListViewModel4.RemainingDisplayText = manufactureItemPickingListViewModel4.Remaining.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
-										manufactureItemPickingListViewModel4.PickedDisplayText = manufactureItemPickingListViewModel4.Picked.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString() + " " + item.BaseUnitOfMeasure.UnitName;
 									}
 								}
 								else
 								{
-									manufactureItemPickingListViewModel4.Remaining += item.Remaining;
-									manufactureItemPickingListViewModel4.Picked += item.Picked;
-									manufactureItemPickingListViewModel4.Quantity += item.Quantity;
-									manufactureItemPickingListViewModel4.PickedDisplayText = manufactureItemPickingListViewModel4.Picked.ToString();
-									manufactureItemPickingListViewModel4.RemainingDisplayText = manufactureItemPickingListViewModel4.Remaining.ToString();
+									manufactureItemPickingListViewModel.Remaining += item.Remaining;
+									manufactureItemPickingListViewModel.Picked += item.Picked;
+									manufactureItemPickingListViewModel.Quantity += item.Quantity;
+									manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString();
+									manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString();
 								}
 							}
 							else
@@ -2392,24 +2392,24 @@ namespace MisaVio.ViewModels
 			}
 			else
 			{
-				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel2 in this.OrderItemGroups[0])
+				foreach (ManufactureItemPickingListViewModel manufactureItemPickingListViewModel in this.OrderItemGroups[0])
 				{
-					if (itemsComplete.ContainsKey(manufactureItemPickingListViewModel2.ItemName))
+					if (itemsComplete.ContainsKey(manufactureItemPickingListViewModel.ItemName))
 					{
-						if (manufactureItemPickingListViewModel2.Remaining > 0.0 && itemsComplete[manufactureItemPickingListViewModel2.ItemName])
+						if (manufactureItemPickingListViewModel.Remaining > 0.0 && itemsComplete[manufactureItemPickingListViewModel.ItemName])
 						{
-							itemsComplete[manufactureItemPickingListViewModel2.ItemName] = false;
+							itemsComplete[manufactureItemPickingListViewModel.ItemName] = false;
 						}
 					}
 					else
 					{
-						if (manufactureItemPickingListViewModel2.Remaining > 0.0)
+						if (manufactureItemPickingListViewModel.Remaining > 0.0)
 						{
-							itemsComplete.Add(manufactureItemPickingListViewModel2.ItemName, false);
+							itemsComplete.Add(manufactureItemPickingListViewModel.ItemName, false);
 						}
 						else
 						{
-							itemsComplete.Add(manufactureItemPickingListViewModel2.ItemName, true);
+							itemsComplete.Add(manufactureItemPickingListViewModel.ItemName, true);
 						}
 					}
 				}
@@ -2453,25 +2453,25 @@ namespace MisaVio.ViewModels
 							ManufactureItemPickingModel item3 = enumerator.Current;
 							if (!item3.InventoryItem.IsBinnedItem && item3.CanPick)
 							{
-								ManufactureItemPickingListViewModel manufactureItemPickingListViewModel3 = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item3.InventoryItem.Name));
-								if (manufactureItemPickingListViewModel3 == null)
+								ManufactureItemPickingListViewModel manufactureItemPickingListViewModel = manufactureItemPickingModelGroup.FirstOrDefault((ManufactureItemPickingListViewModel x) => x.ItemName.Equals(item3.InventoryItem.Name));
+								if (manufactureItemPickingListViewModel == null)
 								{
 									ManufactureItemPickingListViewModel manufactureItemPickingListViewModel4 = new ManufactureItemPickingListViewModel(item3);
 									manufactureItemPickingModelGroup.Add(manufactureItemPickingListViewModel4);
 								}
 								else
 								{
-									manufactureItemPickingListViewModel3.Picked += item3.Picked;
-									manufactureItemPickingListViewModel3.Remaining += item3.Remaining;
+									manufactureItemPickingListViewModel.Picked += item3.Picked;
+									manufactureItemPickingListViewModel.Remaining += item3.Remaining;
 									if (item3.LineItemUnitOfMeasure == null)
 									{
-										manufactureItemPickingListViewModel3.PickedDisplayText = manufactureItemPickingListViewModel3.Picked.ToString();
-										manufactureItemPickingListViewModel3.RemainingDisplayText = manufactureItemPickingListViewModel3.Remaining.ToString();
+										manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString();
+										manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString();
 									}
 									else
 									{
-										manufactureItemPickingListViewModel3.PickedDisplayText = manufactureItemPickingListViewModel3.Picked.ToString() + " " + item3.LineItemUnitOfMeasure.UnitName;
-										manufactureItemPickingListViewModel3.RemainingDisplayText = manufactureItemPickingListViewModel3.Remaining.ToString() + " " + item3.LineItemUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.PickedDisplayText = manufactureItemPickingListViewModel.Picked.ToString() + " " + item3.LineItemUnitOfMeasure.UnitName;
+										manufactureItemPickingListViewModel.RemainingDisplayText = manufactureItemPickingListViewModel.Remaining.ToString() + " " + item3.LineItemUnitOfMeasure.UnitName;
 									}
 								}
 							}
@@ -2583,11 +2583,11 @@ namespace MisaVio.ViewModels
 												// Searches every location and bin for the lot or
 												// serial record, so the expiry and receipt dates can
 												// be printed. It stops at the first hit.
-												using (List<Location>.Enumerator enumerator2 = this.itemLocations.GetEnumerator())
+												using (List<Location>.Enumerator enumerator = this.itemLocations.GetEnumerator())
 												{
-													while (enumerator2.MoveNext())
+													while (enumerator.MoveNext())
 													{
-														Location itemLocation = enumerator2.Current;
+														Location itemLocation = enumerator.Current;
 														using (IEnumerator<Bin> enumerator3 = itemLocation.GetBinsForItem(itemModel.InventoryItem.InternalID).GetEnumerator())
 														{
 															while (enumerator3.MoveNext())
@@ -2728,9 +2728,9 @@ namespace MisaVio.ViewModels
 					return;
 				}
 			}
-			foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
+			foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 			{
-				foreach (ManufactureItemPickingModel itemPickingModel in manufacturePickingModel2.GetAllItemsToPick())
+				foreach (ManufactureItemPickingModel itemPickingModel in manufacturePickingModel.GetAllItemsToPick())
 				{
 					if (!(itemPickingModel.Picked <= 0.0))
 					{
@@ -2740,11 +2740,11 @@ namespace MisaVio.ViewModels
 						{
 							workOrderIssue = new WorkOrderIssue();
 							workOrderIssue.PickedItems = new List<ManufacturedInventoryItem>();
-							workOrderIssue.InternalID = manufacturePickingModel2.InternalID;
-							workOrderIssue.OrderNumber = manufacturePickingModel2.OrderNumber;
-							workOrderIssue.OrderType = manufacturePickingModel2.OrderType;
-							workOrderIssue.AssignedTote = manufacturePickingModel2.ToteNumber;
-							workOrderIssue.SalesSystemExtraData = manufacturePickingModel2.SalesSystemExtraData;
+							workOrderIssue.InternalID = manufacturePickingModel.InternalID;
+							workOrderIssue.OrderNumber = manufacturePickingModel.OrderNumber;
+							workOrderIssue.OrderType = manufacturePickingModel.OrderType;
+							workOrderIssue.AssignedTote = manufacturePickingModel.ToteNumber;
+							workOrderIssue.SalesSystemExtraData = manufacturePickingModel.SalesSystemExtraData;
 							workOrderIssue.StartOperation = this.selectedStartOperation;
 							workOrderIssue.EndOperation = this.selectedEndOperation;
 
@@ -2761,17 +2761,17 @@ namespace MisaVio.ViewModels
 							manufacturedInventoryItem.LineNumber = itemPickingModel.LineNumber;
 							if (this.skipReasonList.Count > 0)
 							{
-								foreach ((string, string, string) item3 in this.skipReasonList.FindAll((ValueTuple<string, string, string> x) => x.Item1.Equals(manufacturedInventoryItem.ItemName)))
+								foreach ((string, string, string) item in this.skipReasonList.FindAll((ValueTuple<string, string, string> x) => x.Item1.Equals(manufacturedInventoryItem.ItemName)))
 								{
 									SkippedReason skippedReason = new SkippedReason
 									{
 										ItemInternalID = manufacturedInventoryItem.InternalID,
 										OrderInternalID = workOrderIssue.InternalID,
-										Reason = item3.Item3
+										Reason = item.Item3
 									};
-									if (!string.IsNullOrWhiteSpace(item3.Item2))
+									if (!string.IsNullOrWhiteSpace(item.Item2))
 									{
-										skippedReason.BinInternalID = this.GetBinInternalID(item3.Item2);
+										skippedReason.BinInternalID = this.GetBinInternalID(item.Item2);
 									}
 									workOrderIssue.SkipReasonList.Add(skippedReason);
 								}
@@ -2953,10 +2953,10 @@ namespace MisaVio.ViewModels
 				if (responseMessage.OrderSubmitErrors.Count > 0)
 				{
 					string errorText = "";
-					foreach (KeyValuePair<string, List<RequestErrorData>> error2 in responseMessage.OrderSubmitErrors)
+					foreach (KeyValuePair<string, List<RequestErrorData>> error in responseMessage.OrderSubmitErrors)
 					{
-						errorText = errorText + "Order: " + error2.Key + Environment.NewLine;
-						foreach (RequestErrorData errorData in error2.Value)
+						errorText = errorText + "Order: " + error.Key + Environment.NewLine;
+						foreach (RequestErrorData errorData in error.Value)
 						{
 							errorText = errorText + "Error: " + errorData.ErrorMessage + Environment.NewLine;
 						}
@@ -3302,12 +3302,12 @@ namespace MisaVio.ViewModels
 						{
 							if (ApplicationCommon.ValidateItemInventoryData(this.itemLocations, listOfLocationIds, listOfZoneIds, itemModel.InventoryItem))
 							{
-								Location location2 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-								if (location2 != null)
+								Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
+								if (location != null)
 								{
 									if (itemModel.InventoryItem.IsBinnedItem)
 									{
-										this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location2.InternalID, location2.GetZonesForItem(itemModel.InventoryItem.InternalID), location2.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
+										this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location.InternalID, location.GetZonesForItem(itemModel.InventoryItem.InternalID), location.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
 									}
 									this.validationService.AddInventoryItem(itemModel.InventoryItem);
 								}
@@ -3322,20 +3322,20 @@ namespace MisaVio.ViewModels
 				}
 				else
 				{
-					foreach (ManufacturePickingModel manufacturePickingModel2 in this.manufacturePickingModels)
+					foreach (ManufacturePickingModel manufacturePickingModel in this.manufacturePickingModels)
 					{
 						if (this.loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
 						{
-							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel2), ApplicationCommon.MajorDebugLogEvent);
+							this.loggingService.LogDebugEvent(GetType().Name, "Contents of ManufacturePickingModel after creation: " + JsonConvert.SerializeObject(manufacturePickingModel), ApplicationCommon.MajorDebugLogEvent);
 						}
-						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel2.GetAllItemsToPick())
+						foreach (ManufactureItemPickingModel itemModel in manufacturePickingModel.GetAllItemsToPick())
 						{
-							Location location3 = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
-							if (location3 != null)
+							Location location = this.itemLocations.FirstOrDefault((Location x) => x.InternalID == itemModel.LocationID);
+							if (location != null)
 							{
 								if (itemModel.InventoryItem.IsBinnedItem)
 								{
-									this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location3.InternalID, location3.GetZonesForItem(itemModel.InventoryItem.InternalID), location3.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
+									this.walkRouteGenerator.AddItem(itemModel.InventoryItem, location.InternalID, location.GetZonesForItem(itemModel.InventoryItem.InternalID), location.GetBinsForItem(itemModel.InventoryItem.InternalID), new List<PreAssignedInventoryNumber>());
 								}
 								this.validationService.AddInventoryItem(itemModel.InventoryItem);
 							}
