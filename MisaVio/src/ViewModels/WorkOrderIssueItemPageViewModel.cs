@@ -8,6 +8,7 @@ using MisaVio.DataObjects;
 using MisaVio.Events;
 using MisaVio.Models;
 using MisaVio.Services;
+using BrisaRex.ConfigurationObjects;
 using BrisaRex.DataObjects;
 using BrisaRex.Services;
 using Prism.Commands;
@@ -819,10 +820,10 @@ namespace MisaVio.ViewModels
                 UpdatePickingModelsForUnitOfMeasure();
             }
 
-            // In scanning mode 1 the bin, lot and quantity are cleared after every issue. In other
+            // In standard scanning mode the bin, lot and quantity are cleared after every issue. In other
             // modes they carry over to the next scan, and only the serial is always cleared
             // because a serial can be picked only once.
-            if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == 1)
+            if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.StandardScanningMode)
             {
                 Bin = ""; 
                 LotNumber = "";
@@ -1192,10 +1193,10 @@ namespace MisaVio.ViewModels
                 // left is an issue attempted.
                 if (!SetControlFocus())
                 {
-                    // In scanning mode 2 a non-serial item is issued only when the scan matches
+                    // In fast scan mode a non-serial item is issued only when the scan matches
                     // the item, the entered bin or the entered lot, so an unrelated barcode does
                     // not trigger a pick.
-                    if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == 2)
+                    if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode)
                     {
                         if (IsNonSerial)
                         {
@@ -1275,7 +1276,7 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        // Outside scanning mode 2 an automatic issue happens only when inventory
+                        // Outside fast scan mode an automatic issue happens only when inventory
                         // statuses are disabled.
                         if (!configurationService.CompanyConfiguration.SalesSystemConfiguration.InventoryStatusEnabled)
                         {
@@ -2884,9 +2885,9 @@ namespace MisaVio.ViewModels
                 }
             }
 
-            // In scanning modes 2 and 3 the quantity field cannot be edited, overriding the
+            // In fast scan and single scan modes the quantity field cannot be edited, overriding the
             // CanPickItem lock in either direction.
-            if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == 2 || configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == 3)
+            if (configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.FastScanScanningMode || configurationService.CompanyConfiguration.ManufactureConfiguration.ScanningMode == ManufactureConfiguration.SingleScanScanningMode)
             {
                 CanEnterQuantityToPick = false;
             }
