@@ -1486,14 +1486,14 @@ namespace MisaVio.ViewModels
 
                 messageService.Show("Item Picked");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     _ = Task.Run(() =>
                       {
                           foreach (var item in itemsToPick)
                           {
                               loggingService.LogDebugEvent("WorkOrderIssueItemPageViewModel", "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after picking the item. Picked: " + item.Picked.ToString()
-                                                          + " Remaining: " + item.Remaining.ToString(), 2);
+                                                          + " Remaining: " + item.Remaining.ToString(), ApplicationCommon.MajorDebugLogEvent);
                           }
                       });
                 }
@@ -1768,14 +1768,14 @@ namespace MisaVio.ViewModels
 
                 messageService.Show("Item Picked");
 
-                if (loggingService.DebugLevel >= 2)
+                if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                 {
                     _ = Task.Run(() =>
                     {
                         foreach (var item in itemsToPick)
                         {
                             loggingService.LogDebugEvent("WorkOrderIssueItemPageViewModel", "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after picking the item. Picked: " + item.Picked.ToString()
-                                                        + " Remaining: " + item.Remaining.ToString(), 2);
+                                                        + " Remaining: " + item.Remaining.ToString(), ApplicationCommon.MajorDebugLogEvent);
                         }
                     });
                 }
@@ -1893,14 +1893,14 @@ namespace MisaVio.ViewModels
                         UpdateUIQuantitiesForUnitOfMeasure();
                     }
 
-                    if (loggingService.DebugLevel >= 2)
+                    if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
                     {
                         _ = Task.Run(() =>
                         {
                             foreach (var item in itemsToPick)
                             {
                                 loggingService.LogDebugEvent("WorkOrderIssueItemPageViewModel", "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after over picking the item. Picked: " + item.Picked.ToString()
-                                                            + " Remaining: " + item.Remaining.ToString(), 2);
+                                                            + " Remaining: " + item.Remaining.ToString(), ApplicationCommon.MajorDebugLogEvent);
                             }
                         });
                     }
@@ -1970,14 +1970,14 @@ namespace MisaVio.ViewModels
                 UpdateUIQuantitiesForUnitOfMeasure();
             }
 
-            if (loggingService.DebugLevel >= 2)
+            if (loggingService.DebugLevel >= ApplicationCommon.MajorDebugLogEvent)
             {
                 _ = Task.Run(() =>
                 {
                     foreach (var item in itemsToPick)
                     {
                         loggingService.LogDebugEvent("WorkOrderIssueItemPageViewModel", "Quantities for item " + item.InventoryItem.Name + " from order " + item.PickableOrderNumber + " after over picking the item. Picked: " + item.Picked.ToString()
-                                                    + " Remaining: " + item.Remaining.ToString(), 2);
+                                                    + " Remaining: " + item.Remaining.ToString(), ApplicationCommon.MajorDebugLogEvent);
                     }
                 });
             }
