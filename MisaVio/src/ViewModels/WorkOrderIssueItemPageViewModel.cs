@@ -471,7 +471,7 @@ namespace MisaVio.ViewModels
             {
                 await ShowAlertDialog("Invalid Pick", "No location data received for item " + ItemName + ".", "OK");
 
-                loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "Issue(...) - Item " + ItemName + " doesn't exist in provided location data.", 1);
+                loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "Issue(...) - Item " + ItemName + " doesn't exist in provided location data.", BrisaRex.LoggingEnums.LogLevel.Error);
 
                 return;
             }
@@ -749,7 +749,7 @@ namespace MisaVio.ViewModels
             }
             else
             {
-                loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "Issue(...) - Bin data dictionary doesn't contain key for item " + itemsToPick.First().InventoryItem.Name, 1);
+                loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "Issue(...) - Bin data dictionary doesn't contain key for item " + itemsToPick.First().InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
             }
 
             // Availability is cached in the stock unit. With no unit of measure, or when the
@@ -1393,7 +1393,7 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "UpdateUIQuantities(...) - Location object not found for item " + itemsToPick[0].InventoryItem.Name, 1);
+                        loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "UpdateUIQuantities(...) - Location object not found for item " + itemsToPick[0].InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
                     }
                 }
             }
@@ -1667,7 +1667,7 @@ namespace MisaVio.ViewModels
                     }
                     else
                     {
-                        loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "UpdateUIQuantitiesForUnitOfMeasure(...) - Location object not found for item " + itemsToPick[0].InventoryItem.Name, 1);
+                        loggingService.LogEvent("WorkOrderIssueItemPageViewModel", "UpdateUIQuantitiesForUnitOfMeasure(...) - Location object not found for item " + itemsToPick[0].InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
                     }
                 }
             }

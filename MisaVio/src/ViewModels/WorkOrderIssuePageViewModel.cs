@@ -546,7 +546,7 @@ namespace MisaVio.ViewModels
 						{
 							// A missing location is only logged. The item page still opens with
 							// the lines it has, just without that location.
-							this.loggingService.LogEvent(GetType().Name, "PickItem(...) - No location object found for selected item " + item.InventoryItem.Name + " to pick.", 1);
+							this.loggingService.LogEvent(GetType().Name, "PickItem(...) - No location object found for selected item " + item.InventoryItem.Name + " to pick.", BrisaRex.LoggingEnums.LogLevel.Error);
 						}
 					}
 				}
@@ -1557,17 +1557,17 @@ namespace MisaVio.ViewModels
 									}
 									else
 									{
-										this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Bin data dictionary doesn't contain a key for item " + pickingModel.InventoryItem.Name, 1);
+										this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Bin data dictionary doesn't contain a key for item " + pickingModel.InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
 									}
 								}
 								else
 								{
-									this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Unable to find bin object to update item inventory data for auto pick operation for item " + pickingModel.InventoryItem.Name, 1);
+									this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Unable to find bin object to update item inventory data for auto pick operation for item " + pickingModel.InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
 								}
 							}
 							else
 							{
-								this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Unable to find location object to update item inventory data for auto pick operation for item " + pickingModel.InventoryItem.Name, 1);
+								this.loggingService.LogEvent(GetType().Name, "AutoPickItem(...) - Unable to find location object to update item inventory data for auto pick operation for item " + pickingModel.InventoryItem.Name, BrisaRex.LoggingEnums.LogLevel.Error);
 							}
 						}
 					}
@@ -2847,7 +2847,7 @@ namespace MisaVio.ViewModels
 							{
 								// Operations whose location cannot be found are left out of the
 								// submit and logged. The rest of the item is still sent.
-								this.loggingService.LogEvent(GetType().Name, "SubmitIssue(...) - Location object not found for picked item " + itemPickingModel.InventoryItem.Name + " for order " + workOrderIssue.OrderNumber + ", details for pick operations on item not able to be submitted.", 1);
+								this.loggingService.LogEvent(GetType().Name, "SubmitIssue(...) - Location object not found for picked item " + itemPickingModel.InventoryItem.Name + " for order " + workOrderIssue.OrderNumber + ", details for pick operations on item not able to be submitted.", BrisaRex.LoggingEnums.LogLevel.Error);
 							}
 						}
 						if (!workOrderIssue.PickedItems.Contains(manufacturedInventoryItem))
@@ -2879,7 +2879,7 @@ namespace MisaVio.ViewModels
 					{
 						string message = ex.Message;
 						Exception exception = task.Exception;
-						this.loggingService.LogEvent(GetType().Name + "." + "SubmitIssue", "Exception occured during task execution of sending submit work order issue session result request. caught exception: " + message + " task exception: " + ((exception != null) ? exception.Message : null), 1);
+						this.loggingService.LogEvent(GetType().Name + "." + "SubmitIssue", "Exception occured during task execution of sending submit work order issue session result request. caught exception: " + message + " task exception: " + ((exception != null) ? exception.Message : null), BrisaRex.LoggingEnums.LogLevel.Error);
 						// A failure that has been logged does not also show the "no response"
 						// alert.
 						taskError = true;
@@ -3315,7 +3315,7 @@ namespace MisaVio.ViewModels
 							else
 							{
 								itemModel.CanPick = false;
-								this.loggingService.LogEvent(GetType().Name, "Partial picking is enabled but no inventory data was returned for inventory item " + itemModel.InventoryItem.Name + ", item will not be available for picking", 1);
+								this.loggingService.LogEvent(GetType().Name, "Partial picking is enabled but no inventory data was returned for inventory item " + itemModel.InventoryItem.Name + ", item will not be available for picking", BrisaRex.LoggingEnums.LogLevel.Error);
 							}
 						}
 					}
