@@ -81,6 +81,14 @@ namespace MisaVio.Tests.Jobs
             return run;
         }
 
+        /// <summary>A copy of the server's seed file, in the temp folder, with one text replaced.</summary>
+        public static string SeedWith(string text, string replacement)
+        {
+            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")).Replace(text, replacement));
+            return seed;
+        }
+
         /// <summary>Lets the app work (a status dialog is up while it waits for the server or a printer) until the screen shows the text, at most 10 s.</summary>
         public string Until(string text)
         {

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -67,9 +65,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task PrintAfterALotIsPickedFromABinAlreadyUsedOpensTheLabelPage()
         {
-            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))
-                .Replace("\"PickingConfiguration\": {", "\"PickingConfiguration\": {\"AvailableLabels\": [\"Item Label\"], \"DefaultLabel\": \"Item Label\","));
+            string seed = SessionRun.SeedWith("\"PickingConfiguration\": {", "\"PickingConfiguration\": {\"AvailableLabels\": [\"Item Label\"], \"DefaultLabel\": \"Item Label\",");
             await using var run = await SessionRun.LogIn(seed);
             run.Do("tap Picking", "answer Order Picking", "tap Search");
             run.Until("SelectSwitch-SO-1002");

@@ -79,8 +79,7 @@ namespace MisaVio.Tests.Jobs
         public async Task LabelsReachThePrinterThroughBothPrintingServices()
         {
             using var printer = new Printer();
-            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")).Replace("127.0.0.1:9100", printer.Address));
+            string seed = SessionRun.SeedWith("127.0.0.1:9100", printer.Address);
             Environment.SetEnvironmentVariable("MISAVIO_NETWORK_PRINTERS", printer.Address);
             try
             {

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Threading.Tasks;
 using Xunit;
@@ -32,9 +31,7 @@ namespace MisaVio.Tests.Jobs
         [Fact]
         public async Task ItemPageOpensWherePreferredBinChangeIsAllowed()
         {
-            string seed = Path.Combine(Path.GetTempPath(), "misavio-seed-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(seed, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))
-                .Replace("\"PutAwayConfiguration\": {", "\"PutAwayConfiguration\": {\"AllowPreferredBinChange\": true,"));
+            string seed = SessionRun.SeedWith("\"PutAwayConfiguration\": {", "\"PutAwayConfiguration\": {\"AllowPreferredBinChange\": true,");
             try
             {
                 await using var run = await SessionRun.LogIn(seed);
