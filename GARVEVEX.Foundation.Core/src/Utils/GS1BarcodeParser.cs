@@ -652,6 +652,7 @@ namespace GARVEVEX.Foundation.Core.Utils
             list.Add(AI(NetVolumeQuartsVMTI, "Net volume, quarts (Variable Measure Trade Item)", 3, CreateDPFormat(), CreateFormat(6)));
             list.Add(AI(NetVolumeGallonsUSVMTI, "Net volume, gallons U.S. (Variable Measure Trade Item)", 3, CreateDPFormat(), CreateFormat(6)));
             list.Add(AI(LogisticVolumeQuarts, "Logistic volume, quarts", 3, CreateDPFormat(), CreateFormat(6)));
+            list.Add(AI(LogisticVolumeGallonsUS, "Logistic volume, gallons U.S.", 3, CreateDPFormat(), CreateFormat(6)));
             list.Add(AI(NetVolumeCubicInchesVMTI, "Net volume, cubic inches (Variable Measure Trade Item)", 3, CreateDPFormat(), CreateFormat(6)));
             list.Add(AI(NetVolumeCubicFeetVMTI, "Net volume, cubic feet (Variable Measure Trade Item)", 3, CreateDPFormat(), CreateFormat(6)));
             list.Add(AI(NetVolumeCubicYardsVMTI, "Net volume, cubic yards (Variable Measure Trade Item)", 3, CreateDPFormat(), CreateFormat(6)));

@@ -71,6 +71,14 @@ namespace MisaVio.Tests.FoundationCore
             Assert.Equal("0001.50", result.ParsedValues["310"].ToString());
         }
 
+        [Fact]
+        public void Gs1BarcodeReadsVolumeApprovalAndAmountFields()
+        {
+            var result = GS1BarcodeParser.ParseBarcode("0109501101530003" + "3632001234", out _);
+
+            Assert.Equal("0012.34", result.ParsedValues["363"].ToString());
+        }
+
         [Theory]
         [InlineData("]C10109501101530003" + "04XYZ", true)]   // GS1 prefix, unknown identifier 04
         [InlineData("0012345678901234567", false)]            // SSCC only, no GTIN
