@@ -686,7 +686,9 @@ namespace GARVEVEX.Foundation.Core.Utils
             list.Add(AI(UE_ECEMeatCarcassesAndCutsClassification, "UN/ECE Meat Carcasses and Cuts Classification", 4, CreateFormat(1, 30, false)));
             list.Add(AI(ExprirationDateAndTime, "Expiration Date and Time", 4, CreateFormat(10)));
             list.Add(AI(ActivePotency, "Active Potency", 4, CreateFormat(1, 4)));
-            list.Add(AI(ApprovalNumberOfProcessorWithISOCountryCode, "Approval Number of Processor with ISO Country Code", 4, CreateFormat(3), CreateFormat(1, 27, false)));
+            // "703s" names the ids 7030 to 7039, whose last digit is the processor's sequence number.
+            for (char s = '0'; s <= '9'; s++)
+                list.Add(AI(ApprovalNumberOfProcessorWithISOCountryCode.Replace('s', s), "Approval Number of Processor with ISO Country Code", 4, CreateFormat(3), CreateFormat(1, 27, false)));
             list.Add(AI(RollProductsWidthLengthCoreDiametreDirectionSplices, "Roll Products (Width, Length, Core Diametre, Direction, Splices)", 4, CreateFormat(14)));
             list.Add(AI(CellularMobileTelephoneIdentifier, "Cellular Mobile Telephone Identifier", 4, CreateFormat(1, 20, false)));
             list.Add(AI(GRAI, "Global Returnable Asset Identifier (GRAI)", 4, CreateFormat(14), CreateFormat(1, 16, false)));

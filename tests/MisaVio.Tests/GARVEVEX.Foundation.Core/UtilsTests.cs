@@ -74,9 +74,11 @@ namespace MisaVio.Tests.FoundationCore
         [Fact]
         public void Gs1BarcodeReadsVolumeApprovalAndAmountFields()
         {
-            var result = GS1BarcodeParser.ParseBarcode("0109501101530003" + "3632001234", out _);
+            string fnc1 = GS1BarcodeParser.FNC1.ToString();
+            var result = GS1BarcodeParser.ParseBarcode("0109501101530003" + "3632001234" + fnc1 + "7031276ABC", out _);
 
             Assert.Equal("0012.34", result.ParsedValues["363"].ToString());
+            Assert.Equal("276,ABC", result.ParsedValues["7031"].ToString());
         }
 
         [Theory]
