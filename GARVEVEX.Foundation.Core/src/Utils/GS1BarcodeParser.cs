@@ -941,16 +941,16 @@ namespace GARVEVEX.Foundation.Core.Utils
                 }
 
                 string decimalPoint = GetMatchValue(match, Group_DecimalPoint);
-                // A DP digit of 0 leaves the value unchanged. Only values[0] receives a decimal
-                // point.
+                // A DP digit of 0 leaves the value unchanged. Only the last value receives a decimal
+                // point: the amount, which for 391 and 393 follows the currency code.
                 if (!string.IsNullOrEmpty(decimalPoint) && values.Any() && Convert.ToInt32(decimalPoint) != 0)
                 {
-                    string value1 = values.First();
+                    string value1 = values.Last();
                     // Insert counts from the right. "3102000150" gives DP 2 and value "000150",
                     // stored as "0001.50". A DP larger than the value length, e.g. "39051234" with
                     // DP 5 and four value digits, gives a negative index. Insert then throws and
                     // ParseBarcode returns null for the whole barcode.
-                    values[0] = value1.Insert(value1.Length - Convert.ToInt32(decimalPoint), ".");
+                    values[values.Count - 1] = value1.Insert(value1.Length - Convert.ToInt32(decimalPoint), ".");
                 }
 
                 result.Add(appIdentifier, values);

@@ -75,9 +75,10 @@ namespace MisaVio.Tests.FoundationCore
         public void Gs1BarcodeReadsVolumeApprovalAndAmountFields()
         {
             string fnc1 = GS1BarcodeParser.FNC1.ToString();
-            var result = GS1BarcodeParser.ParseBarcode("0109501101530003" + "3632001234" + fnc1 + "7031276ABC", out _);
+            var result = GS1BarcodeParser.ParseBarcode("0109501101530003" + "3632001234" + "3912978123456" + fnc1 + "7031276ABC", out _);
 
             Assert.Equal("0012.34", result.ParsedValues["363"].ToString());
+            Assert.Equal("978,1234.56", result.ParsedValues["391"].ToString());
             Assert.Equal("276,ABC", result.ParsedValues["7031"].ToString());
         }
 
