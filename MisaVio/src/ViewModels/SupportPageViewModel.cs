@@ -97,9 +97,19 @@ namespace MisaVio.ViewModels
 
         public void Initialize(INavigationParameters parameters)
         {
-            // Subscribed on Initialize and removed on every OnNavigatedFrom, so after returning to
-            // this page without a new Initialize, PermissionResult no longer fires.
+            // Subscribed on Initialize and removed on every OnNavigatedFrom; OnNavigatedTo subscribes
+            // again when the page is returned to.
             eventAggregator.GetEvent<Events.PermissionRequestResultEvent>().Subscribe(PermissionResult);
+        }
+
+        public override void OnNavigatedTo(INavigationParameters parameters)
+        {
+            base.OnNavigatedTo(parameters);
+
+            if (!eventAggregator.GetEvent<Events.PermissionRequestResultEvent>().Contains(PermissionResult))
+            {
+                eventAggregator.GetEvent<Events.PermissionRequestResultEvent>().Subscribe(PermissionResult);
+            }
         }
 
         public override void OnNavigatedFrom(INavigationParameters parameters)

@@ -36,6 +36,14 @@ namespace MisaVio.Tests.Jobs
         }
 
         [Fact]
+        public async Task SupportZipCreatedAfterReturningFromAdvancedLogging()
+        {
+            await using var run = await SessionRun.LogIn();
+            run.Do("tap Support", "tap Advanced Logging", "back");
+            Assert.Contains("** alert: Zip Creation Successful", run.Do("tap Create Local Support Zip"));
+        }
+
+        [Fact]
         public async Task ReconnectWhileServerStoppedShowsErrorThenReconnects()
         {
             await using var run = await SessionRun.Start("ana");
