@@ -843,16 +843,16 @@ namespace GARVEVEX.Foundation.Core.Utils
             // Regex.Split keeps the text of any capturing group that matched, so separators come
             // back as elements of their own. "]C1" followed by "0109501101530003" splits into "",
             // "]C1" and "0109501101530003". Dropping the empty string leaves the prefix first and
-            // the data second, which is why the plain value takes index 1 when there is more than
-            // one element.
+            // the data second, which is why the plain value is the first element that is not a
+            // separator.
             try
             {                   
                 // split on FNC1 or AIM Id(s)
                 IEnumerable<string> elements = fnc1OrAimIds.Split(barcode)
                     .Where(g => !string.IsNullOrEmpty(g));
 
-                // store plain value (single element or the first of two)
-                parsedBarcode.PlainValue = elements.ElementAt(elements.Count() > 1 ? 1 : 0);
+                // store plain value (the first data element)
+                parsedBarcode.PlainValue = elements.First(e => !fnc1OrAimIds.IsMatch(e));
 
                 // 2D barcodes might have more elements with the second one only containing a segmentindex like 93. Not relevant for us
                 foreach (string elem in elements)
@@ -876,8 +876,8 @@ namespace GARVEVEX.Foundation.Core.Utils
             }
             catch
             {
-                // Every exception ends here. An empty barcode yields no elements, so ElementAt(0)
-                // throws and the result is null.
+                // Every exception ends here. An empty barcode yields no elements, so First throws
+                // and the result is null.
                 parsedBarcode = null;
             }
 

@@ -80,6 +80,7 @@ namespace MisaVio.Tests.FoundationCore
             Assert.Equal("0012.34", result.ParsedValues["363"].ToString());
             Assert.Equal("978,1234.56", result.ParsedValues["391"].ToString());
             Assert.Equal("276,ABC", result.ParsedValues["7031"].ToString());
+            Assert.Equal("0109501101530003" + "3632001234" + "3912978123456", result.PlainValue);
         }
 
         [Theory]
