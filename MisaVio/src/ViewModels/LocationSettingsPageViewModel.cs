@@ -221,6 +221,10 @@ namespace MisaVio.ViewModels
                 {
                     await ShowAlertDialog("Request Error", "No response received from the server.", "OK");
                 }
+                else
+                {
+                    await ShowAlertDialog("Request Error", "Failed to send mobile application settings to the server.", "OK");
+                }
 
                 // Leaves the page after any server attempt, whether or not it succeeded; the
                 // offline path stays on the page.
