@@ -601,12 +601,12 @@ namespace MisaVio.Common
         public static ParsedBarcodeData ParseMultiPartBarcode(string barcode,string GS100DateFormat)
         {
             string expirationDateString = "";
-            // A null result means the barcode did not parse as valid GS1. Callers must handle the
-            // null rather than an empty ParsedBarcodeData.
+            // A null result means the barcode did not parse as valid GS1, even where its prefix says
+            // GS1. Callers must handle the null rather than an empty ParsedBarcodeData.
             var parsedResult = GARVEVEX.Foundation.Core.Utils.GS1BarcodeParser.ParseBarcode(barcode, out var valid);
             ParsedBarcodeData parsedData = null;
 
-            if (valid)
+            if (parsedResult != null)
             {
                 parsedData = new ParsedBarcodeData();
 

@@ -27,6 +27,14 @@ namespace MisaVio.Tests.Jobs
         }
 
         [Fact]
+        public async Task Gs1PrefixedScanThatDoesNotParseReachesThePageAsPlain()
+        {
+            await using var run = await SessionRun.Start("ana");
+            string screen = run.Do("tap Barcode Scanner", "scan ]C1010950110153000304XYZ GS1-128");
+            Assert.Contains("1. Barcode: | ]C1010950110153000304XYZ | Is Multi-Part: | No", screen);
+        }
+
+        [Fact]
         public async Task SymbologyTurnedOffIsNotRead()
         {
             Environment.SetEnvironmentVariable("MISAVIO_MANUFACTURER", "Honeywell");
