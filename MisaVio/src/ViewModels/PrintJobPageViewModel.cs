@@ -394,9 +394,8 @@ namespace MisaVio.ViewModels
                 // showed before.
                 selectedLabelModel.Status = "Print Error - " + data.Errors;
                 selectedLabelModel.PrintData.PrintError = data.Errors;
-                // The failed re-print lowers the stored printed count for this label's job data by
-                // one.
-                selectedLabelModel.PrintData.LabelsPrinted -= 1;
+                // A failed re-print leaves the stored printed count for this label's job data as
+                // it was: nothing printed before is undone.
                 foreach (var printData in selectedPrintJob.PrintJob.JobData)
                 {
                     totalLabelsPrinted += printData.LabelsPrinted;
