@@ -370,7 +370,7 @@ namespace MisaVio.ViewModels
             if (selectedInventoryItems.Count > 0)
             {
                 NavigationParameters parameters = new NavigationParameters();
-                parameters.Add("SelectedBin", this.CurrentBin);
+                parameters.Add("SelectedBin", this.loadedBin.BinName);
 
                 if (ApplicationCommon.WorkingLocationGroup != null)
                 {
@@ -483,11 +483,11 @@ namespace MisaVio.ViewModels
 
                 if (!string.IsNullOrWhiteSpace(this.SelectedLocation))
                 {
-                    binPrintDataList.Add(new MelnoVan.DataObjects.BinPrintData() { Name = this.CurrentBin, Location = this.SelectedLocation });
+                    binPrintDataList.Add(new MelnoVan.DataObjects.BinPrintData() { Name = this.loadedBin.BinName, Location = this.SelectedLocation });
                 }
                 else
                 {
-                    binPrintDataList.Add(new MelnoVan.DataObjects.BinPrintData() { Name = this.CurrentBin, Location = ApplicationCommon.WorkingLocation.LocationName });                    
+                    binPrintDataList.Add(new MelnoVan.DataObjects.BinPrintData() { Name = this.loadedBin.BinName, Location = ApplicationCommon.WorkingLocation.LocationName });                    
                 }
 
                 foreach (BinLookupItemListViewModel listViewModel in this.BinLookupModels)

@@ -91,5 +91,20 @@ namespace MisaVio.Tests.Jobs
             // The 20 taken back out of the list: all 100 in A-01-02 can change status again.
             Assert.Contains("Operation Added", run.Do("type Enter 100", "tap Add"));
         }
+
+        [Fact]
+        public async Task BinLabelNamesTheLookedUpBinAfterARejectedScan()
+        {
+            // The item label takes a bin instead of an item.
+            string seed = SessionRun.SeedWith("[{\"ObjectName\": \"item\"}]", "[{\"ObjectName\": \"bin\"}]");
+            await using var run = await SessionRun.LogIn(seed);
+            run.Do("tap Lookup", "answer Bin Lookup", "type Scan B-01-01");
+            run.Until("WIDGET-100");
+            run.Do("type Scan NOPE-BIN");
+            run.Until("Bin Validation Error");
+
+            // The rejected bin's text is cleared; B-01-01's contents are still shown and printed.
+            Assert.Contains("[picker picker3] \"B-01-01\"", run.Do("answer OK", "tap Print"));
+        }
     }
 }
