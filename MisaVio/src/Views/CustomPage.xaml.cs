@@ -306,11 +306,11 @@ namespace MisaVio.Views
             {
                 messageService.Show("Operation Created");
                 eventAggregator.GetEvent<PassCustomPageDataEvent>().Publish(pageData);
-            }
 
-            // This runs whether or not validation passed. It clears only entries and switches;
-            // pickers and date pickers keep their values.
-            ClearControlData();
+                // Only after a passed operation, so a failed check keeps what was typed. It clears
+                // only entries and switches; pickers and date pickers keep their values.
+                ClearControlData();
+            }
         }
 
         /// <summary>

@@ -34,5 +34,17 @@ namespace MisaVio.Tests.Jobs
             Assert.Contains("Validation Error - A value must be provided.", screen);
             Assert.Contains("(CustomPage)", run.Do("answer OK"));
         }
+
+        [Fact]
+        public async Task AddRefusedByValidationKeepsWhatWasTyped()
+        {
+            string seed = SessionRun.SeedWith("\"Name\": \"QualityCheck\"", "\"Name\": \"QualityCheck\", \"IsMultiOperation\": true");
+            await using var run = await SessionRun.LogIn(seed);
+            run.Do("tap Put-Away", "answer Quality Check", "type entry1 BOLT-400");
+            run.Until("Hex bolt M8");
+            Assert.Contains("Validation Error - A value must be provided.", run.Do("tap Add"));
+
+            Assert.Contains("[entry entry1] \"BOLT-400\"", run.Do("answer OK"));
+        }
     }
 }
