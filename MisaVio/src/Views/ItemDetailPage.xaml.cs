@@ -426,11 +426,15 @@ namespace MisaVio.Views
 
                                         labelLabel.HorizontalTextAlignment = TextAlignment.End;
 
-                                        // When UseFieldNameAsLabel is set, the caption label is
-                                        // left with no text here.
+                                        // When UseFieldNameAsLabel is set, the caption is the
+                                        // field's own name from the item's data.
                                         if (!control.UseFieldNameAsLabel)
                                         {
                                             labelLabel.Text = control.LabelText + ":";
+                                        }
+                                        else
+                                        {
+                                            labelLabel.Text = data.FieldName + ":";
                                         }
 
                                         valueLabel.FontAttributes = FontAttributes.Bold;

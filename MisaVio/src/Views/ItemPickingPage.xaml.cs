@@ -359,10 +359,12 @@ namespace MisaVio.Views
 
                                     customFieldLabel.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.End;
 
-                                    // When UseFieldNameAsLabel is set, no caption text is assigned
-                                    // here, so the caption label stays empty.
+                                    // When UseFieldNameAsLabel is set, the caption is the field's
+                                    // own name from the item's data.
                                     if (!control.UseFieldNameAsLabel)
                                         customFieldLabel.Text = $"{control.LabelText}:";
+                                    else
+                                        customFieldLabel.Text = $"{data.FieldName}:";
 
                                     customFieldValueLabel.FontAttributes = FontAttributes.Bold;
 

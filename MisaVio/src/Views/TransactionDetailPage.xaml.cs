@@ -51,11 +51,15 @@ namespace MisaVio.Views
                                 Label label = new Label();
                                 Label valueLabel = new Label();
                                 label.HorizontalTextAlignment = TextAlignment.End;
-                                // With UseFieldNameAsLabel set, the caption label stays empty
-                                // here.
+                                // With UseFieldNameAsLabel set, the caption is the field's own
+                                // name from the transaction's value.
                                 if (!control.UseFieldNameAsLabel)
                                 {
                                     label.Text = control.LabelText + ":";
+                                }
+                                else
+                                {
+                                    label.Text = customValue.FieldName + ":";
                                 }
                                 if (customValue != null)
                                 {

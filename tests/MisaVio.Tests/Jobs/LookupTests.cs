@@ -106,5 +106,17 @@ namespace MisaVio.Tests.Jobs
             // The rejected bin's text is cleared; B-01-01's contents are still shown and printed.
             Assert.Contains("[picker picker3] \"B-01-01\"", run.Do("answer OK", "tap Print"));
         }
+
+        [Fact]
+        public async Task ACustomFieldLabeledByItsFieldNameShowsThatName()
+        {
+            string seed = SessionRun.SeedWith("\"DefaultLabel\": \"Item Label\",", "\"DefaultLabel\": \"Item Label\", \"CustomControls\": [{\"ID\": 2, \"ControlType\": \"Label\", \"Page\": \"Item Detail\", \"CustomFieldID\": 1, \"UseFieldNameAsLabel\": true}],");
+            await using var run = await SessionRun.LogIn(seed);
+            run.Store.Item(101).CustomFields = new List<CustomFieldData> { new CustomFieldData { FieldID = "custbody_ship_dock", FieldName = "Ship Dock", FieldValue = "Dock 4" } };
+            run.Do("tap Lookup", "answer Item Lookup", "type ItemEntryControl WIDGET-100");
+            run.Until("(ItemDetailPage)");
+
+            Assert.Contains("Ship Dock:", run.Do("select picker1 Details"));
+        }
     }
 }
