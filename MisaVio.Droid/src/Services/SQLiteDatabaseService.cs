@@ -51,24 +51,44 @@ namespace MisaVio.Droid.Services
         }
 
         /// <summary>
-        /// Deletes LogEvent rows whose EventTime is below the cutoff of now minus purgeLogEventDays
-        /// days. The cutoff is passed as the tick count in text form. For example, 30 days gives
-        /// now minus 30 days, converted to ticks.
+        /// Deletes LogEvent rows whose EventTime is before the cutoff of now minus
+        /// purgeLogEventDays days. EventTime is the date text InsertLogEvent writes, which does not
+        /// sort as text, so each row's time is read back and compared in code. For example, 30
+        /// days deletes the rows written more than 30 days ago.
         /// </summary>
         public void DeleteOldLogEventRecords()
         {
+            Android.Database.ICursor cursor = null;
             try
             {
                 var limitTime = DateTime.Now;
                 limitTime = limitTime.Subtract(new TimeSpan(purgeLogEventDays, 0, 0, 0));
-                long ticks = limitTime.Ticks;
+                var oldIDs = new List<string>();
 
-                databaseHelper.WritableDatabase.Delete("LogEvent", "EventTime < ?", new string[] { ticks.ToString() });
+                cursor = databaseHelper.ReadableDatabase.Query("LogEvent", new string[] { "ID", "EventTime" }, null, null, null, null, null);
+                while (cursor.MoveToNext())
+                {
+                    // The stored clock time is UTC; the offset after it is the device's when the
+                    // row was written, not the time's own, so it is left out of the compare.
+                    if (DateTimeOffset.TryParse(cursor.GetString(1), out var eventTime) && eventTime.DateTime < limitTime.ToUniversalTime())
+                    {
+                        oldIDs.Add(cursor.GetString(0));
+                    }
+                }
+                foreach (var id in oldIDs)
+                {
+                    databaseHelper.WritableDatabase.Delete("LogEvent", "ID = ?", new string[] { id });
+                }
                 // Vacuum rebuilds the database file so the space freed by the delete is returned.
                 // It runs on every purge, even when no row was deleted.
                 databaseHelper.WritableDatabase.ExecSQL("vacuum");
             }
             catch (Exception) { }
+            finally
+            {
+                if (cursor != null)
+                    cursor.Close();
+            }
         }
 
         public void InsertLogEvent(LogEvent logEvent)

@@ -93,5 +93,23 @@ namespace MisaVio.Tests.FoundationCore
                 Assert.Equal("docs/a.txt", archive.Entries.Single().FullName);
             }
         }
+
+        /// <summary>The app's own log store on the device (LogEvent in databases/MisaVio.db of the host's data folder).</summary>
+        [Fact]
+        public void LogPurgeDeletesOnlyEventsOlderThanItsDays()
+        {
+            var logStore = new global::MisaVio.Droid.Services.SQLiteDatabaseService();
+            string source = "purge-" + System.Guid.NewGuid().ToString("N");
+            logStore.InsertLogEvent(new global::MisaVio.DBModels.LogEvent { EventTime = System.DateTime.Now.AddDays(-10), Source = source, Message = "old" });
+            logStore.InsertLogEvent(new global::MisaVio.DBModels.LogEvent { EventTime = System.DateTime.Now, Source = source, Message = "today" });
+            logStore.PurgeLogEventDays = 7;
+            logStore.DeleteOldLogEventRecords();
+
+            var cursor = new global::MisaVio.Droid.SQLiteDatabaseHelper(global::Android.App.Application.Context).ReadableDatabase.Query("LogEvent", new[] { "Message" }, "Source = ?", new[] { source }, null, null, null);
+            var kept = new List<string>();
+            while (cursor.MoveToNext())
+                kept.Add(cursor.GetString(0));
+            Assert.Equal(new[] { "today" }, kept);
+        }
     }
 }
