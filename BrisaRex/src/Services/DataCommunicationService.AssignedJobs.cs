@@ -145,7 +145,7 @@ namespace BrisaRex.Services
                 httpClient.BaseAddress = new System.Uri("http://" + serverAddress);
             }
 
-            response = await httpClient.GetAsync(@"/custompage/layout");
+            response = await httpClient.GetAsync("/configuration/" + "custom_page/{pagename}".Replace("{pagename}", pageName));
 
             // Any status other than OK returns null, and exceptions propagate to the caller.
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
