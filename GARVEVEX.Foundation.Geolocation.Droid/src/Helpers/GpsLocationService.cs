@@ -125,7 +125,8 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Helpers
 
         /// <summary>
         /// Async void: exceptions thrown after the await cannot be caught by the caller, and
-        /// IsListening is set only after the first satellite status arrives.
+        /// with the GPS provider enabled IsListening is set only after the first satellite status
+        /// arrives.
         /// </summary>
         public async void StartLocationUpdates()
         {
@@ -148,8 +149,8 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Helpers
                 Logger.Information("Register listener " + satelliteListener.GetType().Name);
                 satelliteListener.RegisterListener();
                 // Awaits the first satellite status so a count is available before updates are
-                // reported.
-                await satelliteListener.GetNumOfSatellitesInUse();
+                // reported; without the GPS provider no satellite status arrives.
+                if (LocMgr.IsProviderEnabled(LocationManager.GpsProvider)) await satelliteListener.GetNumOfSatellitesInUse();
             }
 
             IsListening = true;
@@ -242,8 +243,9 @@ namespace GARVEVEX.Foundation.Geolocation.Droid.Helpers
 
                 // some additional non-standard location data
                 if (!IsGooglePlayServiceActive) {
-                    // Waits for the next satellite update so the count reflects this fix.
-                    await satelliteListener.GetNumOfSatellitesInUse();
+                    // Waits for the next satellite update so the count reflects this fix; a
+                    // network fix takes no count, so it does not wait.
+                    if (location.Provider != LocationManager.NetworkProvider) await satelliteListener.GetNumOfSatellitesInUse();
 
                     // networks don't provide sat count, use a fixed value instead
                     extLocation.SatellitesCount = (location.Provider == LocationManager.NetworkProvider)

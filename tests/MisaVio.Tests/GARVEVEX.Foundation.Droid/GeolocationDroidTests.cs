@@ -34,5 +34,26 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
                 listener.StopLocationService();
             }
         }
+
+        [Fact]
+        public void WithoutPlayServicesAndWithGpsOffTheLocationServiceStillStartsListening()
+        {
+            GeolocationRegistrar.RegisterServices();
+            var listener = Resolver.Resolve<AndroidGpsListener>();
+            Environment.SetEnvironmentVariable("MISAVIO_GOOGLE_PLAY", "false");
+            Environment.SetEnvironmentVariable("MISAVIO_GPS_ENABLED", "false");
+            listener.StartLocationService();
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => listener.IsListening, 5000));
+                Assert.True(SpinWait.SpinUntil(() => listener.GpsLocationService.IsListening, 5000));
+            }
+            finally
+            {
+                listener.StopLocationService();
+                Environment.SetEnvironmentVariable("MISAVIO_GOOGLE_PLAY", null);
+                Environment.SetEnvironmentVariable("MISAVIO_GPS_ENABLED", null);
+            }
+        }
     }
 }
