@@ -91,7 +91,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             barcodeIDMap.Add(BarcodeID.Gs1Limit, Models.Symbology.GS1_DATABAR_LIMITED);
             barcodeIDMap.Add(BarcodeID.Maxicode, Models.Symbology.MAXICODE);
             barcodeIDMap.Add(BarcodeID.Micropdf417, Models.Symbology.MICRO_PDF);
-            barcodeIDMap.Add(BarcodeID.MicroQr, Models.Symbology.QR_CODE);
+            barcodeIDMap.Add(BarcodeID.MicroQr, Models.Symbology.MICRO_QR);
             barcodeIDMap.Add(BarcodeID.Msi, Models.Symbology.MSI_PLESSEY);
             barcodeIDMap.Add(BarcodeID.Pdf417, Models.Symbology.PDF_417);
             barcodeIDMap.Add(BarcodeID.PostalAustralian, Models.Symbology.POSTAL_AUSTRALIA);
@@ -101,6 +101,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             barcodeIDMap.Add(BarcodeID.PostalPlanet, Models.Symbology.POSTAL_USPS_PLANET);
             barcodeIDMap.Add(BarcodeID.PostalPostnet, Models.Symbology.POSTAL_USPS_POSTNET);
             barcodeIDMap.Add(BarcodeID.Postal4state, Models.Symbology.POSTAL_USPS_IMB);
+            barcodeIDMap.Add(BarcodeID.Qrcode, Models.Symbology.QR_CODE);
             barcodeIDMap.Add(BarcodeID.Upca, Models.Symbology.UPC_A);
             barcodeIDMap.Add(BarcodeID.Upce, Models.Symbology.UPC_E);
             barcodeIDMap.Add(BarcodeID.Discrete25, Models.Symbology.STANDARD_2_OF_5);

@@ -38,6 +38,7 @@ namespace Com.Datalogic.Decode
         public static BarcodeID PostalPlanet { get; } = new BarcodeID("PostalPlanet");
         public static BarcodeID PostalPostnet { get; } = new BarcodeID("PostalPostnet");
         public static BarcodeID PostalRoyalmail { get; } = new BarcodeID("PostalRoyalmail");
+        public static BarcodeID Qrcode { get; } = new BarcodeID("Qrcode");
         public static BarcodeID Upca { get; } = new BarcodeID("Upca");
         public static BarcodeID Upce { get; } = new BarcodeID("Upce");
 

@@ -8,6 +8,7 @@ using GARVEVEX.Foundation.Scanning.Droid.Utils;
 using GARVEVEX.Foundation.Scanning.Interfaces;
 using GARVEVEX.Foundation.Scanning.Models;
 using GARVEVEX.Foundation.Scanning.Services;
+using MisaVio.Tests.GARVEVEXFoundation;
 using Xunit;
 
 namespace MisaVio.Tests.GARVEVEXFoundationDroid
@@ -81,6 +82,20 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
 
             Assert.IsType<ZebraDataWedgeScanningService>(service);
             Assert.Equal(("ITEM-7", Symbology.GS1_DATABAR_EXPANDED), (result.Barcode, result.Symbology));
+        }
+
+        [Fact]
+        public void OnADatalogicDeviceAStandardQrCodeIsReportedAsQrCode()
+        {
+            FormsHost.Init();
+            var service = RegisterFor("Datalogic");
+            service.OnResume();
+            service.EnableScanner(true);
+
+            var result = FirstScan(service, () => Com.Datalogic.Decode.BarcodeManager.Scan("QR-7", "Qrcode"));
+            service.EnableScanner(false);
+
+            Assert.Equal(("QR-7", Symbology.QR_CODE), (result.Barcode, result.Symbology));
         }
 
         [Fact]
