@@ -50,9 +50,8 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             AddToMap(Symbology.Gs1Limit, Models.Symbology.GS1_DATABAR_LIMITED);
             AddToMap(Symbology.Maxicode, Models.Symbology.MAXICODE);
             AddToMap(Symbology.Micropdf417, Models.Symbology.MICRO_PDF);
-            // MicroQr is reported as the app's QrCode, so both Micro QR and QR codes appear as
-            // QrCode.
-            AddToMap(Symbology.MicroQr, Models.Symbology.QR_CODE);
+            // Micro QR and QR are separate symbologies on the device, as in the app.
+            AddToMap(Symbology.MicroQr, Models.Symbology.MICRO_QR);
             AddToMap(Symbology.Msi, Models.Symbology.MSI_PLESSEY);
             AddToMap(Symbology.Pdf417, Models.Symbology.PDF_417);
             AddToMap(Symbology.PostalAustralian, Models.Symbology.POSTAL_AUSTRALIA);
@@ -62,6 +61,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
             AddToMap(Symbology.PostalPlanet, Models.Symbology.POSTAL_USPS_PLANET);
             AddToMap(Symbology.PostalPostnet, Models.Symbology.POSTAL_USPS_POSTNET);
             AddToMap(Symbology.Postal4state, Models.Symbology.POSTAL_USPS_IMB);
+            AddToMap(Symbology.Qrcode, Models.Symbology.QR_CODE);
             AddToMap(Symbology.Upca, Models.Symbology.UPC_A);
             AddToMap(Symbology.Upce, Models.Symbology.UPC_E);
             AddToMap(Symbology.Discrete25, Models.Symbology.STANDARD_2_OF_5);
@@ -174,8 +174,7 @@ namespace GARVEVEX.Foundation.Scanning.Droid.Utils
                 case Models.Symbology.MICRO_PDF:
                     return sp.Micropdf417;
 
-                // MicroQr and QrCode each read their own property from sp, even though LoadMap
-                // maps the device's MicroQr to the app's QrCode.
+                // MicroQr and QrCode each read their own property from sp.
                 case Models.Symbology.MICRO_QR:
                     return sp.MicroQr;
 

@@ -91,6 +91,7 @@ namespace Com.Datalogic.Decode
         public static Symbology PostalPlanet { get; } = new Symbology("PostalPlanet");
         public static Symbology PostalPostnet { get; } = new Symbology("PostalPostnet");
         public static Symbology PostalRoyalmail { get; } = new Symbology("PostalRoyalmail");
+        public static Symbology Qrcode { get; } = new Symbology("Qrcode");
         public static Symbology Upca { get; } = new Symbology("Upca");
         public static Symbology Upce { get; } = new Symbology("Upce");
     }

@@ -99,6 +99,21 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
         }
 
         [Fact]
+        public void OnADatalogicDeviceTurningQrCodeOffTurnsOffTheDevicesQrCode()
+        {
+            var service = RegisterFor("Datalogic");
+            var config = service.GetSymbologyConfig();
+            config.SetEnabled(Symbology.QR_CODE, false);
+            service.SetSymbologyConfig(config);
+
+            var qrOn = new Com.Datalogic.Decode.BarcodeManager().IsSymbologyEnabled(Com.Datalogic.Decode.Symbology.Qrcode);
+            config.SetEnabled(Symbology.QR_CODE, true);
+            service.SetSymbologyConfig(config);
+
+            Assert.False(qrOn);
+        }
+
+        [Fact]
         public void AnUnknownDeviceMakerGetsCameraScanning()
         {
             Assert.IsType<ZXingScanningService>(RegisterFor("Acme Tablets"));
