@@ -54,7 +54,7 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Helpers
 
         public static void AnimateViewFromTop(View view, bool show, Action callback)
         {
-            // Both branches run the same animation, ending 200 pixels down from the top.
+            // Showing slides the view 200 pixels down from the top; hiding slides it back up.
             if (show)
             {
                 view.Animate()
@@ -76,10 +76,10 @@ namespace GARVEVEX.Foundation.Ui.Controls.Droid.Helpers
                 .X(0)
                 .Y(0)
                 .TranslationX(0)
-                .TranslationY(200)
+                .TranslationY(0)
                 .WithEndAction(new Java.Lang.Runnable(() =>
                 {
-                    view.TranslationY = 200;
+                    view.TranslationY = 0;
                     callback?.Invoke();
                 }));
             }

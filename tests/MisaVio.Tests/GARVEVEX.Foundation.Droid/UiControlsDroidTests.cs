@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Widget;
+using GARVEVEX.Foundation.Ui.Controls.Droid.Helpers;
 using GARVEVEX.Foundation.Ui.Controls.Droid.Renderers;
 using MisaVio.Tests.GARVEVEXFoundation;
 using Xunit;
@@ -33,6 +34,16 @@ namespace MisaVio.Tests.GARVEVEXFoundationDroid
             Assert.Equal(3, picker.SelectedValue);
             Assert.Equal("3", renderer.Control.Text);
             Assert.False(dialog.IsShowing);
+        }
+
+        [Fact]
+        public void AnimatingAViewFromTheTopAndBackPutsItWhereItWas()
+        {
+            var view = new TextView(Application.Context);
+            AnimationUtils.AnimateViewFromTop(view, true, null);
+            AnimationUtils.AnimateViewFromTop(view, false, null);
+
+            Assert.Equal(0, view.TranslationY);
         }
     }
 }
