@@ -139,39 +139,9 @@ namespace MisaVio.Tests.Jobs
                     shown = run.Do("answer OK");
                 Assert.Contains("Printing Error - Requested print wasn't successful.", shown);
                 Assert.Contains("Overall Status: | 0 out of 1 labels printed", run.Do("answer OK", "back", "back", "tap Print Queue"));
-            }
-            finally
-            {
-                // A new process on the device: no printer chosen yet.
-                Environment.SetEnvironmentVariable("MISAVIO_NETWORK_PRINTERS", null);
-                global::MisaVio.Common.ApplicationCommon.SelectedPrinter = null;
-            }
-        }
 
-        [Fact]
-        public async Task FailedReprintLeavesThePrintedCountAsItWas()
-        {
-            string address;
-            using (var closed = new Printer())
-                address = closed.Address;
-            Environment.SetEnvironmentVariable("MISAVIO_NETWORK_PRINTERS", address);
-            try
-            {
-                await using var run = await SessionRun.LogIn();
-                run.Do("tap Printer Setup", "tap Discover Printers", "answer Network");
-                run.Until("Discovery Complete");
-                run.Do("answer OK", "pick 1", "tap Save Printer");
-                run.Until("Printer Saved");
-                run.Do("answer OK");
-                run.Until("Printer Status");
-                run.Do("answer OK");
-                run.Do(PrintWidgetLabel);
-                // The printer setup page, still subscribed to printing errors, may answer first.
-                if (!run.Until("Printing Error").Contains("Printing Error"))
-                    run.Do("answer OK");
-                run.Do("answer OK", "back", "back", "tap Print Queue", "pick 1", "tap 1 Re-Print");
-
-                // The job's overall status, as before the re-print: nothing printed was undone.
+                // A failed re-print undoes nothing that was printed.
+                run.Do("pick 1", "tap 1 Re-Print");
                 Assert.Contains("  0 out of 1 labels printed", run.Until("Re-Print Error"));
             }
             finally
