@@ -603,7 +603,7 @@ namespace MisaVio.Common
             string expirationDateString = "";
             // A null result means the barcode did not parse as valid GS1, even where its prefix says
             // GS1. Callers must handle the null rather than an empty ParsedBarcodeData.
-            var parsedResult = GARVEVEX.Foundation.Core.Utils.GS1BarcodeParser.ParseBarcode(barcode, out var valid);
+            var parsedResult = GARVEVEX.Foundation.Core.Utils.GS1BarcodeParser.ParseBarcode(barcode, out _);
             ParsedBarcodeData parsedData = null;
 
             if (parsedResult != null)
